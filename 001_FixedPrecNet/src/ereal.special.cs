@@ -1,0 +1,61 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace FixedPrecNet
+{
+    public partial class ereal
+    {
+        #region inverse_beta
+
+        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern void Lib_XReal_IBetacInv(IntPtr res, IntPtr a, IntPtr b, IntPtr q);
+        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern void Lib_XReal_IBetaInva(IntPtr res, IntPtr b, IntPtr x, IntPtr p);
+        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern void Lib_XReal_IBetacInva(IntPtr res, IntPtr b, IntPtr x, IntPtr q);
+        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern void Lib_XReal_IBetaInvb(IntPtr res, IntPtr a, IntPtr x, IntPtr p);
+
+        public static Extended ibeta_inv(dynamic a, dynamic b, dynamic p)
+        {
+            return ibeta_inv(t(a), t(b), t(p));
+        }
+        public static Extended ibetac_inv(Extended a, Extended b, Extended q)
+        {
+            Extended res = new Extended();
+            Lib_XReal_IBetacInv(res.mpPtr, a.mpPtr, b.mpPtr, q.mpPtr);
+            return res;
+        }
+        public static Extended ibetac_inv(dynamic a, dynamic b, dynamic q)
+        {
+            return ibetac_inv(t(a), t(b), t(q));
+        }
+        public static Extended ibeta_inva(Extended b, Extended x, Extended p)
+        {
+            Extended res = new Extended();
+            Lib_XReal_IBetaInva(res.mpPtr, b.mpPtr, x.mpPtr, p.mpPtr);
+            return res;
+        }
+        public static Extended ibeta_inva(dynamic b, dynamic x, dynamic p)
+        {
+            return ibeta_inva(t(b), t(x), t(p));
+        }
+        public static Extended ibetac_inva(Extended b, Extended x, Extended q)
+        {
+            Extended res = new Extended();
+            Lib_XReal_IBetacInva(res.mpPtr, b.mpPtr, x.mpPtr, q.mpPtr);
+            return res;
+        }
+        public static Extended ibetac_inva(dynamic b, dynamic x, dynamic q)
+        {
+            return ibetac_inva(t(b), t(x), t(q));
+        }
+        public static Extended ibeta_invb(Extended a, Extended x, Extended p)
+        {
+            Extended res = new Extended();
+            Lib_XReal_IBetaInvb(res.mpPtr, a.mpPtr, x.mpPtr, p.mpPtr);
+            return res;
+        }
+        #endregion
+    }
+}

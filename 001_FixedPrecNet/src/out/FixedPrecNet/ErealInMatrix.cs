@@ -1,0 +1,97 @@
+using System;
+using System.Runtime.InteropServices;
+namespace FixedPrecNet
+{
+    public partial class ereal
+    {
+        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_JacobiTheta1", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern void Lib_XReal_JacobiTheta1(nint res, nint x, nint q);
+
+        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_JacobiTheta2", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern void Lib_XReal_JacobiTheta2(nint res, nint x, nint q);
+
+        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_JacobiTheta3", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern void Lib_XReal_JacobiTheta3(nint res, nint x, nint q);
+
+        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_JacobiTheta4", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern void Lib_XReal_JacobiTheta4(nint res, nint x, nint q);
+
+        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_JacobiCD", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern void Lib_XReal_JacobiCD(nint res, nint k, nint u);
+
+        public static Extended elliptic_rj(dynamic x, dynamic y, dynamic z, dynamic p)
+        {
+            return 
+                ereal
+                .elliptic_rj(
+                    t(x), 
+                    t(y), 
+                    t(z), 
+                    t(p));
+        }
+
+        public static Extended jacobi_theta1(Extended x, Extended q)
+        {
+            Extended res = new Extended();
+            Lib_XReal_JacobiTheta1(res.mpPtr, x.mpPtr, q.mpPtr);
+            return res;
+        }
+        public static Extended jacobi_theta1(dynamic x, dynamic q)
+        {
+            return
+                ereal
+                .jacobi_theta1(
+                    t(x),
+                    t(q));
+        }
+        public static Extended jacobi_theta2(Extended x, Extended q)
+        {
+            Extended res = new Extended();
+            Lib_XReal_JacobiTheta2(res.mpPtr, x.mpPtr, q.mpPtr);
+            return res;
+        }
+        public static Extended jacobi_theta2(dynamic x, dynamic q)
+        {
+            return
+                ereal
+                .jacobi_theta2(
+                    t(x),
+                    t(q));
+        }
+        public static Extended jacobi_theta3(Extended x, Extended q)
+        {
+            Extended res = new Extended();
+            Lib_XReal_JacobiTheta3(res.mpPtr, x.mpPtr, q.mpPtr);
+            return res;
+        }
+        public static Extended jacobi_theta3(dynamic x, dynamic q)
+        {
+            return
+                ereal
+                .jacobi_theta3(
+                    t(x),
+                    t(q));
+        }
+        public static Extended jacobi_theta4(Extended x, Extended q)
+        {
+            Extended res = new Extended();
+            Lib_XReal_JacobiTheta4(res.mpPtr, x.mpPtr, q.mpPtr);
+            return res;
+        }
+        public static Extended jacobi_theta4(dynamic x, dynamic q)
+        {
+            return
+                ereal
+                .jacobi_theta4(
+                    t(x),
+                    t(q));
+        }
+
+        public static Extended jacobi_cd(Extended u, Extended k)
+        {
+            Extended res = new Extended();
+            Lib_XReal_JacobiCD(res.mpPtr, k.mpPtr, u.mpPtr);
+            return res;
+        }
+    }
+}
