@@ -4,8 +4,6 @@ namespace FixedPrecNet
 {
     public partial class dreal
     {
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Csc", CallingConvention = CallingConvention.Cdecl)]
-        extern internal static void Lib_FReal_Csc(ref double res, ref double x);
         public static double csc(double x)
         {
             double res = 0;
@@ -22,8 +20,6 @@ namespace FixedPrecNet
 
 
 
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Sec", CallingConvention = CallingConvention.Cdecl)]
-        extern internal static void Lib_FReal_Sec(ref double res, ref double x);
         public static double sec(double x)
         {
             double res = 0;
@@ -39,8 +35,6 @@ namespace FixedPrecNet
 
 
 
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Cot", CallingConvention = CallingConvention.Cdecl)]
-        extern internal static void Lib_FReal_Cot(ref double res, ref double x);
         public static double cot(double x)
         {
             double res = 0;
@@ -56,8 +50,6 @@ namespace FixedPrecNet
 
 
 
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_SincPi", CallingConvention = CallingConvention.Cdecl)]
-        extern internal static void Lib_FReal_SincPi(ref double res, ref double x);
         public static double sinc(double x)
         {
             double res = 0;
@@ -70,8 +62,6 @@ namespace FixedPrecNet
         }
 
 
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_SinPi_Boost", CallingConvention = CallingConvention.Cdecl)]
-        extern internal static void Lib_FReal_SinPi_Boost(ref double res, ref double x);
         public static double sinpi(double x)
         {
             double res = 0;
@@ -87,8 +77,6 @@ namespace FixedPrecNet
 
 
 
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_CosPi_Boost", CallingConvention = CallingConvention.Cdecl)]
-        extern internal static void Lib_FReal_CosPi_Boost(ref double res, ref double x);
         public static double cospi(double x)
         {
             double res = 0;
@@ -102,8 +90,6 @@ namespace FixedPrecNet
 
 
 
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_TanPi", CallingConvention = CallingConvention.Cdecl)]
-        extern internal static void Lib_FReal_TanPi(ref double res, ref double x);
         public static double tan(dynamic x)
         {
             return tan(t(x));
@@ -120,8 +106,6 @@ namespace FixedPrecNet
             return tanpi(t(x));
         }
 
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_CscPi", CallingConvention = CallingConvention.Cdecl)]
-        extern internal static void Lib_FReal_CscPi(ref double res, ref double x);
         public static double cscpi(double x)
         {
             double res = 0;

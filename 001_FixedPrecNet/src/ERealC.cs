@@ -5,8 +5,6 @@ namespace FixedPrecNet
 {
     public partial class ereal
     {
-		[DllImport("FixedPrecGCC64K8.dll",CallingConvention = CallingConvention.Cdecl)]
-		internal static extern void Lib_XReal_Fmax(IntPtr res, IntPtr x, IntPtr y);
 		public static Extended fma(dynamic x, dynamic y, dynamic z)
 		{
 			return (Extended)ereal.fma(t(x), t(y), t(z));
@@ -24,8 +22,6 @@ namespace FixedPrecNet
 			return (Extended)ereal.fmax(t(x), t(y));
 		}
 		
-        [DllImport("FixedPrecGCC64K8.dll",CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Fmin(IntPtr res, IntPtr x, IntPtr y);
         // Extended, Extended -> Extended - fmin
         public static Extended fmin(Extended x, Extended y)
         {
@@ -38,10 +34,6 @@ namespace FixedPrecNet
         {
             return ereal.fmin(t(x), t(y));
         }
-		// Constants
-		
-        [DllImport("FixedPrecGCC64K8.dll",CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Zero(IntPtr res);
         // Extended - zero
         public static Extended zero
         {
@@ -53,8 +45,6 @@ namespace FixedPrecNet
             }
         }
 		
-        [DllImport("FixedPrecGCC64K8.dll",CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_NegZero(IntPtr res);
         // Extended - negzero
         public static Extended negzero
         {
@@ -66,8 +56,6 @@ namespace FixedPrecNet
             }
         }
 		
-        [DllImport("FixedPrecGCC64K8.dll",CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_One(IntPtr res);
         // Extended - one
         public static Extended one
         {
@@ -87,8 +75,6 @@ namespace FixedPrecNet
             }
         }
 		
-        [DllImport("FixedPrecGCC64K8.dll",CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Inf(IntPtr res);
         // Extended - inf
         public static Extended inf
         {
@@ -100,8 +86,6 @@ namespace FixedPrecNet
             }
         }
 		
-        [DllImport("FixedPrecGCC64K8.dll",CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_NegInf(IntPtr res);
         // Extended - neginf
         public static Extended neginf
         {
@@ -112,8 +96,6 @@ namespace FixedPrecNet
                 return res;
             }
         }
-        [DllImport("FixedPrecGCC64K8.dll",CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Nan(IntPtr res);
         // Extended - nan
         public static Extended nan
         {
@@ -125,8 +107,6 @@ namespace FixedPrecNet
             }
         }
 		
-        [DllImport("FixedPrecGCC64K8.dll",CallingConvention = CallingConvention.Cdecl)]
-        internal static extern int Lib_XReal_Signbit(IntPtr x);
         // Extended -> int - signbit
         public static int signbit(Extended x)
         {
@@ -138,8 +118,6 @@ namespace FixedPrecNet
             return ereal.signbit(t(x));
         }
 		
-        [DllImport("FixedPrecGCC64K8.dll",CallingConvention = CallingConvention.Cdecl)]
-        internal static extern int Lib_XReal_Finite(IntPtr x);
         // Extended -> bool - isfinite
         public static bool isfinite(Extended x)
         {
@@ -150,8 +128,6 @@ namespace FixedPrecNet
         {
             return ereal.isfinite(t(x));
         }
-        [DllImport("FixedPrecGCC64K8.dll",CallingConvention = CallingConvention.Cdecl)]
-        internal static extern int Lib_XReal_Isinf(IntPtr x);
         // Extended -> bool - isinf
         public static bool isinf(Extended x)
         {
@@ -162,8 +138,6 @@ namespace FixedPrecNet
         {
             return ereal.isinf(t(x));
         }
-        [DllImport("FixedPrecGCC64K8.dll",CallingConvention = CallingConvention.Cdecl)]
-        internal static extern int Lib_XReal_Isposinf(IntPtr x);
         // Extended -> bool - isposinf
         public static bool isposinf(Extended x)
         {

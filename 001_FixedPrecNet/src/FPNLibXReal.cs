@@ -8,21 +8,9 @@ namespace FixedPrecNet
     public partial class ereal
     {
         #region Extended functions: Exponentials
-        // void Lib_XReal_Exp10(void *res, const void *x)
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal extern static void Lib_XReal_Exp10(IntPtr res, IntPtr x);
 
-        // void Lib_XReal_Expm1(void *res, const void *x)
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal extern static void Lib_XReal_Expm1(IntPtr res, IntPtr x);
 
-        // void Lib_XReal_Exp2m1(void *res, const void *x)
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal extern static void Lib_XReal_Exp2m1(IntPtr res, IntPtr x);
 
-        // void Lib_XReal_Exp10m1(void *res, const void *x)
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal extern static void Lib_XReal_Exp10m1(IntPtr res, IntPtr x);
 
         /// <summary>
         ///   Calculates the base-2 exponential of the specified number.
@@ -148,13 +136,7 @@ namespace FixedPrecNet
         #endregion
 
         #region Extended functions: Logarithms
-        // void Lib_XReal_Log(void *res, const void *x)
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal extern static void Lib_XReal_Log(IntPtr res, IntPtr x);
 
-        // void Lib_XReal_Log2(void *res, const void *x)
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal extern static void Lib_XReal_Log2(IntPtr res, IntPtr x);
 
         /// <summary>
         ///   Returns the base e logarithm of a specified number.

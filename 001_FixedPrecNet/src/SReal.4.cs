@@ -2,13 +2,6 @@ namespace FixedPrecNet
 {
     public partial class sreal
     {
-        static public float phi
-        {
-            get
-            {
-                return (float)3754558;
-            }
-        }
 
         static public float elliptic_f(dynamic phi, dynamic k)
         {

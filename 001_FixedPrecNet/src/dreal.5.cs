@@ -5,26 +5,8 @@ namespace FixedPrecNet
 {
     public partial class dreal
     {
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_Double_BracketRoot(
-            ref double res1, ref double res2, ref int iter,
-            cb1SRet1S f,
-            double guess, double factor,
-            bool is_rising, int get_digits, uint maxit);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_Double_NewtonRaphson(
-            ref double res1, ref int iter,
-            cb1SRet1S f1, cb1SRet1S df,
-            double guess, double xmin, double xmax,
-            int get_digits, uint maxit);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_Double_Halley(
-            ref double res1, ref int iter,
-            cb1SRet1S f1, cb1SRet1S df1, cb1SRet1S df2,
-            double guess, double xmin, double xmax,
-            int get_digits, uint maxit);
 
         public static Tuple<double, double, int> BracketRoot(
             cb1SRet1S f,

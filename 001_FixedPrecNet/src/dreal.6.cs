@@ -5,38 +5,10 @@ namespace FixedPrecNet
 {
     public partial class dreal
     {
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_Double_Schroder(
-            ref double res1, ref int iter,
-            cb1SRet1S f1,
-            cb1SRet1S df1,
-            cb1SRet1S df2,
-            double guess, double xmin, double xmax,
-            int get_digits, UInt32 maxit);
 
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_Double_Brent_Minimum(
-            ref double res, 
-            ref double resFx, 
-            ref int iter,
-            cb1SRet1S f,
-            double bracket_min,
-            double bracket_max,
-            int bits, UInt32 maxit);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_Double_Trapezoidal(
-            ref Double res1,
-            ref Double res2,
-            ref Double res3,
-            cb1SRet1S f, double a, double b);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_Double_GaussLegendre(
-            ref Double res1,
-            ref Double res3,
-            cb1SRet1S f, double a, double b);
 
 
         /***************************************************************************/

@@ -5,11 +5,7 @@ namespace FixedPrecNet
     
     public partial class dreal
     {
-        [System.Runtime.InteropServices.DllImport("FixedPrecGCC64K8.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-        internal static extern void Lib_FReal_Nextabove(ref double res, ref double x);
 
-        [System.Runtime.InteropServices.DllImport("FixedPrecGCC64K8.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-        internal static extern void Lib_FReal_Nextbelow(ref double res, ref double x);
 
 
         public static double nextafter(object x, object y)

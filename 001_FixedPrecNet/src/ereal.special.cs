@@ -7,14 +7,6 @@ namespace FixedPrecNet
     {
         #region inverse_beta
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_IBetacInv(IntPtr res, IntPtr a, IntPtr b, IntPtr q);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_IBetaInva(IntPtr res, IntPtr b, IntPtr x, IntPtr p);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_IBetacInva(IntPtr res, IntPtr b, IntPtr x, IntPtr q);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_IBetaInvb(IntPtr res, IntPtr a, IntPtr x, IntPtr p);
 
         public static Extended ibeta_inv(dynamic a, dynamic b, dynamic p)
         {

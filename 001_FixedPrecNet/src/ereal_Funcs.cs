@@ -8,22 +8,6 @@ namespace FixedPrecNet
 
     public unsafe partial class ereal : Extended
     {
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Isneginf", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern int Lib_XReal_Isneginf(IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Isnan", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern int Lib_XReal_Isnan(IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Iszero", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern int Lib_XReal_Iszero(IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Isone", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern int Lib_XReal_Isone(IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Isinteger", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern int Lib_XReal_Isinteger(IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Isnumber", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern int Lib_XReal_Isnumber(IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Isregular", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern int Lib_XReal_Isregular(IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Isnormal", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern int Lib_XReal_Isnormal(IntPtr x);
         #region Special Value & Properties Detecting
 
         public static bool isposinf(dynamic x)

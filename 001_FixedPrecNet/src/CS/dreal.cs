@@ -7,15 +7,8 @@ namespace FixedPrecNet
     public partial class dreal
     {
         #region functions
-        // gauss kronrod 21 point quadrature
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_Double_GaussKronrod", CallingConvention = CallingConvention.Cdecl)]
-        unsafe internal static extern void Lib_Double_GaussKronrod(ref double res1, ref double res2, ref double res3, cb1SRet1S f, double a, double b);
 
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_Double_TanhSinh", CallingConvention = CallingConvention.Cdecl)]
-        unsafe internal static extern void Lib_Double_TanhSinh(ref double res1, ref double res2, ref double res3, ref int levels, cb1SRet1S f, double a, double b);
 
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_Double_SinhSinh", CallingConvention = CallingConvention.Cdecl)]
-        unsafe internal static extern void Lib_Double_SinhSinh(ref double res1, ref double res2, ref double res3, ref int levels, cb1SRet1S f);
         #endregion functions
 
 

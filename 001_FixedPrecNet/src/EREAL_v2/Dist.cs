@@ -20,9 +20,6 @@ if((!(n > 0))||(!(n >= k)))return false;
 if((!(p > 0))||(!(p < 1)))return false;
  return true; }
 
-public partial class BinomialDistClass {
-
-} //BinomialDistClass
 
 public static BinomialDistClass BinomialDist {get { return new BinomialDistClass(); } }
 
@@ -32,9 +29,6 @@ public static Extended pdfExponential(Extended x, Extended lambda) { return  lam
 public static bool checkParamsExponential(Extended lambda) {if((!(lambda > 0))||(!(lambda < inf)))return false;
  return true; }
 
-public partial class ExponentialDistClass {
-
-} //ExponentialDistClass
 
 public static ExponentialDistClass ExponentialDist {get { return new ExponentialDistClass(); } }
 
@@ -60,9 +54,6 @@ if((!(sigma > 0))||(!(sigma < inf)))return false;
 if((!(alpha > 0))||(!(alpha < inf)))return false;
  return true; }
 
-public partial class GammaDistClass {
-
-} //GammaDistClass
 
 public static GammaDistClass GammaDist {get { return new GammaDistClass(); } }
 
@@ -72,9 +63,6 @@ public static Extended pdfGeometric(Extended k, Extended p) { return p*pow(1 - p
 public static bool checkParamsGeometric(Extended p) {if((!(0 < p))||(!(p < 1)))return false;
  return true; }
 
-public partial class GeometricDistClass {
-
-} //GeometricDistClass
 
 public static GeometricDistClass GeometricDist {get { return new GeometricDistClass(); } }
 
@@ -85,9 +73,6 @@ public static bool checkParamsGumbel(Extended mu, Extended sigma) {if((!(mu > -i
 if((!(sigma > 0))||(!(sigma < inf)))return false;
  return true; }
 
-public partial class GumbelDistClass {
-
-} //GumbelDistClass
 
 public static GumbelDistClass GumbelDist {get { return new GumbelDistClass(); } }
 
@@ -110,9 +95,6 @@ public static bool checkParamsLogistic(Extended mu, Extended sigma) {if((!(mu > 
 if((!(sigma > 0))||(!(sigma < inf)))return false;
  return true; }
 
-public partial class LogisticDistClass {
-
-} //LogisticDistClass
 
 public static LogisticDistClass LogisticDist {get { return new LogisticDistClass(); } }
 
@@ -123,9 +105,6 @@ public static bool checkParamsLognormal(Extended mu, Extended sigma) {if((!(mu >
 if((!(sigma > 0))||(!(sigma < inf)))return false;
  return true; }
 
-public partial class LognormalDistClass {
-
-} //LognormalDistClass
 
 public static LognormalDistClass LognormalDist {get { return new LognormalDistClass(); } }
 
@@ -136,9 +115,6 @@ public static bool checkParamsNegBinomial(Extended n, Extended p) {if((!(n > 0))
 if((!(p > 0))||(!(p < 1)))return false;
  return true; }
 
-public partial class NegBinomialDistClass {
-
-} //NegBinomialDistClass
 
 public static NegBinomialDistClass NegBinomialDist {get { return new NegBinomialDistClass(); } }
 
@@ -149,9 +125,6 @@ public static bool checkParamsNormal(Extended mu, Extended sigma) {if((!(mu > -i
 if((!(sigma > 0))||(!(sigma < inf)))return false;
  return true; }
 
-public partial class NormalDistClass {
-
-} //NormalDistClass
 
 public static NormalDistClass NormalDist {get { return new NormalDistClass(); } }
 
@@ -161,9 +134,6 @@ public static Extended pdfPoisson(Extended k, Extended lambda) { return pow(lamb
 public static bool checkParamsPoisson(Extended lambda) {if((!(lambda > 0))||(!(lambda < inf)))return false;
  return true; }
 
-public partial class PoissonDistClass {
-
-} //PoissonDistClass
 
 public static PoissonDistClass PoissonDist {get { return new PoissonDistClass(); } }
 
@@ -173,9 +143,6 @@ public static Extended pdfRayleigh(Extended x, Extended sigma) { return x*exp(-(
 public static bool checkParamsRayleigh(Extended sigma) {if((!(sigma > 0))||(!(sigma < inf)))return false;
  return true; }
 
-public partial class RayleighDistClass {
-
-} //RayleighDistClass
 
 public static RayleighDistClass RayleighDist {get { return new RayleighDistClass(); } }
 
@@ -186,9 +153,6 @@ public static bool checkParamsWeibull(Extended lambda, Extended k) {if((!(lambda
 if((!(k > 0))||(!(k < inf)))return false;
  return true; }
 
-public partial class WeibullDistClass {
-
-} //WeibullDistClass
 
 public static WeibullDistClass WeibullDist {get { return new WeibullDistClass(); } }
 

@@ -11,20 +11,10 @@ namespace FixedPrecNet
     {
 
         #region Imports
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_IBetacInvb(IntPtr res, IntPtr a, IntPtr x, IntPtr q);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_IBetaDerivative(IntPtr res, IntPtr a, IntPtr b, IntPtr x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_OwenT(IntPtr res, IntPtr h, IntPtr a);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Ellint_1_K(IntPtr res, IntPtr x); // Elliptic Integral of the First Kind
 
-       [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Ellint_2_K(IntPtr res, IntPtr x); // Elliptic Integral of the Second Kind
         #endregion
 
         // for continuous beta distribution

@@ -7,50 +7,10 @@ namespace FixedPrecNet
     {
         #region OtherMathFunctions
 
-        /// <summary>
-        /// Computes the nc(u|k).
-        /// </summary>
-        /// <param name="res">Result.</param>
-        /// <param name="k">Parameter.</param>
-        /// <param name="u">Parameter.</param>
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_JacobiNC(IntPtr res, IntPtr k, IntPtr u);
 
-        /// <summary>
-        /// Computes the nd(u|k).
-        /// </summary>
-        /// <param name="res">Result.</param>
-        /// <param name="k">Parameter.</param>
-        /// <param name="u">Parameter.</param>
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_JacobiND(IntPtr res, IntPtr k, IntPtr u);
 
-        /// <summary>
-        /// Computes the ns(u|k).
-        /// </summary>
-        /// <param name="res">Result.</param>
-        /// <param name="k">Parameter.</param>
-        /// <param name="u">Parameter.</param>
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_JacobiNS(IntPtr res, IntPtr k, IntPtr u);
 
-        /// <summary>
-        /// Computes the sc(u|k).
-        /// </summary>
-        /// <param name="res">Result.</param>
-        /// <param name="k">Parameter.</param>
-        /// <param name="u">Parameter.</param>
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_JacobiSC(IntPtr res, IntPtr k, IntPtr u);
 
-        /// <summary>
-        /// Computes the sd(u|k).
-        /// </summary>
-        /// <param name="res">Result.</param>
-        /// <param name="k">Parameter.</param>
-        /// <param name="u">Parameter.</param>
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_JacobiSD(IntPtr res, IntPtr k, IntPtr u);
 
         /// <summary>
         /// Computes the ds(u|k).

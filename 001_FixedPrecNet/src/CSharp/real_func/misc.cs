@@ -6,20 +6,10 @@ namespace FixedPrecNet
     public partial class ereal
     {
         #region Bessels
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_BesselYPrime(IntPtr res, IntPtr nu, IntPtr x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_BesselIPrime(IntPtr res, IntPtr nu, IntPtr x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_BesselKPrime(IntPtr res, IntPtr nu, IntPtr x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_BesselJZero(IntPtr res, IntPtr x, Int32 m);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_BesselYZero(IntPtr res, IntPtr x, Int32 m);
 
         public static Extended bessel_jv_prime(dynamic nu, dynamic x, bool scaled = false)
         { return bessel_jv_prime(t(nu), t(x), scaled); }

@@ -5,16 +5,6 @@ namespace FixedPrecNet
 {
     public partial class ereal
     {
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Log10", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Log10(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Log1p", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Log1p(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Log2p1", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Log2p1(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Log10p1", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Log10p1(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Logaddexp", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Logaddexp(IntPtr res, IntPtr x, IntPtr y);
 
 
         public static Extended log2(object x)

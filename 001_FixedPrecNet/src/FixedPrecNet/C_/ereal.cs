@@ -7,27 +7,13 @@ namespace FixedPrecNet
     public partial class ereal
     {
      
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        static extern internal void Lib_XReal_Atan(IntPtr res, IntPtr x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        static extern internal void Lib_XReal_Atan2(IntPtr res, IntPtr x, IntPtr y);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        static extern internal void Lib_XReal_Acsc(IntPtr res, IntPtr x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        static extern internal void Lib_XReal_Asec(IntPtr res, IntPtr x);
         
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        static extern internal void Lib_XReal_Acot(IntPtr res, IntPtr x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        static extern internal void Lib_XReal_Asinh(IntPtr res, IntPtr x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        static extern internal void Lib_XReal_Acosh(IntPtr res, IntPtr x);
 
         public static Extended acos (dynamic x)
         {

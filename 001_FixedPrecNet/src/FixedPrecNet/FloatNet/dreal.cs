@@ -3,14 +3,6 @@ using System.Runtime.CompilerServices;
 
 namespace FixedPrecNet {
     public partial class dreal {
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Isneginf", CallingConvention = CallingConvention.Cdecl)] internal static extern int Lib_FReal_Isneginf(ref double x);   // isneginf(x)
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Isnan", CallingConvention = CallingConvention.Cdecl)] internal static extern int Lib_FReal_Isnan(ref double x);       // isnan(x)
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Iszero", CallingConvention = CallingConvention.Cdecl)] internal static extern int Lib_FReal_Iszero(ref double x);      // iszero(x)
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Isone", CallingConvention = CallingConvention.Cdecl)] internal static extern int Lib_FReal_Isone(ref double x);       // isone(x)
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Isinteger", CallingConvention = CallingConvention.Cdecl)] internal static extern int Lib_FReal_Isinteger(ref double x);  // isinteger(x)
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Isnumber", CallingConvention = CallingConvention.Cdecl)] internal static extern int Lib_FReal_Isnumber(ref double x);   // isnumber(x)
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Isregular", CallingConvention = CallingConvention.Cdecl)] internal static extern int Lib_FReal_Isregular(ref double x);  // isregular(x)
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Isnormal", CallingConvention = CallingConvention.Cdecl)] internal static extern int Lib_FReal_Isnormal(ref double x);   // isnormal(x)
 
         public static bool isposinf(object x) {
             return isposinf(t((dynamic)x));

@@ -7,23 +7,11 @@ namespace FixedPrecNet
 	{
 		#region Native Lib XReal routines
 
-		[DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-		internal static extern void Lib_XReal_Hypot( IntPtr res, IntPtr x, IntPtr y );
 
-		[DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-		internal static extern void Lib_XReal_Pow( IntPtr res, IntPtr x, IntPtr y );
 
-		[DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-		internal static extern void Lib_XReal_Powm1( IntPtr res, IntPtr x, IntPtr y );
 
-		[DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-		internal static extern void Lib_XReal_Pow1p( IntPtr res, IntPtr x, IntPtr y );
 
-		[DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-		internal static extern void Lib_XReal_Pow1pm1( IntPtr res, IntPtr x, IntPtr y );
 
-		[DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-		internal static extern void Lib_XReal_Pow_Si( IntPtr res, IntPtr x, int k );
 
 		#endregion
 

@@ -8,22 +8,6 @@ namespace FixedPrecNet
     public partial class ereal
     {
         #region low-level IMPORT command (direct access to libFixedPrecGCC64)
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Compound_Si", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Compound_Si(IntPtr res, IntPtr x, int k);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Sin", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Sin(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Cos", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Cos(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Tan", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Tan(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Csc", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Csc(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Sec", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Sec(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Cot", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Cot(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_SinPi", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_SinPi(IntPtr res, IntPtr x);
         #endregion
 
         /// <summary>

@@ -6,22 +6,6 @@ namespace FixedPrecNet
 {
     public partial class ereal
     {
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Ceil(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Floor(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Trunc(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Round(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern int Lib_XReal_Lround(IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern long Lib_XReal_Llround(IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Copysign(IntPtr res, IntPtr x, IntPtr y);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Frexp(IntPtr res, IntPtr x, ref int e);
         public static Extended/*!*/ ceil(Extended x)
         {
             Extended t91 = new Extended();

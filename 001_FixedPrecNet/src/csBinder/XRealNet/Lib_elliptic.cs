@@ -5,16 +5,6 @@ namespace FixedPrecNet
 {
     public partial class ereal
     {
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_JacobiCN(IntPtr res, IntPtr k, IntPtr u);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_JacobiCS(IntPtr res, IntPtr k, IntPtr u);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_JacobiDC(IntPtr res, IntPtr k, IntPtr u);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_JacobiDN(IntPtr res, IntPtr k, IntPtr u);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_JacobiDS(IntPtr res, IntPtr k, IntPtr u);
         public static Extended jacobi_cd(dynamic u, dynamic k)
         {
             return jacobi_cd(t(u), t(k));

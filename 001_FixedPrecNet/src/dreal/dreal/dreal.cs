@@ -5,26 +5,12 @@ namespace FixedPrecNet
 {
     public partial class dreal
     {
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "Lib_FReal_Pow1pm1")]
-        internal static extern void Lib_FReal_Pow1pm1(ref double res,ref double x,ref double y);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "Lib_FReal_Pow_Si")]
-        internal static extern void Lib_FReal_Pow_Si(ref double res, ref double x, int n);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "Lib_FReal_Compound_Si")]
-        internal static extern void Lib_FReal_Compound_Si(ref double res, ref double x, int n);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "Lib_FReal_Sin")]
-        internal static extern void Lib_FReal_Sin(ref double res, ref double x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "Lib_FReal_Cos")]
-        internal static extern void Lib_FReal_Cos(ref double res, ref double x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "Lib_FReal_Cosm1")]
-        internal static extern void Lib_FReal_Cosm1(ref double res, ref double x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "Lib_FReal_Tan")]
-        internal static extern void Lib_FReal_Tan(ref double res, ref double x);
 
         // pow1p
         

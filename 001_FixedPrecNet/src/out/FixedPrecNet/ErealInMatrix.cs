@@ -4,20 +4,10 @@ namespace FixedPrecNet
 {
     public partial class ereal
     {
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_JacobiTheta1", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_JacobiTheta1(nint res, nint x, nint q);
 
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_JacobiTheta2", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_JacobiTheta2(nint res, nint x, nint q);
 
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_JacobiTheta3", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_JacobiTheta3(nint res, nint x, nint q);
 
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_JacobiTheta4", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_JacobiTheta4(nint res, nint x, nint q);
 
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_JacobiCD", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_JacobiCD(nint res, nint k, nint u);
 
         public static Extended elliptic_rj(dynamic x, dynamic y, dynamic z, dynamic p)
         {

@@ -7,29 +7,13 @@ namespace FixedPrecNet
     public partial class ereal
     {
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Atanh(IntPtr res, IntPtr x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Acsch(IntPtr res, IntPtr x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Asech(IntPtr res, IntPtr x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Acoth(IntPtr res, IntPtr x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_LambertW0(IntPtr res, IntPtr x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_LambertWm1(IntPtr res, IntPtr x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_LambertW0Prime(IntPtr res, IntPtr x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_LambertWm1Prime(IntPtr res, IntPtr x);
 
 
         public static Extended acosh(dynamic x) { return acosh(t(x)); }

@@ -7,44 +7,10 @@ namespace FixedPrecNet
     {
         #region CASTING PART
 
-        [DllImport( "FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Const_RungeKutta4", CallingConvention = CallingConvention.Cdecl )]
-        internal extern static void Lib_XReal_Const_RungeKutta4(
-            [In] cbProc3Ptr F1, 
-            [In] cbProc2Ptr F2,
-            IntPtr MatrixPtr_source,
-            IntPtr StartTime, 
-            IntPtr EndTime, 
-            IntPtr dt );
 
-        [DllImport( "FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Const_CashKarp54", CallingConvention = CallingConvention.Cdecl )]
-        internal extern static void Lib_XReal_Const_CashKarp54(
-            [In] cbProc3Ptr F1, 
-            [In] cbProc2Ptr F2,
-            IntPtr MatrixPtr_source, 
-            IntPtr StartTime, 
-            IntPtr EndTime, 
-            IntPtr dt );
 
-        [DllImport( "FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Const_Dopri5", CallingConvention = CallingConvention.Cdecl )]
-        internal extern static void Lib_XReal_Const_Dopri5(
-            [In] cbProc3Ptr F1, [In] cbProc2Ptr F2,
-            IntPtr MatrixPtr_source,
-            IntPtr StartTime, IntPtr EndTime, IntPtr dt );
 
-        [DllImport( "FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Const_Fehlberg78", CallingConvention = CallingConvention.Cdecl )]
-        internal extern static void Lib_XReal_Const_Fehlberg78(
-            [In] cbProc3Ptr F1, [ In] cbProc2Ptr F2,
-            IntPtr MatrixPtr_source,
-            IntPtr StartTime, IntPtr EndTime, IntPtr dt );
 
-        [DllImport( "FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Const_AdamsBashforthMoulton", CallingConvention = CallingConvention.Cdecl )]
-        internal extern static void Lib_XReal_Const_AdamsBashforthMoulton(
-            [In] cbProc3Ptr F1, 
-            [In] cbProc2Ptr F2,
-            IntPtr MatrixPtr_source,
-            IntPtr StartTime, 
-            IntPtr EndTime, 
-            IntPtr dt );
 
         #endregion
 

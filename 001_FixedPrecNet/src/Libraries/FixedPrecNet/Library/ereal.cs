@@ -5,21 +5,7 @@ namespace FixedPrecNet
     {
     public partial class ereal
         {
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Erfc_inv(IntPtr res, IntPtr x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Tgamma_(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Tgamma1pm1(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Lgamma_(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Factorial(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_DoubleFactorial(IntPtr res, IntPtr x);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_TgammaRatio(IntPtr res, IntPtr x, IntPtr y);
 
         public static Extended erf_inv(dynamic x) => erf_inv(t(x));
 

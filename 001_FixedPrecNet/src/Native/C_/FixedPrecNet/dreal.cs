@@ -5,20 +5,6 @@ namespace FixedPrecNet
 {
     public partial class dreal
     {
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_FReal_BesselJPrime(ref double res, ref double v, ref double x);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_FReal_BesselYPrime(ref double res, ref double v, ref double x);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_FReal_BesselJZero(ref double res, ref double x, int m);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_FReal_BesselYZero(ref double res, ref double x, int m);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_FReal_BesselI(ref double res, ref double v, ref double x);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_FReal_BesselK(ref double res, ref double v, ref double x);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_FReal_BesselIPrime(ref double res, ref double v, ref double x);
 
         public static double bessel_yv(dynamic nu, dynamic x, bool scaled = false) => bessel_yv(t(nu), t(x), scaled);
 

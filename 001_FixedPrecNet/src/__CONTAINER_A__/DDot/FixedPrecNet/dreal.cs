@@ -2,17 +2,9 @@ using System.Runtime.InteropServices;
 
 namespace FixedPrecNet {
     public partial class dreal {
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "Lib_FReal_Hypot")]
-        internal static extern void Lib_FReal_Hypot(ref double res, ref double x, ref double y);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "Lib_FReal_Pow")]
-        internal static extern void Lib_FReal_Pow(ref double res, ref double x, ref double y);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "Lib_FReal_Powm1")]
-        internal static extern void Lib_FReal_Powm1(ref double res, ref double x, ref double y);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "Lib_FReal_Pow1p")]
-        internal static extern void Lib_FReal_Pow1p(ref double res, ref double x, ref double y);
 
         public static double logaddexp(dynamic x, dynamic y) => logaddexp(t(x), t(y));
 

@@ -5,23 +5,11 @@ namespace FixedPrecNet
 {
     public partial class dreal
     {
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_FReal_Log2(ref double res, ref double x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_FReal_Log10(ref double res, ref double x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_FReal_Log1p(ref double res, ref double x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_FReal_Log2p1(ref double res, ref double x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_FReal_Log10p1(ref double res, ref double x);
 
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_FReal_Logaddexp(ref double res, ref double x, ref double y);
 
         #region Natural logarithm
         public static double log(dynamic x) { return log(t(x)); }

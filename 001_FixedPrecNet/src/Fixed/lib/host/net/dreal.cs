@@ -4,23 +4,11 @@ namespace FixedPrecNet
 {
   public partial class dreal
   {
-    [System.Runtime.InteropServices.DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Fmax", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    internal static extern void Lib_FReal_Fmax(ref double res, ref double x, ref double y);
 
-    [System.Runtime.InteropServices.DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Fmin", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    internal static extern void Lib_FReal_Fmin(ref double res, ref double x, ref double y);
 
-    [System.Runtime.InteropServices.DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Signbit", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    internal static extern int Lib_FReal_Signbit(ref double x);
 
-    [System.Runtime.InteropServices.DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Finite", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    internal static extern int Lib_FReal_Finite(ref double x);
 
-    [System.Runtime.InteropServices.DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Isinf", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    internal static extern int Lib_FReal_Isinf(ref double x);
 
-    [System.Runtime.InteropServices.DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Isposinf", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    internal static extern int Lib_FReal_Isposinf(ref double x);
 
     public static double fma(dynamic x, dynamic y, dynamic z) => (double)fma(t(x), t(y), t(z));
 

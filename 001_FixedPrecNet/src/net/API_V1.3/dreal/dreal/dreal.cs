@@ -22,11 +22,6 @@ namespace FixedPrecNet
 {
     public partial class dreal
     {
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)] internal static extern void Lib_Double_ExpSinh(ref real res1, ref real res2, ref real res3, ref dint levels, cb1SRet1S f);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)] internal static extern void Lib_Double_Ooura_Cos(ref real res1, ref real res2, cb1SRet1S f);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)] internal static extern void Lib_Double_Ooura_Sin(ref real res1, ref real res2, cb1SRet1S f);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)] internal static extern void Lib_Double_Ooura_Cos2(ref real res1, ref real res2, cb1SRet1S f, real omega);
-        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)] internal static extern void Lib_Double_Ooura_Sin2(ref real res1, ref real res2, cb1SRet1S f, real omega);
 
         public static Tuple<real, real, real, dint> ExpSinh(cb1SRet1S f, dynamic tol = null, uint max_refinements = 12)
         {

@@ -10,25 +10,7 @@ namespace FixedPrecNet
     /// </summary>
     public partial class dreal
     {
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Sqrt1pm1_Boost", CallingConvention = CallingConvention.Cdecl)]
-        static extern internal void Lib_FReal_Sqrt1pm1_Boost(ref real res, ref real x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Cbrt", CallingConvention = CallingConvention.Cdecl)]
-        static extern internal void Lib_FReal_Cbrt(ref real res, ref real x);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Root_Si", CallingConvention = CallingConvention.Cdecl)]
-        static extern internal void Lib_FReal_Root_Si(ref real res, ref real x, int k);
-        [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_FReal_Exp", CallingConvention = CallingConvention.Cdecl)]
-        static extern internal void Lib_FReal_Exp(ref real res, ref real x);
 
-        /// <summary>
-        /// Golden ratio
-        /// </summary>
-        public static double phi
-        {
-            get
-            {
-                return (1 + sqrt(5)) / 2;
-            }
-        }
 
         /// <summary>
         /// complex conjugate of x
