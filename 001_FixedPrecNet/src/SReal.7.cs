@@ -9,32 +9,32 @@ namespace FixedPrecNet
             sreal.BulirschStoerDenseOutput(F1, F2, matInput, sreal.t(StartTime), sreal.t(EndTime), sreal.t(dt), sreal.t(epsabs), sreal.t(epsrel));
         }
 
-        public static void SReal_Adaptive_RungeKuttaDopri5(sreal.cb2Ptr1RefSingle F1, sreal.cb1Ptr1RefSingle F2, SingleVec matX, float StartTime, float EndTime, float dt, float epsabs, float epsrel)
+        public static void SReal_Adaptive_RungeKuttaDopri5(cb2Ptr1RefSingle F1, cb1Ptr1RefSingle F2, SingleVec matX, float StartTime, float EndTime, float dt, float epsabs, float epsrel)
         {
             sreal.Lib_SReal_Adaptive_Dopri5(F1, F2, matX.mpPtr, ref StartTime, ref EndTime, ref dt, ref epsabs, ref epsrel);
         }
 
-        public static void SReal_Adaptive_CashKarp54(sreal.cb2Ptr1RefSingle F1, sreal.cb1Ptr1RefSingle F2, SingleVec matX, float StartTime, float EndTime, float dt, float epsabs, float epsrel)
+        public static void SReal_Adaptive_CashKarp54(cb2Ptr1RefSingle F1, cb1Ptr1RefSingle F2, SingleVec matX, float StartTime, float EndTime, float dt, float epsabs, float epsrel)
         {
             sreal.Lib_SReal_Adaptive_CashKarp54(F1, F2, matX.mpPtr, ref StartTime, ref EndTime, ref dt, ref epsabs, ref epsrel);
         }
 
-        public static void SReal_Adaptive_Fehlberg78(sreal.cb2Ptr1RefSingle F1, sreal.cb1Ptr1RefSingle F2, SingleVec matX, float StartTime, float EndTime, float dt, float epsabs, float epsrel)
+        public static void SReal_Adaptive_Fehlberg78(cb2Ptr1RefSingle F1, cb1Ptr1RefSingle F2, SingleVec matX, float StartTime, float EndTime, float dt, float epsabs, float epsrel)
         {
             sreal.Lib_SReal_Adaptive_Fehlberg78(F1, F2, matX.mpPtr, ref StartTime, ref EndTime, ref dt, ref epsabs, ref epsrel);
         }
 
-        public static void SReal_Adaptive_BulirschStoer(sreal.cb2Ptr1RefSingle F1, sreal.cb1Ptr1RefSingle F2, SingleVec matX, float StartTime, float EndTime, float dt, float epsabs, float epsrel)
+        public static void SReal_Adaptive_BulirschStoer(cb2Ptr1RefSingle F1, cb1Ptr1RefSingle F2, SingleVec matX, float StartTime, float EndTime, float dt, float epsabs, float epsrel)
         {
             sreal.Lib_SReal_Adaptive_BulirschStoer(F1, F2, matX.mpPtr, ref StartTime, ref EndTime, ref dt, ref epsabs, ref epsrel);
         }
 
-        public static void SReal_DenseOutput_Dopri5(sreal.cb2Ptr1RefSingle F1, sreal.cb1Ptr1RefSingle F2, SingleVec matX, float StartTime, float EndTime, float dt, float epsabs, float epsrel)
+        public static void SReal_DenseOutput_Dopri5(cb2Ptr1RefSingle F1, cb1Ptr1RefSingle F2, SingleVec matX, float StartTime, float EndTime, float dt, float epsabs, float epsrel)
         {
             sreal.Lib_SReal_DenseOutput_Dopri5(F1, F2, matX.mpPtr, ref StartTime, ref EndTime, ref dt, ref epsabs, ref epsrel);
         }
 
-        public static void SReal_DenseOutput_BulirschStoer(sreal.cb2Ptr1RefSingle F1, sreal.cb1Ptr1RefSingle F2, SingleVec matX, float StartTime, float EndTime, float dt, float epsabs, float epsrel)
+        public static void SReal_DenseOutput_BulirschStoer(cb2Ptr1RefSingle F1, cb1Ptr1RefSingle F2, SingleVec matX, float StartTime, float EndTime, float dt, float epsabs, float epsrel)
         {
             sreal.Lib_SReal_DenseOutput_BulirschStoer(F1, F2, matX.mpPtr, ref StartTime, ref EndTime, ref dt, ref epsabs, ref epsrel);
         }
@@ -55,17 +55,17 @@ namespace FixedPrecNet
             }
             public float cdf(float x)
             {
-                this.target = 2;
+                target = 2;
                 return this.BaseDist(x);
             }
             public float cdf(dynamic x)
             {
-                this.target = 2;
+                target = 2;
                 return (float)this.BaseDist(sreal.t(x));
             }
             public float sf(float x)
             {
-                this.target = 3;
+                target = 3;
                 return this.BaseDist(x);
             }
         }

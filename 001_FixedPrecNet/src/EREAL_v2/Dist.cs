@@ -4,13 +4,6 @@ namespace FixedPrecNet {
 using static ExtendedNumbers;
 public partial class ereal {
 
-public delegate void cb1S1V(Extended t, ExtendedVec x);
-public delegate void cb1S2V(Extended t, ExtendedVec x, ExtendedVec y);
-public delegate Extended cb1SRet1S(Extended x);
-public delegate void cb1V1M(ExtendedVec x, ExtendedMat y);
-public delegate Extended cb1VRet1S(ExtendedVec x);
-public delegate void cb2M(ExtendedMat x, ExtendedMat y);
-public delegate void cb2V(ExtendedVec x, ExtendedVec y);
 
 public static Extended cdfBinomial(Extended k, Extended n, Extended p) { return binomialinc(k + 1, n-k, 1-p); }
 public static Extended invcdfBinomial(Extended k, Extended n, Extended y) { double dk = (double)k; double dn = (double)n;  for(double p = 0; p <= 1; p += 0.001)  if(cdfBinomial(dk,dn,p) >= (double)y) return p; return 1; }

@@ -39,26 +39,26 @@ public class QuadrupleVec
     public QuadrupleVec()
     {
         xcn.Init();
-        mpPtr = Lib_Eigen_QReal_Init_Func(1, (int)FixedPrecNet.mpType.mpQUADRUPLE_EIGEN_QTVEC);
+        mpPtr = Lib_Eigen_QReal_Init_Func(1, 24);
     }
 
     public QuadrupleVec(int N)
     {
         xcn.Init();
-        mpPtr = Lib_Eigen_QReal_Init_Func(1, (int)FixedPrecNet.mpType.mpQUADRUPLE_EIGEN_QTVEC);
-        Lib_Eigen_QReal_SetSpecialValue(1, (int)FixedPrecNet.mpType.mpQUADRUPLE_EIGEN_QTVEC, mpPtr, (int)FixedPrecNet.SetType.mpSizeResize, N, 1);
+        mpPtr = Lib_Eigen_QReal_Init_Func(1, 24);
+        Lib_Eigen_QReal_SetSpecialValue(1, 24, mpPtr, 7, N, 1);
     }
 
     ~QuadrupleVec()
     {
-        Lib_Eigen_QReal_Clear(1, (int)FixedPrecNet.mpType.mpQUADRUPLE_EIGEN_QTVEC, mpPtr);
+        Lib_Eigen_QReal_Clear(1, 24, mpPtr);
     }
 
     public int Size
     {
         get
         {
-            return Lib_Eigen_QReal_GetInfo(1, (int)FixedPrecNet.mpType.mpQUADRUPLE_EIGEN_QTVEC, (int)FixedPrecNet.InfoType.mpGetSize, mpPtr);
+            return Lib_Eigen_QReal_GetInfo(1, 24, 1, mpPtr);
         }
     }
 

@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("FixedPrecNet")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+173686401f5275d140e9f847469735d9ded82130")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+b1806e2c15af80dd731087bb57ec70451d414011")]
 [assembly: System.Reflection.AssemblyProductAttribute("FixedPrecNet")]
 [assembly: System.Reflection.AssemblyTitleAttribute("FixedPrecNet")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]

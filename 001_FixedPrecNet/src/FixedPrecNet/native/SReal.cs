@@ -1,6 +1,5 @@
 #pragma warning disable
 using System;
-using FixedPrecNet.Collections;
 
 namespace FixedPrecNet
 {

@@ -35,7 +35,7 @@ namespace FixedPrecNet
         public OctupleVec()
         {
             xcn.Init();
-            mpPtr = Lib_Eigen_OReal_Init_Func(1, (int)eNumbers.mpOctuple);
+            mpPtr = Lib_Eigen_OReal_Init_Func(1, 24);
         }
 
         /// <summary>
@@ -44,9 +44,9 @@ namespace FixedPrecNet
         public OctupleVec(int N)
         {
             xcn.Init();
-            mpPtr = Lib_Eigen_OReal_Init_Func(1, (int)eNumbers.mpOctuple);
-            Lib_Eigen_OReal_SetSpecialValue(1, (int)eNumbers.mpOctuple,
-                this.mpPtr, (int)eZerosOnesRandomChoice.RandomN, N, 1);
+            mpPtr = Lib_Eigen_OReal_Init_Func(1, 24);
+            Lib_Eigen_OReal_SetSpecialValue(1, 24,
+                this.mpPtr, 7, N, 1);
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace FixedPrecNet
         /// </summary>
         ~OctupleVec()
         {
-            Lib_Eigen_OReal_Clear(1, (int)eNumbers.mpOctuple, this.mpPtr);
+            Lib_Eigen_OReal_Clear(1, 24, this.mpPtr);
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace FixedPrecNet
         /// </summary>
         public int Size
         {
-            get { return Lib_Eigen_OReal_GetInfo(1, (int)eNumbers.mpOctuple, (int)eGetInfo.GetSize, this.mpPtr); }
+            get { return Lib_Eigen_OReal_GetInfo(1, 24, 1, this.mpPtr); }
         }
         /// <summary>
         /// elemnt access
