@@ -16,6 +16,12 @@
 #define BOOST_MATH_ASSERT_UNDEFINED_POLICY false
 #define BOOST_MATH_PROMOTE_DOUBLE_POLICY false
 
+// A failed Eigen assertion throws (and the export's guard catches it) instead of ending the process.
+#include <stdexcept>
+#ifndef eigen_assert
+#define eigen_assert(x) do { if (!(x)) throw std::runtime_error("Eigen assertion: " #x); } while (0)
+#endif
+
 #include <cstdint>
 #include <cstring>
 #include <complex>
