@@ -1,0 +1,6 @@
+// Stand-in for FixedPrecGCC64K8.dll, the native library of FixedPrecNet, which cannot be had.
+// Nonlinear systems Lib_Eigen_FReal_Hybrj (Powell hybrid) and Lib_Eigen_FReal_Lmder
+// (Levenberg-Marquardt) for double, via Eigen's NonLinearOptimization (see fp_opt.hpp).
+#include "fp_opt.hpp"
+
+FP_NLS_EXPORTS(FReal, fp::F)
