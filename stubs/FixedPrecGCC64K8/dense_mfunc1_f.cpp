@@ -1,0 +1,8 @@
+// Stand-in for FixedPrecGCC64K8.dll, the native library of FixedPrecNet, which cannot be had.
+// Family 10 (issue 11), dense matrix functions for double: exp, sqrt, pow and the export
+// Lib_Eigen_FReal_MatFunc (fp_dense_func.hpp).
+#define FP_DENSE_MATFUNC_G1
+#include "fp_dense_func.hpp"
+
+template fp::dn::Mat<fp::F> fp::dn::Func<fp::F>::mf1(int, const fp::dn::Mat<fp::F>&, double);
+FP_DENSE_MATFUNC(FReal, fp::F)
