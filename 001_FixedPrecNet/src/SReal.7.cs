@@ -564,7 +564,7 @@ namespace FixedPrecNet
 
         public static SingleMat mat_powm(SingleMat matA, double r)
         {
-            return matA.PowMat();
+            return matA.PowMat(r);
         }
 
         public static SingleMat roots_to_monic_poly(SingleMat vecA)

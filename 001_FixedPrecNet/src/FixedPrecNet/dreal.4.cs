@@ -196,7 +196,7 @@ namespace FixedPrecNet
 
         public static DoubleMat mat_powm(DoubleMat matA, double r)
         {
-            return matA.PowMat();
+            return matA.PowMat(r);
         }
 
         public static DoubleMat roots_to_monic_poly(DoubleMat vecA)
