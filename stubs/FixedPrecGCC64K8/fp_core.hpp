@@ -143,9 +143,9 @@ template <class T> T cosm1(T x) {
 template <class T> T pow1p(T x, T y) {
     if (y == 0) return T(1);
     const T b = T(1) + x;
-    if (!std::isfinite(b) || b == 0 || std::isnan(y)) return std::pow(b, y);
-    const T bb = b - T(1), d = (T(1) - (b - bb)) + (x - bb);
     const T p = std::pow(b, y);
+    if (!std::isfinite(b) || b == 0 || !std::isfinite(y) || !std::isfinite(p) || p == 0) return p;
+    const T bb = b - T(1), d = (T(1) - (b - bb)) + (x - bb);
     return d == 0 ? p : p * std::exp(y * std::log1p(d / b));
 }
 // (1+x)^y - 1: expm1(y log1p(x)) while that is small, else pow1p - 1 (no cancellation there).
