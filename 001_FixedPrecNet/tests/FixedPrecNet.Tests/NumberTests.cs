@@ -39,8 +39,8 @@ namespace FixedPrecNet.Tests
             Assert.True(ereal.t(ulong.MaxValue) == ereal.t(BigInteger.Parse("18446744073709551615")));
             Assert.True(ereal.t(1.1m) == ereal.t("1.1"));
             Assert.True(ereal.t(0.1) == ereal.t("0.1"));        // a short double is taken as its decimal
-            Assert.True(ereal.t("3/4") == ereal.t(0.75));       // fractions through t(dynamic)
-            Assert.True(qreal.t("1/8") == qreal.t(0.125));
+            Assert.True(ereal.t((object)"3/4") == ereal.t(0.75)); // fractions through t(dynamic)
+            Assert.True(qreal.t((object)"1/8") == qreal.t(0.125));
         }
 
         [Fact]
