@@ -19,7 +19,7 @@ namespace FixedPrecNet
         /// <returns></returns>
         public static double conj(dynamic x)
         {
-            return t(x).conj();
+            return conj(t(x));
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace FixedPrecNet
         /// <returns></returns>
         public static Tuple<double, double> polar(dynamic x)
         {
-            return t(x).polar();
+            return polar(t(x));
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace FixedPrecNet
         /// <returns></returns>
         public static Complex rect(dynamic r, dynamic phi)
         {
-            return t(r).rect(t(phi));
+            return rect(t(r), t(phi));
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace FixedPrecNet
         /// <returns>square root</returns>
         public static double sqrt(dynamic x)
         {
-            return t(x).sqrt();
+            return sqrt(t(x));
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace FixedPrecNet
         /// <returns></returns>
         public static double sqrt1pm1(dynamic x)
         {
-            return t(x).sqrt1pm1();
+            return sqrt1pm1(t(x));
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace FixedPrecNet
         /// <returns>square root</returns>
         public static double rsqrt(dynamic x)
         {
-            return t(x).rsqrt();
+            return rsqrt(t(x));
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace FixedPrecNet
         /// <returns>cube root</returns>
         public static double cbrt(dynamic x)
         {
-            return t(x).cbrt();
+            return cbrt(t(x));
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace FixedPrecNet
         /// <returns>kth root</returns>
         public static double root_si(dynamic x, int k)
         {
-            return t(x).root_si(k);
+            return root_si(t(x), k);
         }
 
         /// <summary>
