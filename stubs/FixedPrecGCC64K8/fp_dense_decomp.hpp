@@ -175,7 +175,9 @@ template <class T> void Decomp<T>::g1(int what) {
         const Ix k = d.rank();
         put("matrixQTZ", d.matrixQTZ());
         put("matrixT", M(d.matrixT().topLeftCorner(k, k).template triangularView<Eigen::Upper>()));
-        put("matrixZ", d.matrixZ()); put("householderQ", M(d.householderQ()));
+        // Eigen 3.4.0's matrixZ() reads unset Z coefficients when the rank is full: Z is then I
+        put("matrixZ", k < a.cols() ? d.matrixZ() : M(M::Identity(a.cols(), a.cols())));
+        put("householderQ", M(d.householderQ()));
         perm("colsPermutation", d.colsPermutation());
         num("rank", T(k)); num("dimensionOfKernel", T(d.dimensionOfKernel()));
         put("pseudoInverse", d.pseudoInverse());
