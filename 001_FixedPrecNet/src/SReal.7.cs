@@ -6,7 +6,7 @@ namespace FixedPrecNet
         public static void BulirschStoerDenseOutput(sreal.cb1S2V F1, sreal.cb1S1V F2, SingleVec matInput, dynamic StartTime, dynamic EndTime, dynamic dt, dynamic epsabs, dynamic epsrel)
         {
 
-            sreal.BulirschStoerDenseOutput(F1, F2, matInput, sreal.t(StartTime), sreal.t(EndTime), sreal.t(dt), sreal.t(epsabs), sreal.t(epsrel));
+            new SOdeintAdaptiveDenseOutput(6, F1, F2, matInput, (float)sreal.t(StartTime), (float)sreal.t(EndTime), (float)sreal.t(dt), (float)sreal.t(epsabs), (float)sreal.t(epsrel)).Integrate();
         }
 
         public static void SReal_Adaptive_RungeKuttaDopri5(cb2Ptr1RefSingle F1, cb1Ptr1RefSingle F2, SingleVec matX, float StartTime, float EndTime, float dt, float epsabs, float epsrel)

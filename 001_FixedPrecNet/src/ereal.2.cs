@@ -4,7 +4,7 @@ namespace FixedPrecNet
     {
         public static void DormandPrince5DenseOutput(cb1S2V F1, cb1S1V F2, ExtendedVec matInput, dynamic StartTime, dynamic EndTime, dynamic dt, dynamic epsabs, dynamic epsrel)
 		{
-			DormandPrince5DenseOutput(F1, F2, matInput, t(StartTime), t(EndTime), t(dt), t(epsabs), t(epsrel));
+			new XOdeintAdaptiveDenseOutput(5, F1, F2, matInput, (Extended)t(StartTime), (Extended)t(EndTime), (Extended)t(dt), (Extended)t(epsabs), (Extended)t(epsrel)).Integrate();
 		}
 
         public static void BulirschStoerDenseOutput(cb1S2V F1, cb1S1V F2, ExtendedVec matInput, Extended StartTime, Extended EndTime, Extended dt, Extended epsabs, Extended epsrel)

@@ -508,6 +508,12 @@ namespace FixedPrecNet
                     case 4:
                         XReal_Adaptive_BulirschStoer(funcptr1, funcptr2, matInit_, StartTime_, EndTime_, dt_, epsabs_, epsrel_);
                         break;
+                    case 5:
+                        Lib_XReal_DenseOutput_Dopri5(funcptr1, funcptr2, matInit_.mpPtr, StartTime_.mpPtr, EndTime_.mpPtr, dt_.mpPtr, epsabs_.mpPtr, epsrel_.mpPtr);
+                        break;
+                    case 6:
+                        Lib_XReal_DenseOutput_BulirschStoer(funcptr1, funcptr2, matInit_.mpPtr, StartTime_.mpPtr, EndTime_.mpPtr, dt_.mpPtr, epsabs_.mpPtr, epsrel_.mpPtr);
+                        break;
                     default:
                         Console.WriteLine("Not found");
                         break;

@@ -2144,6 +2144,14 @@ namespace FixedPrecNet
             cbProc2Ptr F2,
             nint MatrixPtr_source,
             nint StartTime, nint EndTime, nint dt, nint epsabs, nint epsrel);
+
+        /// <summary>Dense-output Dormand-Prince 5 and Bulirsch-Stoer solvers (observer at StartTime + k dt)</summary>
+        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern void Lib_XReal_DenseOutput_Dopri5(cbProc3Ptr F1, cbProc2Ptr F2, nint MatrixPtr_source,
+            nint StartTime, nint EndTime, nint dt, nint epsabs, nint epsrel);
+        [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
+        internal static extern void Lib_XReal_DenseOutput_BulirschStoer(cbProc3Ptr F1, cbProc2Ptr F2, nint MatrixPtr_source,
+            nint StartTime, nint EndTime, nint dt, nint epsabs, nint epsrel);
         #endregion
 
 

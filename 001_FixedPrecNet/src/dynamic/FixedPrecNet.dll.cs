@@ -7,7 +7,7 @@ namespace FixedPrecNet
     {
         public static void DormandPrince5DenseOutput(cb1S2V F1, cb1S1V F2, DoubleVec matInput, dynamic StartTime, dynamic EndTime, dynamic dt, dynamic epsabs, dynamic epsrel)
         {
-            DormandPrince5DenseOutput(F1, F2, matInput,  t(StartTime), t(EndTime), t(dt), t(epsabs), t(epsrel));
+            new SOdeintAdaptiveDenseOutput(5, F1, F2, matInput, (double)t(StartTime), (double)t(EndTime), (double)t(dt), (double)t(epsabs), (double)t(epsrel)).Integrate();
         }
 
         public static void BulirschStoerDenseOutput(cb1S2V F1, cb1S1V F2, DoubleVec matInput, double StartTime, double EndTime, double dt, double epsabs, double epsrel)

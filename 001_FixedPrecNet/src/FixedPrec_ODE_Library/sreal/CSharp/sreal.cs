@@ -42,7 +42,7 @@ namespace FixedPrecNet
         //###########################################################################
         public static void AdamsBashforthMoultonConst(cb1S2V F1, cb1S1V F2, SingleVec matInput, dynamic StartTime, dynamic EndTime, dynamic dt)
         {
-            AdamsBashforthMoultonConst(F1, F2, matInput, t(StartTime), t(EndTime), t(dt));
+            new SOdeintConst(5, F1, F2, matInput, (float)t(StartTime), (float)t(EndTime), (float)t(dt)).Integrate();
         }
         //###########################################################################
         public static void SReal_Const_RungeKutta4(cb2Ptr1RefSingle F1, cb1Ptr1RefSingle F2,
