@@ -514,6 +514,7 @@ namespace FixedPrecNet
             private float n;
             internal override Single BaseDist(Single xqp)
             {
+                int target = BaseDistClass.target;   // the inner dist_chi2 calls reset the shared target
                 Single f = t(0), cdf = t(0);
                 if (target == 1 || target == 4) // pdf
                 {

@@ -30,6 +30,7 @@ namespace FixedPrecNet {
 		public class ChiDistClass : BaseDistContClass {
 			private Extended n;
 			internal override Extended BaseDist(Extended xqp) {
+				int target = BaseDistClass.target;   // the inner dist_chi2 calls reset the shared target
 				Extended res = t(0), pres = t(0), qres = t(0);
 
 				if (target == (int)FunctionTarget.p || target == (int)FunctionTarget.both) {

@@ -10,26 +10,27 @@ namespace FixedPrecNet
         {
             internal override double BaseDist(double xqp)
             {
+                int target = BaseDistClass.target;   // the inner dist_chi2 calls reset the shared target
                 double f = dreal.t(0);
                 double pdf, sf;
 
                 pdf = dreal.t(0);
                 sf = dreal.t(0);
 
-                if (BaseDistClass.target == 1 || BaseDistClass.target == 4)
+                if (target == 1 || target == 4)
                 {
                     pdf = 2.0 * xqp * dreal.dist_chi2(n).pdf(xqp* xqp);
                 }
 
-                if (    BaseDistClass.target == 3 || 
-                        BaseDistClass.target == 4 ||
-                        BaseDistClass.target == 5
+                if (    target == 3 || 
+                        target == 4 ||
+                        target == 5
                         )
                 {
                     sf = dreal.dist_chi2(n).sf(xqp * xqp);
                 }
 
-                switch (BaseDistClass.target)
+                switch (target)
                 {
                     case 1: f = pdf; break;
                     case 2: f = dreal.dist_chi2(n).cdf(xqp* xqp); break;
