@@ -9,7 +9,7 @@ namespace FixedPrecNet
 		public static BetaDistClass dist_beta (dynamic a, dynamic b) { return (BetaDistClass) dist_beta (t (a), t (b)); }
 		
 		// to make structure dist_gamma available
-		public static GammaDistClass dist_gamma (dynamic a, dynamic b) { return (GammaDistClass) dist_gamma (t (a), t (b)); }		
+		public static GammaDistClass dist_gamma (dynamic a, dynamic b) { return new GammaDistClass (t (a), t (b)); }		
 
 		// to make structure dist_fisher_f available
 		public static FisherFDistClass dist_fisher_f (Extended m, Extended n) { return new FisherFDistClass (m, n); }

@@ -10,7 +10,7 @@ namespace FixedPrecNet
 
         public static MoyalDistClass dist_moyal(dynamic a, dynamic b)
         {
-            return dist_moyal(dreal.t(a), dreal.t(b));
+            return new MoyalDistClass(dreal.t(a), dreal.t(b));
         }
 
 

@@ -10,7 +10,7 @@ namespace FixedPrecNet
 
         public static Extended ibeta_inv(dynamic a, dynamic b, dynamic p)
         {
-            return ibeta_inv(t(a), t(b), t(p));
+            Extended r = new Extended(); Lib_XReal_IBetaInv(r.mpPtr, ((Extended)t(a)).mpPtr, ((Extended)t(b)).mpPtr, ((Extended)t(p)).mpPtr); return r;
         }
         public static Extended ibetac_inv(Extended a, Extended b, Extended q)
         {

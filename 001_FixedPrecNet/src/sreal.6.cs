@@ -4,7 +4,7 @@ using System.Numerics;
 namespace FixedPrecNet {
 public partial class sreal{
    public static HoltsmarkDistClass dist_holtsmark(dynamic a, dynamic b) {
-         return sreal.dist_holtsmark(sreal.t(a), sreal.t(b));
+         return new HoltsmarkDistClass(sreal.t(a), sreal.t(b));
       }
    public static LandauDistClass dist_landau(float a, float b) {
          return new LandauDistClass(a, b);

@@ -62,7 +62,7 @@ namespace FixedPrecNet
 
         public static float laguerre_l(int n, dynamic y)
         {
-            return laguerre_l(n, t(y));
+            return laguerre(n, t(y));
         }
 
 

@@ -2,7 +2,7 @@ namespace FixedPrecNet {
 	public partial class sreal	{
 
 		public static InverseGammaDistClass dist_inverse_gamma (dynamic a, dynamic b) {
-			return sreal.dist_inverse_gamma (t(a), t(b));
+			return new InverseGammaDistClass(t(a), t(b));
 		}
 
 		public static MaxwellDistClass dist_maxwell(float b){

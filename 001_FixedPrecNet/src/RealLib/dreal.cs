@@ -9,7 +9,7 @@ namespace FixedPrecNet
 	{
 		public static dreal.Saspoint5DistClass dist_saspoint5(dynamic a, dynamic b)
 		{
-			return dist_saspoint5(t(a), t(b));
+			return new Saspoint5DistClass(t(a), t(b));
 		}
 
 		public static dreal.BernoulliDistClass dist_bernoulli(double p)

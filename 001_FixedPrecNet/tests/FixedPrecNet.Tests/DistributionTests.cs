@@ -98,6 +98,21 @@ namespace FixedPrecNet.Tests
             }
         }
 
+        // The factories taking any number type (dynamic) build the same law as the typed constructors.
+        [Fact]
+        public void DynamicFactoriesBuildTheirLaw()
+        {
+            object a = 2, b = 3.0;
+            Assert.Equal(new dreal.MoyalDistClass(2, 3).pdf(4.0), dreal.dist_moyal(a, b).pdf(4.0));
+            Assert.Equal(new dreal.Saspoint5DistClass(2, 3).cdf(4.0), dreal.dist_saspoint5(a, b).cdf(4.0));
+            Assert.Equal(new dreal.FisherFDistClass(2, 3).cdf(4.0), dreal.dist_fisher_f(a, b).cdf(4.0));
+            Assert.Equal(new sreal.HoltsmarkDistClass(2, 3).pdf(4f), sreal.dist_holtsmark(a, b).pdf(4f));
+            Assert.Equal(new sreal.InverseGammaDistClass(2, 3).pdf(4f), sreal.dist_inverse_gamma(a, b).pdf(4f));
+            Extended x = ereal.t(4), e2 = ereal.t(2), e3 = ereal.t(3);
+            Assert.Equal(V(new ereal.GammaDistClass(e2, e3).pdf(x)), V(ereal.dist_gamma(a, b).pdf(x)));
+            Assert.Equal(V(new ereal.GumbelDistClass(e2, e3).cdf(x)), V(ereal.dist_gumbel(a, b).cdf(x)));
+        }
+
         // A bad parameter or an argument outside the domain gives NaN (no crash); an undefined moment too.
         [Fact]
         public void BadParametersGiveNaN()

@@ -104,9 +104,9 @@ namespace FixedPrecNet.Tests
             foreach (var (cls, T, tol) in new[] { (typeof(sreal), typeof(float), 5e-5), (typeof(dreal), typeof(double), 1e-13), (typeof(ereal), typeof(Extended), 1e-13) })
                 foreach (var (f, want, a) in Table)
                 {
-                    MethodInfo m = cls.GetMethods().FirstOrDefault(mi => mi.Name == f && mi.ReturnType == T
-                        && mi.GetParameters().All(p => p.ParameterType == T || p.ParameterType == typeof(int) || p.ParameterType == typeof(bool))
-                        && mi.GetParameters().Count(p => p.ParameterType != typeof(bool)) == a.Length);
+                    MethodInfo m = cls.GetMethods().Where(mi => mi.Name == f && mi.ReturnType == T       // typed overload, else the dynamic one
+                        && mi.GetParameters().All(p => p.ParameterType == T || p.ParameterType == typeof(int) || p.ParameterType == typeof(bool) || p.ParameterType == typeof(object))
+                        && mi.GetParameters().Count(p => p.ParameterType != typeof(bool)) == a.Length).OrderBy(mi => mi.GetParameters().Count(p => p.ParameterType == typeof(object))).FirstOrDefault();
                     if (m == null) continue;
                     n++;
                     object[] args = m.GetParameters().Select((p, i) => p.ParameterType == typeof(bool) ? false : p.ParameterType == typeof(int) ? (int)a[i]
@@ -114,7 +114,7 @@ namespace FixedPrecNet.Tests
                     double got = (double)dreal.t((dynamic)m.Invoke(null, args));
                     Assert.True(Math.Abs(got - want) <= tol * Math.Max(1, Math.Abs(want)), $"{cls.Name}.{f} = {got}, want {want}");
                 }
-            Assert.True(n > 250, $"only {n} wrappers found");
+            Assert.True(n > 320, $"only {n} wrappers found");
         }
 
         // A pole or a domain error gives NaN or an infinity, never a crash (also Boost's assertions on extreme orders).

@@ -12,7 +12,7 @@ namespace FixedPrecNet
 
 
         public static Extended bessel_jv_prime(dynamic nu, dynamic x, bool scaled = false)
-        { return bessel_jv_prime(t(nu), t(x), scaled); }
+        { Extended r = new Extended(); Lib_XReal_BesselJPrime(r.mpPtr, ((Extended)t(nu)).mpPtr, ((Extended)t(x)).mpPtr); return r; }
 
         public static Extended bessel_yv_prime(Extended nu, Extended x, bool scaled = false)
         {

@@ -5,7 +5,7 @@ namespace FixedPrecNet
 		public static float jacobi_ns(dynamic u, dynamic k)
 		{
 			dynamic r;
-			r = jacobi_ns(t(u), t(k));
+			r = 1 / jacobi_sn(t(u), t(k));
 			return r;
 		}
 		public static float jacobi_sc(float u, float k)

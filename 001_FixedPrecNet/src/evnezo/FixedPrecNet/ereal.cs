@@ -6,7 +6,7 @@ namespace FixedPrecNet
     public partial class ereal
     {
         public static GumbelDistClass dist_gumbel(object a, object b)
-        => dist_gumbel(t((dynamic)a), t((dynamic)b));
+        => new GumbelDistClass(t((dynamic)a), t((dynamic)b));
 
         public static HyperexponentialDistClass dist_hyperexponential(ExtendedVec Prob, ExtendedVec Rate)
         => new HyperexponentialDistClass(Prob, Rate);

@@ -11,13 +11,8 @@ namespace FixedPrecNet
 
         public static Extended elliptic_rj(dynamic x, dynamic y, dynamic z, dynamic p)
         {
-            return 
-                ereal
-                .elliptic_rj(
-                    t(x), 
-                    t(y), 
-                    t(z), 
-                    t(p));
+            Extended r = new Extended(); Lib_XReal_EllipticRJ(r.mpPtr, ((Extended)t(x)).mpPtr, ((Extended)t(y)).mpPtr, ((Extended)t(z)).mpPtr, ((Extended)t(p)).mpPtr);
+            return r;
         }
 
         public static Extended jacobi_theta1(Extended x, Extended q)

@@ -6,7 +6,7 @@ namespace FixedPrecNet
 	{
         public static dreal.FisherFDistClass dist_fisher_f(object m, object n)
         {
-            return dist_fisher_f(t((dynamic)m), t((dynamic)n));
+            return new FisherFDistClass(t((dynamic)m), t((dynamic)n));
         }
 
 
