@@ -78,11 +78,21 @@ template <class T, class D> T eval(int target, const D& d, T x) {
     }
 }
 
-// A parameter that is NaN/inf never reaches a Boost constructor unchecked: Boost's checks give NaN.
-template <class T> inline bool finite_all(std::initializer_list<T> v) {
-    for (T a : v) if (!(a == a) || a - a != a - a) return false;
-    return true;
+// Discrete quantiles: Boost 1.74 rounds them to an integer by stepping +-1 while the cdf stays
+// equal (round_to_floor/ceil), which never ends once the quantile passes 2^digits (e.g. float
+// negative binomial r = 1e6, p = 1e-6). So the quantile is first found as a real root (bounded
+// iterations); only where integers are still exact is the default integer rounding redone.
+typedef boost::math::policies::policy<> DefQ;
+typedef boost::math::policies::policy<
+    boost::math::policies::discrete_quantile<boost::math::policies::real>> RealQ;
+template <class T> inline bool small_int(T q) {
+    return std::fabs(q) < std::ldexp(T(1), std::numeric_limits<T>::digits - 2);
 }
+
+template <class T> inline bool fin(T a) { return a == a && a - a == a - a; }
+template <class T> inline bool pos(T a) { return fin(a) && a > 0; }
+template <class T> inline bool nonneg(T a) { return fin(a) && a >= 0; }
+template <class T> inline bool prob(T a) { return a >= 0 && a <= 1; }
 
 // Hyperexponential: probabilities and rates arrive as Eigen vector handles (Matrix<T,-1,-1>*, N x 1).
 template <class T> inline std::vector<T> vec_of(const void* h) {
@@ -93,8 +103,12 @@ template <class T> T hyperexp(int target, const void* prob, const void* rate, T 
     if (!prob || !rate) return fp::nan<T>();
     std::vector<T> p = vec_of<T>(prob), r = vec_of<T>(rate);
     if (p.empty() || p.size() != r.size()) return fp::nan<T>();
-    for (size_t i = 0; i < p.size(); ++i)
-        if (!(p[i] >= 0) || !(r[i] > 0) || !finite_all<T>({p[i], r[i]})) return fp::nan<T>();
+    T sum = 0;  // Boost normalises the probabilities; they must not all be 0
+    for (size_t i = 0; i < p.size(); ++i) {
+        if (!nonneg(p[i]) || !pos(r[i])) return fp::nan<T>();
+        sum += p[i];
+    }
+    if (!pos(sum)) return fp::nan<T>();
     boost::math::hyperexponential_distribution<T> d(p, r);
     return eval<T>(target, d, x);
 }
@@ -111,86 +125,126 @@ template <class T> T hypergeo(int target, uint64_t r, uint64_t n, uint64_t N, T 
 
 // ---- export generators: PREC = SReal/FReal/XReal, TY = float/double/long double, PT = the C
 // parameter type (float*, double*, void*). MK builds the Boost distribution from A, B, C in type T.
-#define FPD_BODY(TY, MK)                                                                           \
+#define FPD_BODY(TY, OK, MK)                                                                       \
     typedef TY T;                                                                                  \
-    fp::guard([&] { fpdist::put<T>(res, fpdist::eval<T>(target, MK, fpdist::rd<T>(xqp))); },      \
+    using fpdist::fin; using fpdist::pos; using fpdist::nonneg; using fpdist::prob;                \
+    fp::guard([&] { fpdist::put<T>(res, (OK) ? fpdist::eval<T>(target, MK, fpdist::rd<T>(xqp))     \
+                                             : fp::nan<T>()); },                                   \
               [&] { fpdist::put<T>(res, fp::nan<T>()); });
 
-#define FPD_E1(PREC, TY, PT, NAME, p1, MK)                                                         \
+#define FPD_BODY_D(TY, OK, MK)                                                                     \
+    typedef TY T;                                                                                  \
+    using fpdist::fin; using fpdist::pos; using fpdist::nonneg; using fpdist::prob;                \
+    fp::guard([&] {                                                                                \
+        const int tg = target == 9 ? 6 : target; /* Boost: median = quantile(1/2) */                 \
+        const T x = target == 9 ? T(0.5) : fpdist::rd<T>(xqp);                                     \
+        T r = fp::nan<T>();                                                                        \
+        if (OK) {                                                                                  \
+            bool dflt = true;                                                                      \
+            if (tg == 6 || tg == 7) {                                                              \
+                typedef fpdist::RealQ P;                                                           \
+                r = fpdist::eval<T>(tg, MK, x);                                                    \
+                dflt = fpdist::small_int(r);                                                       \
+                if (!dflt) r = std::round(r);                                                      \
+            }                                                                                      \
+            if (dflt) { typedef fpdist::DefQ P; r = fpdist::eval<T>(tg, MK, x); }                  \
+        }                                                                                          \
+        fpdist::put<T>(res, r); }, [&] { fpdist::put<T>(res, fp::nan<T>()); });
+
+#define FPD_E1(PREC, TY, PT, NAME, p1, OK, MK)                                                     \
     FP_EXPORT void Lib_##PREC##_##NAME##Dist(int32_t target, PT res, PT xqp, PT p1) {              \
         const TY A = fpdist::rd<TY>(p1);                                                           \
-        FPD_BODY(TY, MK)                                                                           \
+        FPD_BODY(TY, OK, MK)                                                                       \
     }
-#define FPD_E2(PREC, TY, PT, NAME, p1, p2, MK)                                                     \
+#define FPD_E2(PREC, TY, PT, NAME, p1, p2, OK, MK)                                                 \
     FP_EXPORT void Lib_##PREC##_##NAME##Dist(int32_t target, PT res, PT xqp, PT p1, PT p2) {       \
         const TY A = fpdist::rd<TY>(p1), B = fpdist::rd<TY>(p2);                                   \
-        FPD_BODY(TY, MK)                                                                           \
+        FPD_BODY(TY, OK, MK)                                                                       \
     }
-#define FPD_E3(PREC, TY, PT, NAME, p1, p2, p3, MK)                                                 \
+#define FPD_E3(PREC, TY, PT, NAME, p1, p2, p3, OK, MK)                                             \
     FP_EXPORT void Lib_##PREC##_##NAME##Dist(int32_t target, PT res, PT xqp, PT p1, PT p2, PT p3) { \
         const TY A = fpdist::rd<TY>(p1), B = fpdist::rd<TY>(p2), C = fpdist::rd<TY>(p3);           \
-        FPD_BODY(TY, MK)                                                                           \
+        FPD_BODY(TY, OK, MK)                                                                       \
+    }
+
+#define FPD_D1(PREC, TY, PT, NAME, p1, OK, MK)                                                     \
+    FP_EXPORT void Lib_##PREC##_##NAME##Dist(int32_t target, PT res, PT xqp, PT p1) {              \
+        const TY A = fpdist::rd<TY>(p1);                                                           \
+        FPD_BODY_D(TY, OK, MK)                                                                     \
+    }
+#define FPD_D2(PREC, TY, PT, NAME, p1, p2, OK, MK)                                                 \
+    FP_EXPORT void Lib_##PREC##_##NAME##Dist(int32_t target, PT res, PT xqp, PT p1, PT p2) {       \
+        const TY A = fpdist::rd<TY>(p1), B = fpdist::rd<TY>(p2);                                   \
+        FPD_BODY_D(TY, OK, MK)                                                                     \
     }
 
 // The Boost-backed laws, split in two halves (the long double instantiation is heavy: two TUs).
-// Parameters map in the C# order to the Boost constructor arguments.
-#define FPD_LIST_A(E1, E2, E3)                                                                     \
-    E2(Arcsine, a, b, boost::math::arcsine_distribution<T>(A, B))                                  \
-    E1(Bernoulli, p, boost::math::bernoulli_distribution<T>(A))                                    \
-    E2(Beta, a, b, boost::math::beta_distribution<T>(A, B))                                        \
-    E3(BetaNc, nu, mu, lambda1, boost::math::non_central_beta_distribution<T>(A, B, C))            \
-    E2(Binomial, n, p, boost::math::binomial_distribution<T>(A, B))                                \
-    E2(Cauchy, a, b, boost::math::cauchy_distribution<T>(A, B))                                    \
-    E1(Chi2, n, boost::math::chi_squared_distribution<T>(A))                                       \
-    E2(Chi2Nc, n, lambda1, boost::math::non_central_chi_squared_distribution<T>(A, B))             \
-    E1(Exponential, lambda1, boost::math::exponential_distribution<T>(A))                          \
-    E2(FisherF, m, n, boost::math::fisher_f_distribution<T>(A, B))                                 \
-    E3(FisherNc, m, n, lambda1, boost::math::non_central_f_distribution<T>(A, B, C))               \
-    E2(Gamma, a, b, boost::math::gamma_distribution<T>(A, B))                                      \
-    E1(Geometric, p, boost::math::geometric_distribution<T>(A))                                    \
-    E2(Gumbel, a, b, boost::math::extreme_value_distribution<T>(A, B))                             \
-    E2(InverseChi2, a, b, boost::math::inverse_chi_squared_distribution<T>(A, B))                  \
-    E2(InverseGamma, a, b, boost::math::inverse_gamma_distribution<T>(A, B))
+// Parameters map in the C# order to the Boost constructor arguments. OK is the parameter domain,
+// checked before Boost sees the parameters: Boost 1.74 does not check every one under ignore_error
+// (e.g. poisson quantile with a negative mean loops forever), so outside it every target is NaN.
+#define FPD_LIST_A(E1, E2, E3, D1, D2)                                                             \
+    E2(Arcsine, a, b, fin(A) && fin(B) && A < B, boost::math::arcsine_distribution<T>(A, B))       \
+    D1(Bernoulli, p, prob(A), (boost::math::bernoulli_distribution<T, P>(A)))                      \
+    E2(Beta, a, b, pos(A) && pos(B), boost::math::beta_distribution<T>(A, B))                      \
+    E3(BetaNc, nu, mu, lambda1, pos(A) && pos(B) && nonneg(C), boost::math::non_central_beta_distribution<T>(A, B, C)) \
+    D2(Binomial, n, p, nonneg(A) && prob(B), (boost::math::binomial_distribution<T, P>(A, B)))     \
+    E2(Cauchy, a, b, fin(A) && pos(B), boost::math::cauchy_distribution<T>(A, B))                  \
+    E1(Chi2, n, pos(A), boost::math::chi_squared_distribution<T>(A))                               \
+    E2(Chi2Nc, n, lambda1, pos(A) && nonneg(B), boost::math::non_central_chi_squared_distribution<T>(A, B)) \
+    E1(Exponential, lambda1, pos(A), boost::math::exponential_distribution<T>(A))                  \
+    E2(FisherF, m, n, pos(A) && pos(B), boost::math::fisher_f_distribution<T>(A, B))               \
+    E3(FisherNc, m, n, lambda1, pos(A) && pos(B) && nonneg(C), boost::math::non_central_f_distribution<T>(A, B, C)) \
+    E2(Gamma, a, b, pos(A) && pos(B), boost::math::gamma_distribution<T>(A, B))                    \
+    D1(Geometric, p, prob(A) && A > 0, (boost::math::geometric_distribution<T, P>(A)))             \
+    E2(Gumbel, a, b, fin(A) && pos(B), boost::math::extreme_value_distribution<T>(A, B))           \
+    E2(InverseChi2, a, b, pos(A) && pos(B), boost::math::inverse_chi_squared_distribution<T>(A, B)) \
+    E2(InverseGamma, a, b, pos(A) && pos(B), boost::math::inverse_gamma_distribution<T>(A, B))     \
 
-#define FPD_LIST_B(E1, E2, E3)                                                                     \
-    E2(Laplace, a, b, boost::math::laplace_distribution<T>(A, B))                                  \
-    E2(Logistic, loc, scale, boost::math::logistic_distribution<T>(A, B))                          \
-    E2(Lognormal, a, b, boost::math::lognormal_distribution<T>(A, B))                              \
-    E2(NegBinomial, r, p, boost::math::negative_binomial_distribution<T>(A, B))                    \
-    E2(Normal, mu, sigma, boost::math::normal_distribution<T>(A, B))                               \
-    E2(Pareto, k, a, boost::math::pareto_distribution<T>(A, B))                                    \
-    E1(Poisson, mu, boost::math::poisson_distribution<T>(A))                                       \
-    E1(Rayleigh, b, boost::math::rayleigh_distribution<T>(A))                                      \
-    E3(SkewNormal, a, b, c, boost::math::skew_normal_distribution<T>(A, B, C))                     \
-    E1(StudentT, n, boost::math::students_t_distribution<T>(A))                                    \
-    E2(StudentTNc, n, delta, boost::math::non_central_t_distribution<T>(A, B))                     \
-    E3(Triangular, a, m, b, boost::math::triangular_distribution<T>(A, B, C))                      \
-    E2(Uniform, a, b, boost::math::uniform_distribution<T>(A, B))                                  \
-    E2(Wald, mu, b, boost::math::inverse_gaussian_distribution<T>(A, B))                           \
-    E2(Weibull, a, b, boost::math::weibull_distribution<T>(A, B))
+#define FPD_LIST_B(E1, E2, E3, D1, D2)                                                             \
+    E2(Laplace, a, b, fin(A) && pos(B), boost::math::laplace_distribution<T>(A, B))                \
+    E2(Logistic, loc, scale, fin(A) && pos(B), boost::math::logistic_distribution<T>(A, B))        \
+    E2(Lognormal, a, b, fin(A) && pos(B), boost::math::lognormal_distribution<T>(A, B))            \
+    D2(NegBinomial, r, p, pos(A) && prob(B) && B > 0, (boost::math::negative_binomial_distribution<T, P>(A, B))) \
+    E2(Normal, mu, sigma, fin(A) && pos(B), boost::math::normal_distribution<T>(A, B))             \
+    E2(Pareto, k, a, pos(A) && pos(B), boost::math::pareto_distribution<T>(A, B))                  \
+    D1(Poisson, mu, nonneg(A), (boost::math::poisson_distribution<T, P>(A)))                       \
+    E1(Rayleigh, b, pos(A), boost::math::rayleigh_distribution<T>(A))                              \
+    E3(SkewNormal, a, b, c, fin(A) && pos(B) && fin(C), boost::math::skew_normal_distribution<T>(A, B, C)) \
+    E1(StudentT, n, A > 0, boost::math::students_t_distribution<T>(A))                             \
+    E2(StudentTNc, n, delta, A > 0 && fin(B), boost::math::non_central_t_distribution<T>(A, B))    \
+    E3(Triangular, a, m, b, fin(A) && fin(B) && fin(C) && A <= B && B <= C && A < C, boost::math::triangular_distribution<T>(A, B, C)) \
+    E2(Uniform, a, b, fin(A) && fin(B) && A < B, boost::math::uniform_distribution<T>(A, B))       \
+    E2(Wald, mu, b, pos(A) && pos(B), boost::math::inverse_gaussian_distribution<T>(A, B))         \
+    E2(Weibull, a, b, pos(A) && pos(B), boost::math::weibull_distribution<T>(A, B))                \
 
 // Hyperexponential and hypergeometric have their own parameter types.
 #define FPD_SPECIAL(PREC, TY, PT)                                                                  \
     FP_EXPORT void Lib_##PREC##_HyperexponentialDist(int32_t target, PT res, PT xqp, void* Prob,   \
                                                      void* Rate) {                                 \
-        fp::guard([&] { fpdist::put<TY>(res, fpdist::hyperexp<TY>(target, Prob, Rate,             \
+        fp::guard([&] { fpdist::put<TY>(res, fpdist::hyperexp<TY>(target, Prob, Rate,              \
                                                                   fpdist::rd<TY>(xqp))); },        \
                   [&] { fpdist::put<TY>(res, fp::nan<TY>()); });                                   \
     }                                                                                              \
     FP_EXPORT void Lib_##PREC##_HypergeometricDist(int32_t target, PT res, PT xqp, uint64_t r,     \
                                                    uint64_t n, uint64_t NN) {                      \
-        fp::guard([&] { fpdist::put<TY>(res, fpdist::hypergeo<TY>(target, r, n, NN,               \
+        fp::guard([&] { fpdist::put<TY>(res, fpdist::hypergeo<TY>(target, r, n, NN,                \
                                                                   fpdist::rd<TY>(xqp))); },        \
                   [&] { fpdist::put<TY>(res, fp::nan<TY>()); });                                   \
     }
 
-// Per-precision adapters: FPD_LIST_A(FPD_E1_SReal, FPD_E2_SReal, FPD_E3_SReal) emits the SReal half.
-#define FPD_E1_SReal(N, p1, MK) FPD_E1(SReal, float, float*, N, p1, MK)
-#define FPD_E2_SReal(N, p1, p2, MK) FPD_E2(SReal, float, float*, N, p1, p2, MK)
-#define FPD_E3_SReal(N, p1, p2, p3, MK) FPD_E3(SReal, float, float*, N, p1, p2, p3, MK)
-#define FPD_E1_FReal(N, p1, MK) FPD_E1(FReal, double, double*, N, p1, MK)
-#define FPD_E2_FReal(N, p1, p2, MK) FPD_E2(FReal, double, double*, N, p1, p2, MK)
-#define FPD_E3_FReal(N, p1, p2, p3, MK) FPD_E3(FReal, double, double*, N, p1, p2, p3, MK)
-#define FPD_E1_XReal(N, p1, MK) FPD_E1(XReal, long double, void*, N, p1, MK)
-#define FPD_E2_XReal(N, p1, p2, MK) FPD_E2(XReal, long double, void*, N, p1, p2, MK)
-#define FPD_E3_XReal(N, p1, p2, p3, MK) FPD_E3(XReal, long double, void*, N, p1, p2, p3, MK)
+// Per-precision adapters: FPD_LIST_A(FPD_E1_SReal, ..., FPD_D2_SReal) emits the SReal half.
+#define FPD_E1_SReal(N, p1, OK, MK) FPD_E1(SReal, float, float*, N, p1, OK, MK)
+#define FPD_E2_SReal(N, p1, p2, OK, MK) FPD_E2(SReal, float, float*, N, p1, p2, OK, MK)
+#define FPD_E3_SReal(N, p1, p2, p3, OK, MK) FPD_E3(SReal, float, float*, N, p1, p2, p3, OK, MK)
+#define FPD_D1_SReal(N, p1, OK, MK) FPD_D1(SReal, float, float*, N, p1, OK, MK)
+#define FPD_D2_SReal(N, p1, p2, OK, MK) FPD_D2(SReal, float, float*, N, p1, p2, OK, MK)
+#define FPD_E1_FReal(N, p1, OK, MK) FPD_E1(FReal, double, double*, N, p1, OK, MK)
+#define FPD_E2_FReal(N, p1, p2, OK, MK) FPD_E2(FReal, double, double*, N, p1, p2, OK, MK)
+#define FPD_E3_FReal(N, p1, p2, p3, OK, MK) FPD_E3(FReal, double, double*, N, p1, p2, p3, OK, MK)
+#define FPD_D1_FReal(N, p1, OK, MK) FPD_D1(FReal, double, double*, N, p1, OK, MK)
+#define FPD_D2_FReal(N, p1, p2, OK, MK) FPD_D2(FReal, double, double*, N, p1, p2, OK, MK)
+#define FPD_E1_XReal(N, p1, OK, MK) FPD_E1(XReal, long double, void*, N, p1, OK, MK)
+#define FPD_E2_XReal(N, p1, p2, OK, MK) FPD_E2(XReal, long double, void*, N, p1, p2, OK, MK)
+#define FPD_E3_XReal(N, p1, p2, p3, OK, MK) FPD_E3(XReal, long double, void*, N, p1, p2, p3, OK, MK)
+#define FPD_D1_XReal(N, p1, OK, MK) FPD_D1(XReal, long double, void*, N, p1, OK, MK)
+#define FPD_D2_XReal(N, p1, p2, OK, MK) FPD_D2(XReal, long double, void*, N, p1, p2, OK, MK)

@@ -3,5 +3,5 @@
 // first half (Arcsine .. InverseGamma, plus hyperexponential/hypergeometric); see fp_dist.hpp.
 #include "fp_dist.hpp"
 
-FPD_LIST_A(FPD_E1_XReal, FPD_E2_XReal, FPD_E3_XReal)
+FPD_LIST_A(FPD_E1_XReal, FPD_E2_XReal, FPD_E3_XReal, FPD_D1_XReal, FPD_D2_XReal)
 FPD_SPECIAL(XReal, long double, void*)

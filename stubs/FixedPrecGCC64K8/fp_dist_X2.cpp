@@ -3,4 +3,4 @@
 // second half (Laplace .. Weibull); see fp_dist.hpp.
 #include "fp_dist.hpp"
 
-FPD_LIST_B(FPD_E1_XReal, FPD_E2_XReal, FPD_E3_XReal)
+FPD_LIST_B(FPD_E1_XReal, FPD_E2_XReal, FPD_E3_XReal, FPD_D1_XReal, FPD_D2_XReal)
