@@ -21,6 +21,15 @@
 #ifndef eigen_assert
 #define eigen_assert(x) do { if (!(x)) throw std::runtime_error("Eigen assertion: " #x); } while (0)
 #endif
+// Likewise a failed Boost assertion (BOOST_ASSERT: Boost.Math asserts on some extreme arguments,
+// e.g. Bessel functions of order -1e30) throws into the guard instead of calling abort().
+#ifndef BOOST_ENABLE_ASSERT_HANDLER
+#define BOOST_ENABLE_ASSERT_HANDLER
+namespace boost {
+inline void assertion_failed(char const* expr, char const*, char const*, long) { throw std::runtime_error(expr); }
+inline void assertion_failed_msg(char const* expr, char const*, char const*, char const*, long) { throw std::runtime_error(expr); }
+} // namespace boost
+#endif
 
 #include <cstdint>
 #include <cstring>
