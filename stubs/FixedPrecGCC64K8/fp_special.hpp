@@ -2,7 +2,9 @@
 // Special functions (family 4): the few pieces Boost.Math 1.74 does not do as the C# wants them.
 // - factorial, double factorial, rising/falling factorial, binomial for real arguments
 //   (Boost takes unsigned/int orders; other values go through the gamma function);
-// - Chebyshev T/U for negative degrees; cylindrical Bessel poles at x = 0 and an order limit;
+// - Chebyshev T/U for negative degrees; cylindrical Bessel poles at x = 0;
+// - argument limits where Boost would crash or not return (Bessel orders, 1F1, incomplete beta,
+//   polygamma of large order at x < 0, INT32_MIN orders);
 // - Jacobi theta 1..4 in (x, nome q) (not in Boost 1.74): q-series for small q, Jacobi's
 //   imaginary transformation (Poisson summation) for q towards 1;
 // - spherical Bessel j, y, i, k of any integer order, their derivatives and exp-scaling.
@@ -78,6 +80,30 @@ template <class T> T chebyshev_u(int32_t n, T x) {
     if (n >= 0) return bm::chebyshev_u(static_cast<unsigned>(n), x);
     if (n == -1) return T(0);
     return -bm::chebyshev_u(static_cast<unsigned>(-static_cast<int64_t>(n) - 2), x);
+}
+
+// Argument ranges where Boost 1.74 crashes, runs for minutes or leaves the range of the function;
+// outside them the export gives NaN (need() throws into the guard).
+inline void need(bool ok) { if (!ok) throw std::domain_error("argument beyond the supported range"); }
+// 1F1(a; b; x): |a|, |b| <= 1e7 (beyond ~1e8 Boost segfaults or loops).
+template <class T> bool hyp_ok(T a, T b) { using std::fabs; return fabs(a) <= T(1e7) && fabs(b) <= T(1e7); }
+// incomplete beta: a, b <= 1e15 (from ~1e17 on Boost returns values > 1 after seconds, 1e30 takes minutes).
+template <class T> bool beta_ok(T a, T b = T(1)) { using std::fabs; return fabs(a) <= T(1e15) && fabs(b) <= T(1e15); }
+// Boost negates integer orders (legendre_p(l, m), spherical harmonics): -INT32_MIN overflows and recurses forever.
+inline int32_t negatable(int32_t n) { need(n != INT32_MIN); return n; }
+
+// ψ^(n)(x). For x < 0 Boost's reflection builds tables of O(n^2) memory (gigabytes from n ~ 10^5 on), so
+// for n > 2000: at a half-integer x with n even the terms of the poles around x cancel pairwise and
+// ψ^(n)(x) = ψ^(n)(1 - x); otherwise the nearest pole, at distance |r| <= 1/2, dominates and
+// |ψ^(n)(x)| >= n! 2^(n+1) overflows every type here: the result is ±inf with the sign of (-1)^(n+1) r^-(n+1).
+template <class T> T polygamma(int32_t n, T x) {
+    using std::round; using std::fabs;
+    if (x < 0 && n > 2000 && !is_int(x)) {
+        T r = x - round(x);
+        if (fabs(r) == T(0.5) && n % 2 == 0) return bm::polygamma(n, 1 - x);
+        return (n % 2 == 0 && r > 0) ? -inf<T>() : inf<T>();
+    }
+    return bm::polygamma(n, x);
 }
 
 // Bessel orders beyond 10^6 give NaN: Boost's recurrences there take seconds to hours (or assert).

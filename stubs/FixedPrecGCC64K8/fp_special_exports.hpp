@@ -36,6 +36,10 @@
 
 namespace bm = boost::math;
 using fp::sp::u;
+using fp::sp::need;
+using fp::sp::negatable;
+using fp::sp::beta_ok;
+using fp::sp::hyp_ok;
 
 #if SP_GROUP == 1
 #include <boost/math/special_functions/digamma.hpp>
@@ -55,7 +59,7 @@ SP_R2(TgammaRatio, bm::tgamma_ratio(a, b))
 SP_R2(TgammaDeltaRatio, bm::tgamma_delta_ratio(a, b))
 SP_R1(Digamma, bm::digamma(a))
 SP_R1(Trigamma, bm::trigamma(a))
-SP_I1(Polygamma, bm::polygamma(n, a))
+SP_I1(Polygamma, fp::sp::polygamma(n, a))
 SP_R1(Factorial, fp::sp::factorial(a))
 SP_R1(DoubleFactorial, fp::sp::double_factorial(a))
 SP_R2(RisingFactorial, fp::sp::rising_factorial(a, b))
@@ -73,17 +77,17 @@ SP_R2(TgammaLower, bm::tgamma_lower(a, b))
 SP_R2(TgammaUpper, bm::tgamma(a, b))
 // beta: (a, b, x), inverses (a, b, p|q), in a (b, x, p|q), in b (a, x, p|q)
 SP_R2(Beta, bm::beta(a, b))
-SP_R3(IBeta, bm::ibeta(a, b, c))
-SP_R3(IBetac, bm::ibetac(a, b, c))
-SP_R3(IBetaInv, bm::ibeta_inv(a, b, c))
-SP_R3(IBetacInv, bm::ibetac_inv(a, b, c))
-SP_R3(IBetaInva, bm::ibeta_inva(a, b, c))
-SP_R3(IBetacInva, bm::ibetac_inva(a, b, c))
-SP_R3(IBetaInvb, bm::ibeta_invb(a, b, c))
-SP_R3(IBetacInvb, bm::ibetac_invb(a, b, c))
-SP_R3(IBetaNonNormalized, bm::beta(a, b, c))
-SP_R3(IBetacNonNormalized, bm::betac(a, b, c))
-SP_R3(IBetaDerivative, bm::ibeta_derivative(a, b, c))
+SP_R3(IBeta, (need(beta_ok(a, b)), bm::ibeta(a, b, c)))
+SP_R3(IBetac, (need(beta_ok(a, b)), bm::ibetac(a, b, c)))
+SP_R3(IBetaInv, (need(beta_ok(a, b)), bm::ibeta_inv(a, b, c)))
+SP_R3(IBetacInv, (need(beta_ok(a, b)), bm::ibetac_inv(a, b, c)))
+SP_R3(IBetaInva, (need(beta_ok(a)), bm::ibeta_inva(a, b, c)))
+SP_R3(IBetacInva, (need(beta_ok(a)), bm::ibetac_inva(a, b, c)))
+SP_R3(IBetaInvb, (need(beta_ok(a)), bm::ibeta_invb(a, b, c)))
+SP_R3(IBetacInvb, (need(beta_ok(a)), bm::ibetac_invb(a, b, c)))
+SP_R3(IBetaNonNormalized, (need(beta_ok(a, b)), bm::beta(a, b, c)))
+SP_R3(IBetacNonNormalized, (need(beta_ok(a, b)), bm::betac(a, b, c)))
+SP_R3(IBetaDerivative, (need(beta_ok(a, b)), bm::ibeta_derivative(a, b, c)))
 // error function
 SP_R1(Erf_, bm::erf(a))
 SP_R1(Erfc_, bm::erfc(a))
@@ -176,12 +180,12 @@ SP_R2(JacobiTheta4, fp::sp::theta<SP_W>(4, a, b))
 #include <boost/math/special_functions/spherical_harmonic.hpp>
 // hypergeometric 0F1(; b; x), 1F1(a; b; x), regularised 1F1 / Γ(b), log |1F1|
 SP_R2(Hypergeo0F1, bm::hypergeometric_0F1(a, b))
-SP_R3(Hypergeo1F1, bm::hypergeometric_1F1(a, b, c))
-SP_R3(Hypergeo1F1r, bm::hypergeometric_1F1_regularized(a, b, c))
-SP_R3(LogHypergeo1F1, bm::log_hypergeometric_1F1(a, b, c))
+SP_R3(Hypergeo1F1, (need(hyp_ok(a, b)), bm::hypergeometric_1F1(a, b, c)))
+SP_R3(Hypergeo1F1r, (need(hyp_ok(a, b)), bm::hypergeometric_1F1_regularized(a, b, c)))
+SP_R3(LogHypergeo1F1, (need(hyp_ok(a, b)), bm::log_hypergeometric_1F1(a, b, c)))
 // orthogonal polynomials: degree n (and order m) first
-SP_I1(LegendreP, bm::legendre_p(n, a))
-SP_II1(LegendrePM, bm::legendre_p(n, m, a))
+SP_I1(LegendreP, bm::legendre_p(negatable(n), a))
+SP_II1(LegendrePM, bm::legendre_p(negatable(n), negatable(m), a))
 SP_I1(LegendreQ, bm::legendre_q(u(n), a))
 SP_I1(Laguerre, bm::laguerre(u(n), a))
 SP_II1(LaguerreM, bm::laguerre(u(n), u(m), a))
@@ -191,6 +195,6 @@ SP_I1(ChebyshevU, fp::sp::chebyshev_u(n, a))
 SP_I2(Gegenbauer, bm::gegenbauer(u(n), a, b))
 SP_I3(Jacobi, bm::jacobi(u(n), a, b, c))
 // spherical harmonics Y_n^m(θ, φ): real and imaginary parts
-SP_II2(SphericalHarmonicR, bm::spherical_harmonic_r(u(n), m, a, b))
-SP_II2(SphericalHarmonicI, bm::spherical_harmonic_i(u(n), m, a, b))
+SP_II2(SphericalHarmonicR, bm::spherical_harmonic_r(u(n), negatable(m), a, b))
+SP_II2(SphericalHarmonicI, bm::spherical_harmonic_i(u(n), negatable(m), a, b))
 #endif
