@@ -64,6 +64,20 @@ namespace FixedPrecNet.Tests
         }
 
         [Fact]
+        public void OctupleWithPlainNumbers()
+        {
+            Octuple five = oreal.t(5);
+            Assert.True(five + 1 == oreal.t(6) && 1 + five == oreal.t(6));
+            Assert.True(five - 2.5 == oreal.t(2.5) && 1 - five == oreal.t(-4));
+            Assert.True(five * 2.5 == oreal.t(12.5) && 2 * five == oreal.t(10));
+            Assert.True(five / 2 == oreal.t(2.5) && 10.0 / five == oreal.t(2));
+            Assert.True(five > 4 && five >= 5 && five < 5.5 && five <= 5 && five == 5 && five != 4);
+            Assert.True(5 < oreal.t(6) && 6.0 > five && 5 >= five && 5 <= five && 5 == five && 4 != five);
+            Assert.False(five > 5 || 5.0 < five || five == 5.5 || 5 != five);
+            Assert.True(oreal.t("1e40") + 1 - oreal.t("1e40") == 1);   // beyond double's digits
+        }
+
+        [Fact]
         public void RealWithComplex()
         {
             ExtendedC z = ereal.t(2) + ecplx.onej;            // 2 + i

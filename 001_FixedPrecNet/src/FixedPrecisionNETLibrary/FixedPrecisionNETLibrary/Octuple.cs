@@ -110,51 +110,51 @@ namespace FixedPrecNet
         //comparison
         public static bool operator >=(Octuple x, dynamic y)
         {
-            return x >= y.t(typeof(oreal));
+            return x >= oreal.t(y);
         }
         public static bool operator <=(Octuple x, dynamic y)
         {
-            return x <= y.t(typeof(oreal));
+            return x <= oreal.t(y);
         }
         public static bool operator >=(dynamic x, Octuple y)
         {
-            return x.t(typeof(oreal)) >= y;
+            return oreal.t(x) >= y;
         }
         public static bool operator <=(dynamic x, Octuple y)
         {
-            return x.t(typeof(oreal)) <= y;
+            return oreal.t(x) <= y;
         }
         public static bool operator >(Octuple x, dynamic y)
         {
-            return x > y.t(typeof(oreal));
+            return x > oreal.t(y);
         }
         public static bool operator <(Octuple x, dynamic y)
         {
-            return x < y.t(typeof(oreal));
+            return x < oreal.t(y);
         }
         public static bool operator >(dynamic x, Octuple y)
         {
-            return x.t(typeof(oreal)) > y;
+            return oreal.t(x) > y;
         }
         public static bool operator <(dynamic x, Octuple y)
         {
-            return x.t(typeof(oreal)) < y;
+            return oreal.t(x) < y;
         }
         public static bool operator ==(Octuple x, dynamic y)
         {
-            return x == y.t(typeof(oreal));
+            return x == oreal.t(y);
         }
         public static bool operator !=(Octuple x, dynamic y)
         {
-            return x != y.t(typeof(oreal));
+            return x != oreal.t(y);
         }
         public static bool operator ==(dynamic x, Octuple y)
         {
-            return x.t(typeof(oreal)) == y;
+            return oreal.t(x) == y;
         }
         public static bool operator !=(dynamic x, Octuple y)
         {
-            return x.t(typeof(oreal)) != y;
+            return oreal.t(x) != y;
         }
 
         public static bool operator == (Octuple x, Octuple y)
@@ -201,8 +201,8 @@ namespace FixedPrecNet
         }
 
         // Plus
-        public static Octuple operator +(Octuple x, dynamic i) { return x + i.t(typeof(oreal)); }
-        public static Octuple operator +(dynamic i, Octuple x) { return i.t(typeof(oreal)) + x; }
+        public static Octuple operator +(Octuple x, dynamic i) { return x + oreal.t(i); }
+        public static Octuple operator +(dynamic i, Octuple x) { return oreal.t(i) + x; }
 
         public static OctupleC operator +(Octuple x, OctupleC y)
         {
@@ -225,8 +225,8 @@ namespace FixedPrecNet
         }
 
         // Minus
-        public static Octuple operator -(Octuple x, dynamic y) { return x - y.t(typeof(oreal)); }
-        public static Octuple operator -(dynamic x, Octuple y) { return x.t(typeof(oreal)) - y; }
+        public static Octuple operator -(Octuple x, dynamic y) { return x - oreal.t(y); }
+        public static Octuple operator -(dynamic x, Octuple y) { return oreal.t(x) - y; }
         
         public static OctupleC operator -(Octuple x, OctupleC y) { 
             OctupleC z = new OctupleC(); 
@@ -243,8 +243,8 @@ namespace FixedPrecNet
         }
 
         // Multiplicaion
-        public static Octuple operator *(Octuple x, dynamic y) { return x * y.t(typeof(oreal)); }
-        public static Octuple operator *(dynamic x, Octuple y) { return x.t(typeof(oreal)) * y; }
+        public static Octuple operator *(Octuple x, dynamic y) { return x * oreal.t(y); }
+        public static Octuple operator *(dynamic x, Octuple y) { return oreal.t(x) * y; }
         public static OctupleC operator *(Octuple x, OctupleC y)
         {
             OctupleC z = new OctupleC();
@@ -259,8 +259,8 @@ namespace FixedPrecNet
             olib.Lib_Eigen_OReal_BasicArithmetic(1,24, Mout.mpPtr, 9, M1.mpPtr, M2.mpPtr);
             return Mout;
         }
-        public static Octuple operator /(Octuple x, dynamic y) { return x / y.t(typeof(oreal)); }
-        public static Octuple operator /(dynamic x, Octuple y) { return x.t(typeof(oreal)) / y; }
+        public static Octuple operator /(Octuple x, dynamic y) { return x / oreal.t(y); }
+        public static Octuple operator /(dynamic x, Octuple y) { return oreal.t(x) / y; }
         public static OctupleC operator /(Octuple x, OctupleC y) {
             OctupleC z = new OctupleC();
             Lib_OCplx_OReal_Div(z.mpPtr, y.mpPtr, x.mpPtr);
