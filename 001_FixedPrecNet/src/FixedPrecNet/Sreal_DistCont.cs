@@ -108,6 +108,13 @@ namespace FixedPrecNet
                     // sf
                     cdf = pow(-powm1(xqp, a), b);
                 }
+                Single m1 = t(0), m2 = t(0), m3 = t(0), m4 = t(0), v = t(0);
+                if (target >= 8 && target <= 15)
+                {
+                    // raw moments E[X^j] and the variance
+                    m1 = b * beta(1 + 1 / a, b); m2 = b * beta(1 + 2 / a, b); m3 = b * beta(1 + 3 / a, b); m4 = b * beta(1 + 4 / a, b);
+                    v = m2 - m1 * m1;
+                }
                 switch (target)
                 {
                     case 1:	// pdf
@@ -124,30 +131,30 @@ namespace FixedPrecNet
                         return pow(-pow1pm1(-xqp, 1 / b), 1 / a);
                     case 7:	// isf
                         return pow(-powm1(xqp, 1 / b), 1 / a);
-                    case 8:	// median
-                        return t(8);
-                    case 9:	// mean
-                        return t(9);
-                    case 10:	// var
-                        return t(10);
-                    case 11:	// skew
-                        return t(11);
-                    case 12:	// kurt
-                        return t(12);
-                    case 13:	// excess_kurt
-                        return t(13);
-                    case 14:	// mode
-                        return t(14);
-                    case 15:	// range
-                        return t(15);
-                    case 16:	// lower
-                        return t(16);
-                    case 17:	// upper
-                        return t(17);
-                    case 18:	// entropy
-                        return t(18);
-                    case 19:	// characteristic_function
-                        return t(19);
+                    case 8:	// mean
+                        return m1;
+                    case 9:	// median
+                        return pow(-powm1(2, -1 / b), 1 / a);
+                    case 10:	// mode
+                        return (a >= 1 && b >= 1) ? pow((a - 1) / (a * b - 1), 1 / a) : nan;
+                    case 11:	// variance
+                        return v;
+                    case 12:	// stdev
+                        return sqrt(v);
+                    case 13:	// skewness
+                        return (m3 - 3 * m1 * v - m1 * m1 * m1) / pow(v, 1.5f);
+                    case 14:	// kurtosis
+                        return (m4 - 4 * m1 * m3 + 6 * m1 * m1 * m2 - 3 * m1 * m1 * m1 * m1) / (v * v);
+                    case 15:	// kurtosis_excess
+                        return kurtosis() - 3;
+                    case 16:	// support lower
+                        return 0;
+                    case 17:	// support upper
+                        return 1;
+                    case 18:	// range lower
+                        return 0;
+                    case 19:	// range upper
+                        return 1;
                     default:
                         return t(0);
                 }
@@ -325,30 +332,30 @@ namespace FixedPrecNet
                             erfInv = 2 * erfInv * erfInv;
                             return a + b / erfInv;
                         }
-                    case 8:	// median
-                        return t(8);
-                    case 9:	// mean
-                        return t(9);
-                    case 10:	// var
-                        return t(10);
-                    case 11:	// skew
-                        return t(11);
-                    case 12:	// kurt
-                        return t(12);
-                    case 13:	// excess_kurt
-                        return t(13);
-                    case 14:	// mode
-                        return t(14);
-                    case 15:	// range
-                        return t(15);
-                    case 16:	// lower
-                        return t(16);
-                    case 17:	// upper
-                        return t(17);
-                    case 18:	// entropy
-                        return t(18);
-                    case 19:	// characteristic_function
-                        return t(19);
+                    case 8:	// mean
+                        return inf;
+                    case 9:	// median
+                        return a + b / (2 * pow(erfc_inv(0.5f), 2));
+                    case 10:	// mode
+                        return a + b / 3;
+                    case 11:	// variance
+                        return inf;
+                    case 12:	// stdev
+                        return inf;
+                    case 13:	// skewness
+                        return nan;
+                    case 14:	// kurtosis
+                        return nan;
+                    case 15:	// kurtosis_excess
+                        return nan;
+                    case 16:	// support lower
+                        return a;
+                    case 17:	// support upper
+                        return maxvalue();
+                    case 18:	// range lower
+                        return a;
+                    case 19:	// range upper
+                        return maxvalue();
                     default:
                         return t(0);
                 }
@@ -423,30 +430,30 @@ namespace FixedPrecNet
                             erfInv = 2 * erfInv * erfInv;
                             return a - b * log(erfInv);
                         }
-                    case 8:	// median
-                        return t(8);
-                    case 9:	// mean
-                        return t(9);
-                    case 10:	// var
-                        return t(10);
-                    case 11:	// skew
-                        return t(11);
-                    case 12:	// kurt
-                        return t(12);
-                    case 13:	// excess_kurt
-                        return t(13);
-                    case 14:	// mode
-                        return t(14);
-                    case 15:	// range
-                        return t(15);
-                    case 16:	// lower
-                        return t(16);
-                    case 17:	// upper
-                        return t(17);
-                    case 18:	// entropy
-                        return t(18);
-                    case 19:	// characteristic_function
-                        return t(19);
+                    case 8:	// mean
+                        return a + b * (egamma + ln2);
+                    case 9:	// median
+                        return qtf(0.5f);
+                    case 10:	// mode
+                        return a;
+                    case 11:	// variance
+                        return pi * pi * b * b / 2;
+                    case 12:	// stdev
+                        return sqrt(variance());
+                    case 13:	// skewness
+                        return 28 * sqrt(2) * zeta(3) / pow(pi, 3);
+                    case 14:	// kurtosis
+                        return 7;
+                    case 15:	// kurtosis_excess
+                        return 4;
+                    case 16:	// support lower
+                        return -maxvalue();
+                    case 17:	// support upper
+                        return maxvalue();
+                    case 18:	// range lower
+                        return -maxvalue();
+                    case 19:	// range upper
+                        return maxvalue();
                     default:
                         return t(0);
                 }
@@ -524,6 +531,13 @@ namespace FixedPrecNet
                 {
                     cdf = dist_chi2(n).sf(xqp * xqp);
                 }
+                Single m1 = t(0), m2 = t(0), m3 = t(0), m4 = t(0), v = t(0);
+                if (target >= 8 && target <= 15)
+                {
+                    // raw moments E[X^j] and the variance
+                    m1 = sqrt(2) * gamma_ratio((n + 1) / 2, n / 2); m2 = n; m3 = (n + 1) * m1; m4 = n * (n + 2);
+                    v = m2 - m1 * m1;
+                }
                 switch (target)
                 {
                     case 1:	// pdf
@@ -540,30 +554,30 @@ namespace FixedPrecNet
                         return sqrt(dist_chi2(n).qtf(xqp));
                     case 7:	// isf
                         return sqrt(dist_chi2(n).isf(xqp));
-                    case 8:	// median
-                        return t(8);
-                    case 9:	// mean
-                        return t(9);
-                    case 10:	// var
-                        return t(10);
-                    case 11:	// skew
-                        return t(11);
-                    case 12:	// kurt
-                        return t(12);
-                    case 13:	// excess_kurt
-                        return t(13);
-                    case 14:	// mode
-                        return t(14);
-                    case 15:	// range
-                        return t(15);
-                    case 16:	// lower
-                        return t(16);
-                    case 17:	// upper
-                        return t(17);
-                    case 18:	// entropy
-                        return t(18);
-                    case 19:	// characteristic_function
-                        return t(19);
+                    case 8:	// mean
+                        return m1;
+                    case 9:	// median
+                        return qtf(0.5f);
+                    case 10:	// mode
+                        return sqrt(n - 1);
+                    case 11:	// variance
+                        return v;
+                    case 12:	// stdev
+                        return sqrt(v);
+                    case 13:	// skewness
+                        return (m3 - 3 * m1 * v - m1 * m1 * m1) / pow(v, 1.5f);
+                    case 14:	// kurtosis
+                        return (m4 - 4 * m1 * m3 + 6 * m1 * m1 * m2 - 3 * m1 * m1 * m1 * m1) / (v * v);
+                    case 15:	// kurtosis_excess
+                        return kurtosis() - 3;
+                    case 16:	// support lower
+                        return 0;
+                    case 17:	// support upper
+                        return maxvalue();
+                    case 18:	// range lower
+                        return 0;
+                    case 19:	// range upper
+                        return maxvalue();
                     default:
                         return t(0);
                 }
@@ -687,30 +701,30 @@ namespace FixedPrecNet
                             Single kUpper = t(1.5);
                             return b * sqrt(2 * gamma_q_inv(kUpper, xqp));
                         }
-                    case 8:	// median
-                        return t(8);
-                    case 9:	// mean
-                        return t(9);
-                    case 10:	// var
-                        return t(10);
-                    case 11:	// skew
-                        return t(11);
-                    case 12:	// kurt
-                        return t(12);
-                    case 13:	// excess_kurt
-                        return t(13);
-                    case 14:	// mode
-                        return t(14);
-                    case 15:	// range
-                        return t(15);
-                    case 16:	// lower
-                        return t(16);
-                    case 17:	// upper
-                        return t(17);
-                    case 18:	// entropy
-                        return t(18);
-                    case 19:	// characteristic_function
-                        return t(19);
+                    case 8:	// mean
+                        return 2 * b * sqrt(2 / pi);
+                    case 9:	// median
+                        return qtf(0.5f);
+                    case 10:	// mode
+                        return b * sqrt(2);
+                    case 11:	// variance
+                        return b * b * (3 * pi - 8) / pi;
+                    case 12:	// stdev
+                        return sqrt(variance());
+                    case 13:	// skewness
+                        return 2 * sqrt(2) * (16 - 5 * pi) / pow(3 * pi - 8, 1.5f);
+                    case 14:	// kurtosis
+                        return kurtosis_excess() + 3;
+                    case 15:	// kurtosis_excess
+                        return 4 * (-96 + 40 * pi - 3 * pi * pi) / ((3 * pi - 8) * (3 * pi - 8));
+                    case 16:	// support lower
+                        return 0;
+                    case 17:	// support upper
+                        return maxvalue();
+                    case 18:	// range lower
+                        return 0;
+                    case 19:	// range upper
+                        return maxvalue();
                     default:
                         return t(0);
                 }

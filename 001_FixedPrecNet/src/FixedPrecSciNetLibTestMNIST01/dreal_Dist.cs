@@ -136,6 +136,13 @@ namespace FixedPrecNet
 					cdf = pow( -powm1( xqp, a ), b );
 				}
 
+				double m1 = t( 0 ), m2 = t( 0 ), m3 = t( 0 ), m4 = t( 0 ), v = t( 0 ); // raw moments E[X^j] and the variance
+				if ( ( target >= 8 ) && ( target <= 15 ) )
+				{
+					m1 = b * beta( 1.0 + 1.0 / a, b ); m2 = b * beta( 1.0 + 2.0 / a, b ); m3 = b * beta( 1.0 + 3.0 / a, b ); m4 = b * beta( 1.0 + 4.0 / a, b );
+					v = m2 - m1 * m1;
+				}
+
 				double result = t( 0 );
 				switch ( target )
 				{
@@ -168,51 +175,51 @@ namespace FixedPrecNet
 						break;
 					}
 				case 8: {
-						result = t( 8 );
+						result = m1;
 						break;
 					}
 				case 9: {
-						result = t( 9 );
+						result = pow( -powm1( 2.0, -1.0 / b ), 1.0 / a );
 						break;
 					}
 				case 10: {
-						result = t( 10 );
+						result = ( a >= 1.0 && b >= 1.0 ) ? pow( ( a - 1.0 ) / ( a * b - 1.0 ), 1.0 / a ) : nan;
 						break;
 					}
 				case 11: {
-						result = t( 11 );
+						result = v;
 						break;
 					}
 				case 12: {
-						result = t( 12 );
+						result = sqrt( v );
 						break;
 					}
 				case 13: {
-						result = t( 13 );
+						result = ( m3 - 3.0 * m1 * v - m1 * m1 * m1 ) / pow( v, 1.5 );
 						break;
 					}
 				case 14: {
-						result = t( 14 );
+						result = ( m4 - 4.0 * m1 * m3 + 6.0 * m1 * m1 * m2 - 3.0 * m1 * m1 * m1 * m1 ) / ( v * v );
 						break;
 					}
 				case 15: {
-						result = t( 15 );
+						result = kurtosis() - 3.0;
 						break;
 					}
 				case 16: {
-						result = t( 16 );
+						result = 0.0;
 						break;
 					}
 				case 17: {
-						result = t( 17 );
+						result = 1.0;
 						break;
 					}
 				case 18: {
-						result = t( 18 );
+						result = 0.0;
 						break;
 					}
 				case 19: {
-						result = t( 19 );
+						result = 1.0;
 						break;
 					}
 
@@ -403,51 +410,51 @@ namespace FixedPrecNet
 						break;
 					}
 				case 8: {
-						result = t( 8 );
+						result = inf;
 						break;
 					}
 				case 9: {
-						result = t( 9 );
+						result = a + b / ( 2.0 * pow( erfc_inv( 0.5 ), 2.0 ) );
 						break;
 					}
 				case 10: {
-						result = t( 10 );
+						result = a + b / 3.0;
 						break;
 					}
 				case 11: {
-						result = t( 11 );
+						result = inf;
 						break;
 					}
 				case 12: {
-						result = t( 12 );
+						result = inf;
 						break;
 					}
 				case 13: {
-						result = t( 13 );
+						result = nan;
 						break;
 					}
 				case 14: {
-						result = t( 14 );
+						result = nan;
 						break;
 					}
 				case 15: {
-						result = t( 15 );
+						result = nan;
 						break;
 					}
 				case 16: {
-						result = t( 16 );
+						result = a;
 						break;
 					}
 				case 17: {
-						result = t( 17 );
+						result = maxvalue();
 						break;
 					}
 				case 18: {
-						result = t( 18 );
+						result = a;
 						break;
 					}
 				case 19: {
-						result = t( 19 );
+						result = maxvalue();
 						break;
 					}
 
@@ -534,51 +541,51 @@ namespace FixedPrecNet
 						break;
 					}
 				case 8: {
-						result = t( 8 );
+						result = a + b * ( egamma + ln2 );
 						break;
 					}
 				case 9: {
-						result = t( 9 );
+						result = qtf( 0.5 );
 						break;
 					}
 				case 10: {
-						result = t( 10 );
+						result = a;
 						break;
 					}
 				case 11: {
-						result = t( 11 );
+						result = pi * pi * b * b / 2.0;
 						break;
 					}
 				case 12: {
-						result = t( 12 );
+						result = sqrt( variance() );
 						break;
 					}
 				case 13: {
-						result = t( 13 );
+						result = 28.0 * sqrt( 2.0 ) * zeta( 3.0 ) / pow( pi, 3.0 );
 						break;
 					}
 				case 14: {
-						result = t( 14 );
+						result = 7.0;
 						break;
 					}
 				case 15: {
-						result = t( 15 );
+						result = 4.0;
 						break;
 					}
 				case 16: {
-						result = t( 16 );
+						result = -maxvalue();
 						break;
 					}
 				case 17: {
-						result = t( 17 );
+						result = maxvalue();
 						break;
 					}
 				case 18: {
-						result = t( 18 );
+						result = -maxvalue();
 						break;
 					}
 				case 19: {
-						result = t( 19 );
+						result = maxvalue();
 						break;
 					}
 

@@ -41,6 +41,12 @@ namespace FixedPrecNet {
 					qres = (dist_chi2(n).sf(xqp * xqp));
 				}
 
+				Extended m1 = t(0), m2 = t(0), m3 = t(0), m4 = t(0), v = t(0);   // raw moments E[X^j] and the variance
+				if (target >= (int)FunctionTarget.mean && target <= (int)FunctionTarget.kurtosisexcess) {
+					m1 = sqrt(t(2)) * gamma_ratio((n + t(1)) / t(2), n / t(2)); m2 = n; m3 = (n + t(1)) * m1; m4 = n * (n + t(2));
+					v = m2 - m1 * m1;
+				}
+
 				switch (target)
 				{
 					case (int)FunctionTarget.p: res = (pres); break;
@@ -50,16 +56,19 @@ namespace FixedPrecNet {
 					case (int)FunctionTarget.logq: res = (-log(qres)); break;
 					case (int)FunctionTarget.cdfinv: res = sqrt(dist_chi2(n).qtf(xqp)); break;
 					case (int)FunctionTarget.qinv: res = sqrt(dist_chi2(n).isf(xqp)); break;
-					case (int)FunctionTarget.median: res = (t((int)FunctionTarget.median));break;
-					case (int)FunctionTarget.mode: res = (t((int)FunctionTarget.mode));break;
-					case (int)FunctionTarget.rangemin: res = (t((int)FunctionTarget.rangemin));break;
-					case (int)FunctionTarget.rangemax: res = (t((int)FunctionTarget.rangemax));break;
+					case (int)FunctionTarget.median: res = qtf(t(0.5)); break;
+					case (int)FunctionTarget.mode: res = sqrt(n - t(1)); break;
+					case (int)FunctionTarget.rangemin: res = t(0); break;
+					case (int)FunctionTarget.rangemax: res = maxvalue(); break;
 					case (int)FunctionTarget.kmax: res = (t((int)FunctionTarget.kmax));break;
-					case (int)FunctionTarget.mean: res = (t((int)FunctionTarget.mean));break;
-					case (int)FunctionTarget.variance: res = (t((int)FunctionTarget.variance));break;
-					case (int)FunctionTarget.skewness: res = (t((int)FunctionTarget.skewness));break;
-					case (int)FunctionTarget.kurtosis: res = (t((int)FunctionTarget.kurtosis));break;
-					case (int)FunctionTarget.kurtosisexcess: res = (t((int)FunctionTarget.kurtosisexcess));break;
+					case (int)FunctionTarget.mean: res = m1; break;
+					case (int)FunctionTarget.variance: res = v; break;
+					case 12: res = sqrt(v); break;   // stdev
+					case (int)FunctionTarget.skewness: res = (m3 - t(3) * m1 * v - m1 * m1 * m1) / pow(v, t(1.5)); break;
+					case (int)FunctionTarget.kurtosis: res = (m4 - t(4) * m1 * m3 + t(6) * m1 * m1 * m2 - t(3) * m1 * m1 * m1 * m1) / (v * v); break;
+					case (int)FunctionTarget.kurtosisexcess: res = kurtosis() - t(3); break;
+					case 16: res = t(0); break;   // support lower
+					case 17: res = maxvalue(); break;   // support upper
 					case (int)FunctionTarget.chf: res = (t((int)FunctionTarget.chf));break;
 					case (int)FunctionTarget.mgf: res = (t((int)FunctionTarget.mgf));break;
 				}
@@ -197,16 +206,19 @@ namespace FixedPrecNet {
 						res = (b * sqrt(t(2) * gamma_q_inv(shape3, xqp)));
 						break;
 					}
-					case (int)FunctionTarget.median: res = (t((int)FunctionTarget.median));break;
-					case (int)FunctionTarget.mode: res = (t((int)FunctionTarget.mode));break;
-					case (int)FunctionTarget.rangemin: res = (t((int)FunctionTarget.rangemin));break;
-					case (int)FunctionTarget.rangemax: res = (t((int)FunctionTarget.rangemax));break;
+					case (int)FunctionTarget.median: res = qtf(t(0.5)); break;
+					case (int)FunctionTarget.mode: res = b * sqrt(t(2)); break;
+					case (int)FunctionTarget.rangemin: res = t(0); break;
+					case (int)FunctionTarget.rangemax: res = maxvalue(); break;
 					case (int)FunctionTarget.kmax: res = (t((int)FunctionTarget.kmax));break;
-					case (int)FunctionTarget.mean: res = (t((int)FunctionTarget.mean));break;
-					case (int)FunctionTarget.variance: res = (t((int)FunctionTarget.variance));break;
-					case (int)FunctionTarget.skewness: res = (t((int)FunctionTarget.skewness));break;
-					case (int)FunctionTarget.kurtosis: res = (t((int)FunctionTarget.kurtosis));break;
-					case (int)FunctionTarget.kurtosisexcess: res = (t((int)FunctionTarget.kurtosisexcess));break;
+					case (int)FunctionTarget.mean: res = t(2) * b * sqrt(t(2) / pi); break;
+					case (int)FunctionTarget.variance: res = b * b * (t(3) * pi - t(8)) / pi; break;
+					case 12: res = sqrt(variance()); break;   // stdev
+					case (int)FunctionTarget.skewness: res = t(2) * sqrt(t(2)) * (t(16) - t(5) * pi) / pow(t(3) * pi - t(8), t(1.5)); break;
+					case (int)FunctionTarget.kurtosis: res = kurtosis_excess() + t(3); break;
+					case (int)FunctionTarget.kurtosisexcess: res = t(4) * (t(-96) + t(40) * pi - t(3) * pi * pi) / ((t(3) * pi - t(8)) * (t(3) * pi - t(8))); break;
+					case 16: res = t(0); break;   // support lower
+					case 17: res = maxvalue(); break;   // support upper
 					case (int)FunctionTarget.chf: res = (t((int)FunctionTarget.chf));break;
 					case (int)FunctionTarget.mgf: res = (t((int)FunctionTarget.mgf));break;
 				}
@@ -234,6 +246,12 @@ namespace FixedPrecNet {
 					qres = gamma_q(m, m * xqp * xqp / w);
 				}
 
+				Extended m1 = t(0), m2 = t(0), m3 = t(0), m4 = t(0), v = t(0);   // raw moments E[X^j] and the variance
+				if (target >= (int)FunctionTarget.mean && target <= (int)FunctionTarget.kurtosisexcess) {
+					m1 = gamma_ratio(m + t(0.5), m) * sqrt(w / m); m2 = w; m3 = (m + t(0.5)) * (w / m) * m1; m4 = (m + t(1)) * w * w / m;
+					v = m2 - m1 * m1;
+				}
+
 				switch (target)
 				{
 					case (int)FunctionTarget.p: res = (pres); break;
@@ -243,16 +261,19 @@ namespace FixedPrecNet {
 					case (int)FunctionTarget.logq: res = (-log(qres)); break;
 					case (int)FunctionTarget.cdfinv: res = (sqrt(w / m * gamma_p_inv(m, xqp))); break;
 					case (int)FunctionTarget.qinv: res = (sqrt(w / m * gamma_q_inv(m, xqp))); break;
-					case (int)FunctionTarget.median: res = (t((int)FunctionTarget.median));break;
-					case (int)FunctionTarget.mode: res = (t((int)FunctionTarget.mode));break;
-					case (int)FunctionTarget.rangemin: res = (t((int)FunctionTarget.rangemin));break;
-					case (int)FunctionTarget.rangemax: res = (t((int)FunctionTarget.rangemax));break;
+					case (int)FunctionTarget.median: res = qtf(t(0.5)); break;
+					case (int)FunctionTarget.mode: res = sqrt((t(2) * m - t(1)) * w / (t(2) * m)); break;
+					case (int)FunctionTarget.rangemin: res = t(0); break;
+					case (int)FunctionTarget.rangemax: res = maxvalue(); break;
 					case (int)FunctionTarget.kmax: res = (t((int)FunctionTarget.kmax));break;
-					case (int)FunctionTarget.mean: res = (t((int)FunctionTarget.mean));break;
-					case (int)FunctionTarget.variance: res = (t((int)FunctionTarget.variance));break;
-					case (int)FunctionTarget.skewness: res = (t((int)FunctionTarget.skewness));break;
-					case (int)FunctionTarget.kurtosis: res = (t((int)FunctionTarget.kurtosis));break;
-					case (int)FunctionTarget.kurtosisexcess: res = (t((int)FunctionTarget.kurtosisexcess));break;
+					case (int)FunctionTarget.mean: res = m1; break;
+					case (int)FunctionTarget.variance: res = v; break;
+					case 12: res = sqrt(v); break;   // stdev
+					case (int)FunctionTarget.skewness: res = (m3 - t(3) * m1 * v - m1 * m1 * m1) / pow(v, t(1.5)); break;
+					case (int)FunctionTarget.kurtosis: res = (m4 - t(4) * m1 * m3 + t(6) * m1 * m1 * m2 - t(3) * m1 * m1 * m1 * m1) / (v * v); break;
+					case (int)FunctionTarget.kurtosisexcess: res = kurtosis() - t(3); break;
+					case 16: res = t(0); break;   // support lower
+					case 17: res = maxvalue(); break;   // support upper
 					case (int)FunctionTarget.chf: res = (t((int)FunctionTarget.chf));break;
 					case (int)FunctionTarget.mgf: res = (t((int)FunctionTarget.mgf));break;
 				}

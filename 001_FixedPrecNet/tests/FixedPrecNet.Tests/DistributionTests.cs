@@ -98,6 +98,43 @@ namespace FixedPrecNet.Tests
             }
         }
 
+        // The twelve quantities of the six laws the C# computes itself (mean, median, mode, variance, stdev, skewness, kurtosis,
+        // its excess, support and range endpoints) in the three precisions; Max stands for the type's largest value.
+        [Fact]
+        public void MomentsOfTheCSharpComputedLaws()
+        {
+            const double Max = double.MaxValue, Inf = double.PositiveInfinity, NaN = double.NaN;
+            var laws = new (string name, dynamic[] d, double[] want)[]
+            {
+                ("chi(3)", new dynamic[] { new sreal.ChiDistClass(3f), dreal.dist_chi(3.0), new ereal.ChiDistClass(ereal.t(3)) },
+                    new[] { 1.5957691216057308, 1.5381722544550522, Math.Sqrt(2), 0.45352091052967464, 0.6734396116428515, 0.4856928280495908, 3.1081638428162943, 0.1081638428162943, 0, Max, 0, Max }),
+                ("maxwell(2)", new dynamic[] { sreal.dist_maxwell(2f), new dreal.MaxwellDistClass(2.0), ereal.dist_maxwell(ereal.t(2)) },
+                    new[] { 3.1915382432114616, 3.0763445089101045, Math.Sqrt(8), 1.8140836421186985, 1.346879223285703, 0.4856928280495908, 3.1081638428162943, 0.1081638428162943, 0, Max, 0, Max }),
+                ("nakagami(2, 1)", new dynamic[] { sreal.dist_nakagami(2f, 1f), new dreal.NakagamiDistClass(2.0, 1.0), ereal.dist_nakagami(ereal.t(2), ereal.t(1)) },
+                    new[] { 0.9399856029866251, 0.9160641325847935, Math.Sqrt(0.75), 0.11642706617787066, 0.34121410606519575, 0.40569507726267173, 3.0592950893995496, 0.0592950893995496, 0, Max, 0, Max }),
+                ("kumaraswamy(2, 3)", new dynamic[] { sreal.dist_kumaraswamy(2f, 3f), dreal.dist_kumaraswamy(2.0, 3.0), ereal.dist_kumaraswamy(ereal.t(2), ereal.t(3)) },
+                    new[] { 16 / 35.0, 0.45420201894740647, Math.Sqrt(0.2), 0.041020408163265305, 0.20253495541082608, 0.07111942528060161, 2.2657524978754653, -0.7342475021245347, 0, 1, 0, 1 }),
+                ("levy(0, 1)", new dynamic[] { new sreal.LevyDistClass(0f, 1f), new dreal.LevyDistClass(0, 1), new ereal.LevyDistClass(ereal.t(0), ereal.t(1)) },
+                    new[] { Inf, 2.1981093383177326, 1 / 3.0, Inf, Inf, NaN, NaN, NaN, 0, Max, 0, Max }),
+                ("moyal(0, 1)", new dynamic[] { new sreal.MoyalDistClass(0f, 1f), new dreal.MoyalDistClass(0, 1), new ereal.MoyalDistClass(ereal.t(0), ereal.t(1)) },
+                    new[] { 1.2703628454614782, 0.7875975992017822, 0, 4.934802200544679, 2.221441469079183, 1.535141590722906, 7, 4, -Max, Max, -Max, Max }),
+            };
+            foreach (var (name, ds, want) in laws)
+                for (int i = 0; i < 3; i++)
+                {
+                    dynamic d = ds[i];
+                    object[] got = { d.mean(), d.median(), d.mode(), d.variance(), d.stdev(), d.skewness(), d.kurtosis(), d.kurtosis_excess(),
+                        d.support_lower_endpoint(), d.support_upper_endpoint(), d.range_lower_endpoint(), d.range_upper_endpoint() };
+                    for (int k = 0; k < want.Length; k++)
+                    {
+                        string what = $"{name} precision {i}, quantity {k + 1}";
+                        if (Math.Abs(want[k]) == Max) Assert.True(V(got[k]) * Math.Sign(want[k]) > 3e38, $"{what}: got {V(got[k])}");
+                        else if (!double.IsFinite(want[k])) Assert.True(want[k].Equals(V(got[k])), $"{what}: got {V(got[k])}");
+                        else Close(want[k], got[k], P[i].tol * 10, what);
+                    }
+                }
+        }
+
         // The factories taking any number type (dynamic) build the same law as the typed constructors.
         [Fact]
         public void DynamicFactoriesBuildTheirLaw()

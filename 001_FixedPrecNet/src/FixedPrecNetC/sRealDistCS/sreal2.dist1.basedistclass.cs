@@ -22,6 +22,12 @@ namespace FixedPrecNet
                     cdf = gamma_q(m, m * xqp * xqp / w);
                 }
 
+                float m1 = t(0), m2 = t(0), m3 = t(0), m4 = t(0), v = t(0);   // raw moments E[X^j] and the variance
+                if (target >= 8 && target <= 15)
+                {
+                    m1 = gamma_ratio(m + 0.5f, m) * sqrt(w / m); m2 = w; m3 = (m + 0.5f) * (w / m) * m1; m4 = (m + 1.0f) * w * w / m;
+                    v = m2 - m1 * m1;
+                }
 
                 switch (target)
                 {
@@ -32,18 +38,18 @@ namespace FixedPrecNet
                     case (int)DistTarget.LSF: res = -log(cdf); break;
                     case (int)DistTarget.CDFINV: res = sqrt(w / m * gamma_p_inv(m, xqp)); break;
                     case (int)DistTarget.SFINV: res = sqrt(w / m * gamma_q_inv(m, xqp)); break;
-                    case (int)DistTarget.CDFINVNC: res = t(8); break;
-                    case (int)DistTarget.SFINVNC: res = t(9); break;
-                    case (int)DistTarget.ONEMCDFINV: res = t(10); break;
-                    case (int)DistTarget.ONEMSFINV: res = t(11); break;
-                    case (int)DistTarget.QUAN: res = t(12); break;
-                    case (int)DistTarget.CQUAN: res = t(13); break;
-                    case (int)DistTarget.LCDF: res = t(14); break;
-                    case (int)DistTarget.MEAN: res = t(15); break;
-                    case (int)DistTarget.STD: res = t(16); break;
-                    case (int)DistTarget.MODE: res = t(17); break;
-                    case (int)DistTarget.MEDIAN: res = t(18); break;
-                    case (int)DistTarget.RAND: res = t(19); break;
+                    case (int)DistTarget.CDFINVNC: res = m1; break;   // mean
+                    case (int)DistTarget.SFINVNC: res = qtf(0.5f); break;   // median
+                    case (int)DistTarget.ONEMCDFINV: res = sqrt((2.0f * m - 1.0f) * w / (2.0f * m)); break;   // mode
+                    case (int)DistTarget.ONEMSFINV: res = v; break;   // variance
+                    case (int)DistTarget.QUAN: res = sqrt(v); break;   // stdev
+                    case (int)DistTarget.CQUAN: res = (m3 - 3.0f * m1 * v - m1 * m1 * m1) / pow(v, 1.5f); break;   // skewness
+                    case (int)DistTarget.LCDF: res = (m4 - 4.0f * m1 * m3 + 6.0f * m1 * m1 * m2 - 3.0f * m1 * m1 * m1 * m1) / (v * v); break;   // kurtosis
+                    case (int)DistTarget.MEAN: res = kurtosis() - 3.0f; break;   // kurtosis_excess
+                    case (int)DistTarget.STD: res = 0.0f; break;   // support lower
+                    case (int)DistTarget.MODE: res = maxvalue(); break;   // support upper
+                    case (int)DistTarget.MEDIAN: res = 0.0f; break;   // range lower
+                    case (int)DistTarget.RAND: res = maxvalue(); break;   // range upper
                 }
                 return res;
             }

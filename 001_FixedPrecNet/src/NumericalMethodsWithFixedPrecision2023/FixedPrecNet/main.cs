@@ -30,6 +30,13 @@ namespace FixedPrecNet
                     sf = dreal.dist_chi2(n).sf(xqp * xqp);
                 }
 
+                double m1 = 0.0, m2 = 0.0, m3 = 0.0, m4 = 0.0, v = 0.0;   // raw moments E[X^j] and the variance
+                if (target >= 8 && target <= 15)
+                {
+                    m1 = dreal.sqrt(2.0) * dreal.gamma_ratio((n + 1.0) / 2.0, n / 2.0); m2 = n; m3 = (n + 1.0) * m1; m4 = n * (n + 2.0);
+                    v = m2 - m1 * m1;
+                }
+
                 switch (target)
                 {
                     case 1: f = pdf; break;
@@ -39,18 +46,18 @@ namespace FixedPrecNet
                     case 5:  f = -dreal.log(sf); break;
                     case 6: f = dreal.sqrt(dreal.dist_chi2(n).qtf(xqp)); break;
                     case 7: f = dreal.sqrt(dreal.dist_chi2(n).isf(xqp)); break;
-                    case 8: f = dreal.t(8); break;
-                    case 9: f = dreal.t(9); break;
-                    case 10: f = dreal.t(10);  break;
-                    case 11: f = dreal.t(11); break;
-                    case 12: f = dreal.t(12); break;
-                    case 13: f = dreal.t(13); break;
-                    case 14: f = dreal.t(14); break;
-                    case 15: f = dreal.t(15); break;
-                    case 16: f = dreal.t(16); break;
-                    case 17: f = dreal.t(17); break;
-                    case 18: f = dreal.t(18); break;
-                    case 19: f = dreal.t(19); break;
+                    case 8: f = m1; break;
+                    case 9: f = qtf(0.5); break;
+                    case 10: f = dreal.sqrt(n - 1.0);  break;
+                    case 11: f = v; break;
+                    case 12: f = dreal.sqrt(v); break;
+                    case 13: f = (m3 - 3.0 * m1 * v - m1 * m1 * m1) / dreal.pow(v, 1.5); break;
+                    case 14: f = (m4 - 4.0 * m1 * m3 + 6.0 * m1 * m1 * m2 - 3.0 * m1 * m1 * m1 * m1) / (v * v); break;
+                    case 15: f = kurtosis() - 3.0; break;
+                    case 16: f = 0.0; break;
+                    case 17: f = dreal.maxvalue(); break;
+                    case 18: f = 0.0; break;
+                    case 19: f = dreal.maxvalue(); break;
                     default: break;
                 }
 
@@ -231,18 +238,18 @@ namespace FixedPrecNet
                             f = b * dreal.sqrt(2.0 * gamma_q_inv(c0, xqp));
                             break;
                         }
-                    case 8: f = dreal.t(8); break;
-                    case 9: f = dreal.t(9); break;
-                    case 10: f = dreal.t(10); break;
-                    case 11: f = dreal.t(11); break;
-                    case 12: f = dreal.t(12); break;
-                    case 13: f = dreal.t(13); break;
-                    case 14: f = dreal.t(14); break;
-                    case 15: f = dreal.t(15); break;
-                    case 16: f = dreal.t(16); break;
-                    case 17: f = dreal.t(17); break;
-                    case 18: f = dreal.t(18); break;
-                    case 19: f = dreal.t(19); break;
+                    case 8: f = 2.0 * b * dreal.sqrt(2.0 / pi); break;
+                    case 9: f = qtf(0.5); break;
+                    case 10: f = b * dreal.sqrt(2.0); break;
+                    case 11: f = b * b * (3.0 * pi - 8.0) / pi; break;
+                    case 12: f = dreal.sqrt(variance()); break;
+                    case 13: f = 2.0 * dreal.sqrt(2.0) * (16.0 - 5.0 * pi) / dreal.pow(3.0 * pi - 8.0, 1.5); break;
+                    case 14: f = kurtosis_excess() + 3.0; break;
+                    case 15: f = 4.0 * (-96.0 + 40.0 * pi - 3.0 * pi * pi) / ((3.0 * pi - 8.0) * (3.0 * pi - 8.0)); break;
+                    case 16: f = 0.0; break;
+                    case 17: f = dreal.maxvalue(); break;
+                    case 18: f = 0.0; break;
+                    case 19: f = dreal.maxvalue(); break;
                     default: break;
                 }
 
@@ -281,6 +288,13 @@ namespace FixedPrecNet
                     sf = gamma_q(m, m*xqp*xqp/w);
                 }
 
+                double m1 = 0.0, m2 = 0.0, m3 = 0.0, m4 = 0.0, v = 0.0;   // raw moments E[X^j] and the variance
+                if (BaseDistClass.target >= 8 && BaseDistClass.target <= 15)
+                {
+                    m1 = dreal.gamma_ratio(m + 0.5, m) * dreal.sqrt(w / m); m2 = w; m3 = (m + 0.5) * (w / m) * m1; m4 = (m + 1.0) * w * w / m;
+                    v = m2 - m1 * m1;
+                }
+
                 switch (BaseDistClass.target)
                 {
                     case 1: f = pdf; break;
@@ -290,18 +304,18 @@ namespace FixedPrecNet
                     case 5: f = -dreal.log(sf); break;
                     case 6: f = dreal.sqrt(w / m * gamma_p_inv(m, xqp)); break;
                     case 7: f = dreal.sqrt(w / m * gamma_q_inv(m, xqp)); break;
-                    case 8: f = dreal.t(8); break;
-                    case 9: f = dreal.t(9); break;
-                    case 10: f = dreal.t(10); break;
-                    case 11: f = dreal.t(11); break;
-                    case 12: f = dreal.t(12); break;
-                    case 13: f = dreal.t(13); break;
-                    case 14: f = dreal.t(14); break;
-                    case 15: f = dreal.t(15); break;
-                    case 16: f = dreal.t(16); break;
-                    case 17: f = dreal.t(17); break;
-                    case 18: f = dreal.t(18); break;
-                    case 19: f = dreal.t(19); break;
+                    case 8: f = m1; break;
+                    case 9: f = qtf(0.5); break;
+                    case 10: f = dreal.sqrt((2.0 * m - 1.0) * w / (2.0 * m)); break;
+                    case 11: f = v; break;
+                    case 12: f = dreal.sqrt(v); break;
+                    case 13: f = (m3 - 3.0 * m1 * v - m1 * m1 * m1) / dreal.pow(v, 1.5); break;
+                    case 14: f = (m4 - 4.0 * m1 * m3 + 6.0 * m1 * m1 * m2 - 3.0 * m1 * m1 * m1 * m1) / (v * v); break;
+                    case 15: f = kurtosis() - 3.0; break;
+                    case 16: f = 0.0; break;
+                    case 17: f = dreal.maxvalue(); break;
+                    case 18: f = 0.0; break;
+                    case 19: f = dreal.maxvalue(); break;
                     default: break;
                 }
 

@@ -167,6 +167,8 @@ namespace FixedPrecNet
 
                 if (target == 1 || target == 4) { w = a * b * pow(xqp, a - 1); Extended tmp = pow(-powm1(xqp, a), b - 1); w *= tmp; }
                 if (target == 3 || target == 4 || target == 5) { v = pow(-powm1(xqp, a), b); }
+                Extended m1 = t(0), m2 = t(0), m3 = t(0), m4 = t(0), c2 = t(0);   // raw moments E[X^j] and the variance
+                if (target >= 8 && target <= 15) { m1 = b * beta(1 + 1 / a, b); m2 = b * beta(1 + 2 / a, b); m3 = b * beta(1 + 3 / a, b); m4 = b * beta(1 + 4 / a, b); c2 = m2 - m1 * m1; }
 
                 switch (target)
                 {
@@ -177,18 +179,18 @@ namespace FixedPrecNet
                     case 5: res = -log(v); break;
                     case 6: res = pow(-pow1pm1(-xqp, 1 / b), 1 / a); break;
                     case 7: res = pow(-powm1(xqp, 1 / b), 1 / a); break;
-                    case 8: res = t(8); break;
-                    case 9: res = t(9); break;
-                    case 10: res = t(10); break;
-                    case 11: res = t(11); break;
-                    case 12: res = t(12); break;
-                    case 13: res = t(13); break;
-                    case 14: res = t(14); break;
-                    case 15: res = t(15); break;
-                    case 16: res = t(16); break;
-                    case 17: res = t(17); break;
-                    case 18: res = t(18); break;
-                    case 19: res = t(19); break;
+                    case 8: res = m1; break;
+                    case 9: res = pow(-powm1(t(2), -1 / b), 1 / a); break;
+                    case 10: res = (a >= 1 && b >= 1) ? pow((a - 1) / (a * b - 1), 1 / a) : nan; break;
+                    case 11: res = c2; break;
+                    case 12: res = sqrt(c2); break;
+                    case 13: res = (m3 - 3 * m1 * c2 - m1 * m1 * m1) / pow(c2, 1.5); break;
+                    case 14: res = (m4 - 4 * m1 * m3 + 6 * m1 * m1 * m2 - 3 * m1 * m1 * m1 * m1) / (c2 * c2); break;
+                    case 15: res = kurtosis() - 3; break;
+                    case 16: res = t(0); break;
+                    case 17: res = t(1); break;
+                    case 18: res = t(0); break;
+                    case 19: res = t(1); break;
                 }
 
                 return res;
@@ -400,18 +402,18 @@ namespace FixedPrecNet
                     case 5: res = -log(v); break;
                     case 6: { Extended s = erfc_inv(xqp); s = 2 * s * s; res = a + b / s; break; }
                     case 7: { Extended s = erf_inv(xqp); s = 2 * s * s; res = a + b / s; break; }
-                    case 8: res = t(8); break;
-                    case 9: res = t(9); break;
-                    case 10: res = t(10); break;
-                    case 11: res = t(11); break;
-                    case 12: res = t(12); break;
-                    case 13: res = t(13); break;
-                    case 14: res = t(14); break;
-                    case 15: res = t(15); break;
-                    case 16: res = t(16); break;
-                    case 17: res = t(17); break;
-                    case 18: res = t(18); break;
-                    case 19: res = t(19); break;
+                    case 8: res = inf; break;
+                    case 9: res = a + b / (2 * pow(erfc_inv(t(0.5)), 2)); break;
+                    case 10: res = a + b / 3; break;
+                    case 11: res = inf; break;
+                    case 12: res = inf; break;
+                    case 13: res = nan; break;
+                    case 14: res = nan; break;
+                    case 15: res = nan; break;
+                    case 16: res = a; break;
+                    case 17: res = maxvalue(); break;
+                    case 18: res = a; break;
+                    case 19: res = maxvalue(); break;
                 }
 
                 return res;
@@ -487,18 +489,18 @@ namespace FixedPrecNet
                     case 5: res = -log(v); break;
                     case 6: { Extended s = erfc_inv(xqp); s = 2 * s * s; res = a - b * log(s); break; }
                     case 7: { Extended s = erf_inv(xqp); s = 2 * s * s; res = a - b * log(s); break; }
-                    case 8: res = t(8); break;
-                    case 9: res = t(9); break;
-                    case 10: res = t(10); break;
-                    case 11: res = t(11); break;
-                    case 12: res = t(12); break;
-                    case 13: res = t(13); break;
-                    case 14: res = t(14); break;
-                    case 15: res = t(15); break;
-                    case 16: res = t(16); break;
-                    case 17: res = t(17); break;
-                    case 18: res = t(18); break;
-                    case 19: res = t(19); break;
+                    case 8: res = a + b * (egamma + ln2); break;
+                    case 9: res = qtf(t(0.5)); break;
+                    case 10: res = a; break;
+                    case 11: res = pi * pi * b * b / 2; break;
+                    case 12: res = sqrt(variance()); break;
+                    case 13: res = 28 * sqrt(2) * zeta(3) / pow(pi, 3); break;
+                    case 14: res = t(7); break;
+                    case 15: res = t(4); break;
+                    case 16: res = -maxvalue(); break;
+                    case 17: res = maxvalue(); break;
+                    case 18: res = -maxvalue(); break;
+                    case 19: res = maxvalue(); break;
                 }
 
                 return res;
