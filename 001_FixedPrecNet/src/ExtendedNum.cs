@@ -252,7 +252,7 @@ namespace FixedPrecNet
         public ExtendedSpMat cwiseQuotient(ExtendedSpMat x)
         {
             ExtendedSpMat M_ret = new ExtendedSpMat();
-            ELibSparse.Lib_EigenSparse_XReal_BasicArithmetic(M_ret.mpPtr, 4, x.mpPtr, this.mpPtr);
+            ELibSparse.Lib_EigenSparse_XReal_BasicArithmetic(M_ret.mpPtr, 4, this.mpPtr, x.mpPtr);
             return M_ret;
         }
         public ExtendedSpMat sum(int PartialMode)
@@ -406,7 +406,7 @@ namespace FixedPrecNet
         {
             ExtendedMatC A = this.ToDense();
             A.Print(Title, digits);
-            Console.WriteLine(this);
+            Console.WriteLine();
         }
         public int rows
         {
@@ -624,7 +624,7 @@ namespace FixedPrecNet
         public ExtendedSpMatC cwiseQuotient(ExtendedSpMatC x)
         {
             ExtendedSpMatC M_ret = new ExtendedSpMatC();
-            ELibSparse.Lib_EigenSparse_XReal_Cplx_BasicArithmetic(M_ret.mpPtr, 4, x.mpPtr, this.mpPtr);
+            ELibSparse.Lib_EigenSparse_XReal_Cplx_BasicArithmetic(M_ret.mpPtr, 4, this.mpPtr, x.mpPtr);
             return M_ret;
         }
         /// <summary>

@@ -316,7 +316,7 @@ namespace FixedPrecNet
         public QuadrupleSpMat cwiseQuotient(QuadrupleSpMat x)
         {
             QuadrupleSpMat r = new QuadrupleSpMat();
-            Lib_EigenSparse_QReal_BasicArithmetic(r.mpPtr, (int)DMatBinaryOps.DMatOpcwiseQuotient, x.mpPtr, this.mpPtr);
+            Lib_EigenSparse_QReal_BasicArithmetic(r.mpPtr, (int)DMatBinaryOps.DMatOpcwiseQuotient, this.mpPtr, x.mpPtr);
             return r;
         }
 

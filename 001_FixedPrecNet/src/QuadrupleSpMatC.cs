@@ -19,6 +19,7 @@ namespace FixedPrecNet
 
         public void Init(int m, int n = 1) ///Initialize with vector
         {
+            if (mpPtr != IntPtr.Zero) Lib_EigenSparse_QReal_Cplx_Clear(mpPtr);
             Init();
             Lib_EigenSparse_QReal_Cplx_SetSpecialValue(mpPtr, (int)DMatpattern.FillArray, m, n); 
         }
@@ -64,7 +65,7 @@ namespace FixedPrecNet
 
             var temp = ToDense();
             temp.Print(Title, digits);
-            Console.WriteLine((this).ToString()); }
+            Console.WriteLine(); }
     
 
         public int rows
@@ -328,7 +329,7 @@ namespace FixedPrecNet
         public QuadrupleSpMatC cwiseQuotient(QuadrupleSpMatC x)
         {
             QuadrupleSpMatC r = new QuadrupleSpMatC();
-            Lib_EigenSparse_QReal_Cplx_BasicArithmetic(r.mpPtr, (int)DMatBinaryOps.DMatOpcwiseQuotient, x.mpPtr, this.mpPtr);
+            Lib_EigenSparse_QReal_Cplx_BasicArithmetic(r.mpPtr, (int)DMatBinaryOps.DMatOpcwiseQuotient, this.mpPtr, x.mpPtr);
             return r;
         }
 

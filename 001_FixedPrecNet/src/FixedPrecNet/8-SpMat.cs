@@ -263,7 +263,7 @@ namespace FixedPrecNet
         public OctupleSpMat cwiseQuotient(OctupleSpMat x)
         {
             OctupleSpMat out_Mat = new OctupleSpMat();
-            OLibSparse.Lib_EigenSparse_OReal_BasicArithmetic(out_Mat.mpPtr, 4, x.mpPtr, this.mpPtr);
+            OLibSparse.Lib_EigenSparse_OReal_BasicArithmetic(out_Mat.mpPtr, 4, this.mpPtr, x.mpPtr);
             return out_Mat;
         }
 

@@ -52,7 +52,7 @@ namespace FixedPrecNet
         {
             OctupleMatC dense = this.ToDense();
             dense.Print(Title, digits);
-            Console.WriteLine(this);
+            Console.WriteLine();
         }
 
 
@@ -268,7 +268,7 @@ namespace FixedPrecNet
         public OctupleSpMatC cwiseQuotient(OctupleSpMatC x)
         {
             OctupleSpMatC out_Mat = new OctupleSpMatC();
-            OLibSparse.Lib_EigenSparse_OReal_Cplx_BasicArithmetic(out_Mat.mpPtr, 4, x.mpPtr, this.mpPtr);
+            OLibSparse.Lib_EigenSparse_OReal_Cplx_BasicArithmetic(out_Mat.mpPtr, 4, this.mpPtr, x.mpPtr);
             return out_Mat;
         }
 

@@ -50,7 +50,7 @@ namespace FixedPrecNet
         {
             ComplexMat dense = ToDense();
             dense.Print(Title, digits);
-            Console.WriteLine(this);
+            Console.WriteLine();
         }
 
         public int rows => DLibSparse.Lib_EigenSparse_FReal_Cplx_GetInfo(/*rows*/2, mpPtr);
@@ -243,7 +243,7 @@ namespace FixedPrecNet
         public ComplexSpMat cwiseQuotient(ComplexSpMat x)
         {
             ComplexSpMat result = new ComplexSpMat();
-            DLibSparse.Lib_EigenSparse_FReal_Cplx_BasicArithmetic(result.mpPtr, 4, x.mpPtr, mpPtr);
+            DLibSparse.Lib_EigenSparse_FReal_Cplx_BasicArithmetic(result.mpPtr, 4, mpPtr, x.mpPtr);
             return result;
         }
 

@@ -236,7 +236,7 @@ namespace FixedPrecNet
         public DoubleSpMat cwiseQuotient(DoubleSpMat x)
         {
             DoubleSpMat result = new DoubleSpMat();
-            DLibSparse.Lib_EigenSparse_FReal_BasicArithmetic(result.mpPtr, 4, x.mpPtr, mpPtr);
+            DLibSparse.Lib_EigenSparse_FReal_BasicArithmetic(result.mpPtr, 4, mpPtr, x.mpPtr);
             return result;
         }
 

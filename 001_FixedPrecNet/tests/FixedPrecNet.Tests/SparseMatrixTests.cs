@@ -54,7 +54,7 @@ namespace FixedPrecNet.Tests
             var c = a.get_col(2);
             Assert.Equal("1x1:5", S(c.dotProduct(c)));
             var v = a.get_col(1);
-            Assert.Equal("3x1:1;1;1", S(v.cwiseQuotient(v)));
+            Assert.Equal("3x1:2;2;2", S((v + v).cwiseQuotient(v)));   // this / argument
         }
 
         [Fact]
@@ -70,6 +70,8 @@ namespace FixedPrecNet.Tests
                 Assert.True(Math.Abs(D(x[0, 0]) - 1) < 1e-60);
             }
             Assert.Equal("3x3:0,1,0;1,0,1;0,1,0", S(a - a.get_triangularView(1) + a.get_triangularView(22).transpose()));
+            var v = a.get_col(1);
+            Assert.Equal("3x1:2;2;2", S((v + v).cwiseQuotient(v)));
         }
 
         [Fact]
@@ -94,6 +96,8 @@ namespace FixedPrecNet.Tests
             // the adjoint of a Hermitian matrix is itself; its transpose is its conjugate
             Assert.Equal(Complex.Zero, (a - a.adjoint()).ToDense()[1, 0]);
             Assert.Equal(1 - I, a.transpose().ToDense()[1, 0]);
+            var v = a.get_col(1);
+            Assert.Equal(new Complex(2, 0), (v + v).cwiseQuotient(v).ToDense()[0, 0]);
         }
 
         [Fact]

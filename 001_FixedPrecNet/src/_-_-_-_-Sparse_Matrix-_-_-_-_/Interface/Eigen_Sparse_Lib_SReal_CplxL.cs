@@ -52,7 +52,7 @@ namespace FixedPrecNet
         {
             SingleMatC result = ToDense();
             result.Print(Title, digits);
-            Console.WriteLine(this);
+            Console.WriteLine();
         }
     }
     //SParse Matrix オペレータ
@@ -271,7 +271,7 @@ namespace FixedPrecNet
         public SingleSpMatC cwiseQuotient(SingleSpMatC x)
         {
             SingleSpMatC result = new SingleSpMatC();
-            SLibSparse.Lib_EigenSparse_SReal_Cplx_BasicArithmetic(result.mpPtr, 4, x.mpPtr, this.mpPtr);
+            SLibSparse.Lib_EigenSparse_SReal_Cplx_BasicArithmetic(result.mpPtr, 4, this.mpPtr, x.mpPtr);
             return result;
         }
         public SingleMatC solve(SingleMatC b)
