@@ -70,7 +70,7 @@ namespace FixedPrecNet
          internal static float nil = 0.0f;
 
          /// records the menu number to engage in lead routine
-         internal static int target = 1;
+         [System.ThreadStatic] internal static int target = 1;
       } // BaseDistClass
 
       /// Continuous Distribution Routines

@@ -224,7 +224,7 @@ namespace FixedPrecNet
         public partial class BaseDistClass
         {
             internal static double nil = 0e+0;
-            internal static int target = 1;
+            [System.ThreadStatic] internal static int target = 1;
             internal virtual double BaseDist(double xqp)
             {
                 double result = 0e+0;

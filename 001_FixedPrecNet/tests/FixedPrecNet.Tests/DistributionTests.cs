@@ -25,6 +25,19 @@ namespace FixedPrecNet.Tests
             Assert.Equal(0.25651562069968376f, sreal.dist_poisson(2.5f).pmf(2f), 1e-6f);
             Assert.Equal(2.0, dreal.dist_exponential(0.5).mean(), 1e-15);
             Close(4, ereal.dist_chi2(ereal.t(2)).variance(), 1e-17);
+
+            // two threads asking different quantities at once each get their own (the target is kept per thread)
+            var (nd, ns, ne) = (dreal.dist_normal(0.0, 1.0), new sreal.NormalDistClass(0f, 1f), new ereal.NormalDistClass(ereal.t(0), ereal.t(1)));
+            Extended e0 = ereal.t(0), half = ereal.t(0.5);
+            int wrong = 0;
+            var threads = new[] { true, false }.Select(cdf => new System.Threading.Thread(() => {
+                for (int i = 0; i < 100000; i++)
+                    if (cdf ? nd.cdf(0.0) != 0.5 || ns.cdf(0f) != 0.5f || (i % 10 == 0 && ne.cdf(e0) != half)
+                            : nd.pdf(0.0) == 0.5 || ns.pdf(0f) == 0.5f || (i % 10 == 0 && ne.pdf(e0) == half)) System.Threading.Interlocked.Increment(ref wrong);
+            })).ToArray();
+            foreach (var t in threads) t.Start();
+            foreach (var t in threads) t.Join();
+            Assert.Equal(0, wrong);
         }
 
         // Each target code reaches its quantity: Gamma(shape 2, scale 3) in the three precisions.

@@ -6,7 +6,7 @@ namespace FixedPrecNet
         public partial class BaseDistClass
         {
             internal static Extended nil = zero;
-            internal static int target = 1;
+            [System.ThreadStatic] internal static int target = 1;
             virtual internal Extended BaseDist(Extended xqp)
             {
                 Extended ret = new Extended() ;
