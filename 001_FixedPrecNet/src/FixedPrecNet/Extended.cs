@@ -94,10 +94,12 @@ public class Extended
 
     public static bool operator ==(Extended x, Extended y)
     { //XReal logical
+        if (x is null || y is null) return x is null && y is null;
         return Lib_XReal_EQ(x.mpPtr, y.mpPtr) != 0;
     }
     public static bool operator !=(Extended x, Extended y)
     {
+        if (x is null || y is null) return !(x is null && y is null);
         return Lib_XReal_NE(x.mpPtr, y.mpPtr) != 0;
     }
     public static bool operator <=(Extended x, Extended y)

@@ -207,11 +207,13 @@ namespace FixedPrecNet
 
         public static bool operator ==(Quadruple x, Quadruple y)
         {
+            if (x is null || y is null) return x is null && y is null;
             return (Lib_QReal_EQ(x.mpPtr, y.mpPtr) == 0) ? false : true;
         }
 
         public static bool operator !=(Quadruple x, Quadruple y)
         {
+            if (x is null || y is null) return !(x is null && y is null);
             return (Lib_QReal_NE(x.mpPtr, y.mpPtr) == 0) ? false : true;
         }
 

@@ -27,7 +27,7 @@ namespace FixedPrecNet
 
         public static Quadruple t(dynamic z)
         {
-            string cmpts = z.ToString();
+            string cmpts = Convert.ToString(z, CultureInfo.InvariantCulture);
             if (cmpts.Contains("/"))
             {
                 string[] xarr = cmpts.Split('/');
@@ -94,7 +94,7 @@ namespace FixedPrecNet
 
         public static Octuple t(dynamic z)
         {
-            string cmpts = z.ToString();
+            string cmpts = Convert.ToString(z, CultureInfo.InvariantCulture);
             if (cmpts.Contains("/"))
             {
                 string[] xarr = cmpts.Split('/');

@@ -25,6 +25,7 @@ namespace FixedPrecNet.Tests
             Near(1.0 / 3, sreal.GaussKronrod(x => x * x, 0f, 1f).Item1, 1e-7);
             Near(1.0 / 3, dreal.GaussKronrod(x => x * x, 0.0, 1.0).Item1, 1e-16);
             Near(ereal.t(1) / 3, ereal.GaussKronrod(x => x * x, 0, 1).Item1, 1e-18);
+            Near(ereal.t(1) / 3, ereal.GaussKronrod(x => x * x, 0, 1, ereal.t("1e-15")).Item1, 1e-18);   // a tolerance given: tol == null is a null check
 
             // root of x^2 - 2 in [0, 2]; get_digits 0 means full precision
             var rs = sreal.NewtonRaphson(x => x * x - 2, x => 2 * x, 1f, 0f, 2f, 0, 50);

@@ -41,6 +41,10 @@ namespace FixedPrecNet.Tests
             Assert.True(ereal.t(0.1) == ereal.t("0.1"));        // a short double is taken as its decimal
             Assert.True(ereal.t((object)"3/4") == ereal.t(0.75)); // fractions through t(dynamic)
             Assert.True(qreal.t((object)"1/8") == qreal.t(0.125));
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");   // decimal comma
+            try { Assert.True(qreal.t(0.5m) == qreal.t("0.5") && oreal.t(0.25m) == oreal.t("0.25")); }
+            finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
         }
 
         [Fact]
@@ -61,6 +65,9 @@ namespace FixedPrecNet.Tests
             Assert.True(oreal.t(-1) < oreal.t(0) && oreal.t(3) >= oreal.t(3));
             Assert.True(-ereal.t(2) == ereal.t(-2));
             Assert.True(-oreal.t(2) == oreal.t(-2));
+            Quadruple qn = null; Octuple on = null; Extended en = null;   // a null check, not a number compare
+            Assert.True(qn == null && on == null && en == null && qreal.t(1) != null && oreal.t(1) != null && ereal.t(1) != null);
+            Assert.False(qreal.t(1) == null || oreal.t(1) == null || ereal.t(1) == null || qn != null);
         }
 
         [Fact]

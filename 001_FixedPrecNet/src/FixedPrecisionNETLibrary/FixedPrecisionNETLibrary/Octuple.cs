@@ -159,10 +159,12 @@ namespace FixedPrecNet
 
         public static bool operator == (Octuple x, Octuple y)
         {
+            if (x is null || y is null) return x is null && y is null;
             return Lib_OReal_EQ(x.mpPtr, y.mpPtr) != 0;
         }
         public static bool operator !=(Octuple x, Octuple y)
         {
+            if (x is null || y is null) return !(x is null && y is null);
             return Lib_OReal_NE(x.mpPtr, y.mpPtr) != 0;
         }
         public static bool operator <=(Octuple x, Octuple y)
@@ -214,6 +216,7 @@ namespace FixedPrecNet
         {
             Octuple z = new Octuple();
             Lib_OReal_Add(z.mpPtr, x.mpPtr, y.mpPtr);/* z = x + y . */
+            GC.KeepAlive(x); GC.KeepAlive(y);
             return z;
         }
         public static OctupleMat operator +(Octuple m2, OctupleMat M1)
@@ -233,7 +236,7 @@ namespace FixedPrecNet
             Lib_OCplx_OReal_Sub(z.mpPtr, y.mpPtr, x.mpPtr);/* z = x - y . */ 
             return z; 
         }
-        public static Octuple operator -(Octuple x, Octuple y) { Octuple z = new Octuple(); Lib_OReal_Sub(z.mpPtr, x.mpPtr, y.mpPtr); /* z = x - y . */ return z; }
+        public static Octuple operator -(Octuple x, Octuple y) { Octuple z = new Octuple(); Lib_OReal_Sub(z.mpPtr, x.mpPtr, y.mpPtr); /* z = x - y . */ GC.KeepAlive(x); GC.KeepAlive(y); return z; }
         public static OctupleMat operator -(Octuple m2, OctupleMat M1)
         {
             OctupleMat Mout = new OctupleMat();
@@ -251,7 +254,7 @@ namespace FixedPrecNet
             Lib_OCplx_Mul_OReal(z.mpPtr, y.mpPtr, x.mpPtr);
             return z;
         }
-        public static Octuple operator *(Octuple x, Octuple y) { var z = new Octuple(); Lib_OReal_Mul(z.mpPtr, x.mpPtr, y.mpPtr); return z; }
+        public static Octuple operator *(Octuple x, Octuple y) { var z = new Octuple(); Lib_OReal_Mul(z.mpPtr, x.mpPtr, y.mpPtr); GC.KeepAlive(x); GC.KeepAlive(y); return z; }
         public static OctupleMat operator *(Octuple m2, OctupleMat M1)
         {
             OctupleMat Mout = new OctupleMat();
@@ -266,7 +269,7 @@ namespace FixedPrecNet
             Lib_OCplx_OReal_Div(z.mpPtr, y.mpPtr, x.mpPtr);
             return z;
         }
-        public static Octuple operator /(Octuple x, Octuple y) { var z = new Octuple(); Lib_OReal_Div(z.mpPtr, x.mpPtr, y.mpPtr); return z; }
+        public static Octuple operator /(Octuple x, Octuple y) { var z = new Octuple(); Lib_OReal_Div(z.mpPtr, x.mpPtr, y.mpPtr); GC.KeepAlive(x); GC.KeepAlive(y); return z; }
 
 
     }
