@@ -57,7 +57,7 @@ namespace FixedPrecNet
 
         public static double exp_integral_e1(dynamic z)
         {
-            return dreal.exp_integral_e1(sreal.t(z));
+            return dreal.exp_integral_e1(dreal.t(z));
         }
 
         ///<summary>
@@ -71,7 +71,7 @@ namespace FixedPrecNet
 		}
 		public static double exp_integral_ei(dynamic z)
 		{
-			return dreal.exp_integral_ei(sreal.t(z));
+			return dreal.exp_integral_ei(dreal.t(z));
 		}
 
         ///<summary>

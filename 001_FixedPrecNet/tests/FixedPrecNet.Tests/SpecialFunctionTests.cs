@@ -141,6 +141,7 @@ namespace FixedPrecNet.Tests
             Assert.Equal(-dreal.bessel_jv(1.0, 2.3), dreal.bessel_jv(-1.0, 2.3), 1e-15);        // J_{-1} = -J_1
             Assert.Equal(Math.Cos(2.3) / 2.3, dreal.sph_bessel_jn(-1.0, 2.3), 1e-15);           // j_{-1} = -y_0
             Assert.Equal(Math.Exp(-0.7) / 0.7, dreal.exp_integral_en(0, 0.7), 1e-15);
+            Assert.True(dreal.exp_integral_ei(0.7m) == dreal.exp_integral_ei(0.7) && dreal.exp_integral_e1(0.7m) == dreal.exp_integral_e1(0.7));   // dynamic: in double
             Assert.Equal(dreal.digamma(0.3), dreal.polygamma(0, 0.3), 1e-14);
             Assert.Equal(1.0, dreal.doublefactorial(0.0));
             Assert.Equal(Math.Sqrt(Math.PI) / 2, dreal.factorial(0.5), 1e-15);                   // Γ(1.5)
