@@ -25,7 +25,7 @@ namespace FixedPrecNet
             public void funcptr2(nint d2xPtr, nint d2fxPtr)
             {
                 Lib_XReal_Set(D2X1.mpPtr, d2xPtr);
-                D2Y1 = DF2_(DX1);
+                D2Y1 = DF2_(D2X1);
                 Lib_XReal_Set(d2fxPtr, D2Y1.mpPtr);
                 return;
             }
@@ -570,7 +570,8 @@ namespace FixedPrecNet
 
             internal ExtendedMat Solve()
             {
-                elib.testHybrj_ext(funcptr1, funcptr2, matX, matFvec, matFjac, matInput_);
+                int info = elib.testHybrj_ext(funcptr1, funcptr2, matX, matFvec, matFjac, matInput_);
+                if (info != 1 && info != 3) throw new ArithmeticException("Powell's hybrid method found no root (status " + info + ")");  // 1 and 3: converged
 
                 return matX;
             }
@@ -631,7 +632,8 @@ namespace FixedPrecNet
 
             internal ExtendedMat Solve()
             {
-                elib.testLmder_ext(funcptr1, funcptr2, matX, matFvec, matFjac, matInput_);
+                int info = elib.testLmder_ext(funcptr1, funcptr2, matX, matFvec, matFjac, matInput_);
+                if (info <= 0 || info == 5) throw new ArithmeticException("Levenberg-Marquardt did not converge (status " + info + ")");  // -1 failed call, 0 improper input, 5 too many evaluations
 
                 return matX;
             }
