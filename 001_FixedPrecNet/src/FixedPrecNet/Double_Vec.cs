@@ -67,11 +67,13 @@ namespace FixedPrecNet
             {
                 double result = 0;
                 Eigen_FReal_GetCoeff(ref result, row_i,0, this.mpPtr);
+                GC.KeepAlive(this);
                 return result;
             }
             set
             {
                 Eigen_FReal_SetCoeff(this.mpPtr, ref value, row_i, 0);
+                GC.KeepAlive(this);
             }
         }
     }

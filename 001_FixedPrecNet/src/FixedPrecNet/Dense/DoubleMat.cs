@@ -77,8 +77,8 @@ namespace FixedPrecNet
         public DoubleMat Norm(int mode) => ST(7, mode);
         public DoubleMat stableNorm(int mode) => ST(8, mode);
         // Decomp codes: see Lib_Eigen_FReal_Decomp (dense_decomp.hpp)
-        DoubleMatMap DC(int what, string query, DoubleMat B) { DoubleMatMap r = new DoubleMatMap(); dlib.Lib_Eigen_FReal_Decomp(what, r.mpPtr, mpPtr, B == null ? IntPtr.Zero : B.mpPtr, query ?? ""); return r; }
-        ComplexMatMap DCC(int what, string query, DoubleMat B) { ComplexMatMap r = new ComplexMatMap(); dlib.Lib_Eigen_FReal_Decomp(what, r.mpPtr, mpPtr, B == null ? IntPtr.Zero : B.mpPtr, query ?? ""); return r; }
+        DoubleMatMap DC(int what, string query, DoubleMat B) { DoubleMatMap r = new DoubleMatMap(); dlib.Lib_Eigen_FReal_Decomp(what, r.mpPtr, mpPtr, B == null ? IntPtr.Zero : B.mpPtr, query ?? ""); GC.KeepAlive(this); GC.KeepAlive(B); return r; }
+        ComplexMatMap DCC(int what, string query, DoubleMat B) { ComplexMatMap r = new ComplexMatMap(); dlib.Lib_Eigen_FReal_Decomp(what, r.mpPtr, mpPtr, B == null ? IntPtr.Zero : B.mpPtr, query ?? ""); GC.KeepAlive(this); GC.KeepAlive(B); return r; }
         public DoubleMatMap LDLT(string query, DoubleMat B) => DC(1, query, B);
         public DoubleMatMap PartialPivLU(string query, DoubleMat B) => DC(2, query, B);
         public DoubleMatMap FullPivLU(string query, DoubleMat B) => DC(3, query, B);

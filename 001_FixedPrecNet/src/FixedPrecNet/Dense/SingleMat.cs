@@ -77,8 +77,8 @@ namespace FixedPrecNet
         public SingleMat Norm(int mode) => ST(7, mode);
         public SingleMat stableNorm(int mode) => ST(8, mode);
         // Decomp codes: see Lib_Eigen_SReal_Decomp (dense_decomp.hpp)
-        SingleMatMap DC(int what, string query, SingleMat B) { SingleMatMap r = new SingleMatMap(); slib.Lib_Eigen_SReal_Decomp(what, r.mpPtr, mpPtr, B == null ? IntPtr.Zero : B.mpPtr, query ?? ""); return r; }
-        SingleMatMapC DCC(int what, string query, SingleMat B) { SingleMatMapC r = new SingleMatMapC(); slib.Lib_Eigen_SReal_Decomp(what, r.mpPtr, mpPtr, B == null ? IntPtr.Zero : B.mpPtr, query ?? ""); return r; }
+        SingleMatMap DC(int what, string query, SingleMat B) { SingleMatMap r = new SingleMatMap(); slib.Lib_Eigen_SReal_Decomp(what, r.mpPtr, mpPtr, B == null ? IntPtr.Zero : B.mpPtr, query ?? ""); GC.KeepAlive(this); GC.KeepAlive(B); return r; }
+        SingleMatMapC DCC(int what, string query, SingleMat B) { SingleMatMapC r = new SingleMatMapC(); slib.Lib_Eigen_SReal_Decomp(what, r.mpPtr, mpPtr, B == null ? IntPtr.Zero : B.mpPtr, query ?? ""); GC.KeepAlive(this); GC.KeepAlive(B); return r; }
         public SingleMatMap LDLT(string query, SingleMat B) => DC(1, query, B);
         public SingleMatMap PartialPivLU(string query, SingleMat B) => DC(2, query, B);
         public SingleMatMap FullPivLU(string query, SingleMat B) => DC(3, query, B);
