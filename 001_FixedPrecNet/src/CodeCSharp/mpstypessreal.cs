@@ -81,6 +81,6 @@ namespace FixedPrecNet {
         public static float divide(float x, float y) => x / y;
         public static float divide(dynamic x, dynamic y) => t(x) / t(y);
         public static void rawdiv(ref float res, float x, float y) { res = x / y; }
-        public static float fma(float x, float y, float z) => x * y + z;
+        public static float fma(float x, float y, float z) => MathF.FusedMultiplyAdd(x, y, z);
     }
 }

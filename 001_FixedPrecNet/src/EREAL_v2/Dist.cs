@@ -6,7 +6,7 @@ public partial class ereal {
 
 
 public static Extended cdfBinomial(Extended k, Extended n, Extended p) { return binomialinc(k + 1, n-k, 1-p); }
-public static Extended invcdfBinomial(Extended k, Extended n, Extended y) { double dk = (double)k; double dn = (double)n;  for(double p = 0; p <= 1; p += 0.001)  if(cdfBinomial(dk,dn,p) >= (double)y) return p; return 1; }
+public static Extended invcdfBinomial(Extended k, Extended n, Extended y) { double dk = (double)k; double dn = (double)n;  for(double p = 0; p <= 1; p += 0.001)  if(cdfBinomial(dk,dn,p) <= (double)y) return p; return 1; }
 public static Extended pdfBinomial(Extended k, Extended n, Extended p) { return binomial(n, k)*pow(p, k)*pow(1 - p, n - k); }
 public static bool checkParamsBinomial(Extended k, Extended n, Extended p) {if((!(k > 0))||(!(k <= n)))return false;
 if((!(n > 0))||(!(n >= k)))return false;
@@ -39,9 +39,9 @@ public partial class FrechetDistClass {
 
 public static FrechetDistClass FrechetDist {get { return new FrechetDistClass(); } }
 
-public static Extended cdfGamma(Extended x, Extended mu, Extended sigma, Extended alpha) { return gammainc(alpha - 1, (x - mu)/(sigma*alpha)) / gamma(alpha-1); }
-public static Extended invcdfGamma(Extended y, Extended mu, Extended sigma, Extended alpha) { for(double d = 1; ; d += 0.0001) { if(cdfGamma(d, mu, sigma, alpha) >= y) return d; } }
-public static Extended pdfGamma(Extended x, Extended mu, Extended sigma, Extended alpha) { return exp(log(x - mu)*(alpha - 1) - (x - mu)/(sigma*alpha))/(pow(sigma*alpha, alpha - 1)*gamma(alpha - 1)); }
+public static Extended cdfGamma(Extended x, Extended mu, Extended sigma, Extended alpha) { return gammainc(alpha, (x - mu)/(sigma*alpha)) / gamma(alpha); }
+public static Extended invcdfGamma(Extended y, Extended mu, Extended sigma, Extended alpha) { for(double d = (double)mu; y < 1; d += 0.0001) { if(cdfGamma(d, mu, sigma, alpha) >= y) return d; } return inf; }
+public static Extended pdfGamma(Extended x, Extended mu, Extended sigma, Extended alpha) { return exp(log(x - mu)*(alpha - 1) - (x - mu)/(sigma*alpha))/(pow(sigma*alpha, alpha)*gamma(alpha)); }
 public static bool checkParamsGamma(Extended mu, Extended sigma, Extended alpha) {if((!(mu >= 0))||(!(mu < inf)))return false;
 if((!(sigma > 0))||(!(sigma < inf)))return false;
 if((!(alpha > 0))||(!(alpha < inf)))return false;
@@ -51,7 +51,7 @@ if((!(alpha > 0))||(!(alpha < inf)))return false;
 public static GammaDistClass GammaDist {get { return new GammaDistClass(); } }
 
 public static Extended cdfGeometric(Extended k, Extended p) { return 1-pow(1 - p, k); }
-public static Extended invcdfGeometric(Extended y, Extended p) { return (log(1-(y))-(log((1 - p))-((1)-(1))))/log((1 - p)); }
+public static Extended invcdfGeometric(Extended y, Extended p) { return log(1-(y))/log((1 - p)); }
 public static Extended pdfGeometric(Extended k, Extended p) { return p*pow(1 - p, k - 1); }
 public static bool checkParamsGeometric(Extended p) {if((!(0 < p))||(!(p < 1)))return false;
  return true; }
@@ -101,7 +101,7 @@ if((!(sigma > 0))||(!(sigma < inf)))return false;
 
 public static LognormalDistClass LognormalDist {get { return new LognormalDistClass(); } }
 
-public static Extended cdfNegBinomial(Extended k, Extended n, Extended p) { return betaincreg(n, k+1, 1-p); }
+public static Extended cdfNegBinomial(Extended k, Extended n, Extended p) { return betaincreg(n, k+1, p); }
 public static Extended invcdfNegBinomial(Extended y, Extended n,Extended p){ for (Extended k = 0; ; k+=1) { if(cdfNegBinomial(k,n,p)>=y)return k; } }
 public static Extended pdfNegBinomial(Extended k, Extended n, Extended p) { return binomial(k + n - 1, k)*pow(1 - p, k)*pow(p, n); }
 public static bool checkParamsNegBinomial(Extended n, Extended p) {if((!(n > 0))||(!(n < inf)))return false;

@@ -51,7 +51,7 @@ public partial class sreal
         if (x == 0)
         {
             // x is zero
-            if (n >= 0) return (n % 2 == 0) ? nan : inf;
+            if (n >= 0) return inf;
             else return (n % 2 == 0) ? inf : nan;
         }
 

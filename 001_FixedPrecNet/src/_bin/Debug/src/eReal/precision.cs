@@ -38,7 +38,7 @@ namespace FixedPrecNet
         public static ExtendedMat mat_coshm(ExtendedMat matA) => matA.CoshMat();
         public static ExtendedMat mat_sqrtm(ExtendedMat matA) => matA.SqrtMat();
         public static ExtendedMat mat_logm(ExtendedMat matA) => matA.LogMat();
-        public static ExtendedMat mat_powm(ExtendedMat matA, Extended r) => matA.PowMat();
+        public static ExtendedMat mat_powm(ExtendedMat matA, Extended r) => matA.PowMat(r);
         public static ExtendedMat roots_to_monic_poly(ExtendedMat vecA) => vecA.RootsToMonicPolynomial();
         public static ExtendedMat poly_eval(ExtendedMat polyA, ExtendedMat roots) => polyA.PolyEval(roots);
         public static ExtendedMatC poly_eval(ExtendedMat polyA, ExtendedMatC roots) => polyA.PolyEval(roots);
