@@ -1,4 +1,4 @@
 using Xunit;
 
-// The distribution classes keep their target in a static field: run the tests one at a time.
+// The tests run one at a time (the distribution classes keep their target per thread, so they no longer need it).
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
