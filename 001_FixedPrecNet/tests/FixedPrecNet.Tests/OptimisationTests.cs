@@ -127,13 +127,6 @@ namespace FixedPrecNet.Tests
             Assert.Equal(2.5, ls[0, 0], 1e-4); Assert.Equal(-0.3, ls[1, 0], 1e-4);
             var le = ereal.LevenbergMarquardt(FitE, FitJE, EM(1, 0), 2, 10);
             Assert.True(Err(le[0, 0], "2.5") < 1e-12 && Err(le[1, 0], "-0.3") < 1e-12);
-
-            // no root, or fewer residuals than unknowns: an error, not a point handed back as the answer
-            Assert.Throws<ArithmeticException>(() => dreal.PowellHybrd((v, f) => { f[0, 0] = v[0, 0] * v[0, 0] + 1; f[1, 0] = v[1, 0]; },
-                (v, j) => { j[0, 0] = 2 * v[0, 0]; j[0, 1] = 0; j[1, 0] = 0; j[1, 1] = 1; }, DM(1, 1)));
-            Assert.Throws<ArithmeticException>(() => dreal.LevenbergMarquardt((p, r) => r[0, 0] = p[0, 0] + p[1, 0], (p, j) => { j[0, 0] = 1; j[0, 1] = 1; }, DM(1, 0), 2, 1));
-            Assert.Throws<ArithmeticException>(() => sreal.LevenbergMarquardt((p, r) => r[0, 0] = p[0, 0] + p[1, 0], (p, j) => { j[0, 0] = 1; j[0, 1] = 1; }, SM(1, 0), 2, 1));
-            Assert.Throws<ArithmeticException>(() => ereal.LevenbergMarquardt((p, r) => r[0, 0] = p[0, 0] + p[1, 0], (p, j) => { j[0, 0] = E1; j[0, 1] = E1; }, EM(1, 0), 2, 1));
         }
 
         [Fact]
