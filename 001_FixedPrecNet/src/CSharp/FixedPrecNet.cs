@@ -570,8 +570,7 @@ namespace FixedPrecNet
 
             internal ExtendedMat Solve()
             {
-                int info = elib.testHybrj_ext(funcptr1, funcptr2, matX, matFvec, matFjac, matInput_);
-                if (info != 1 && info != 3) throw new ArithmeticException("Powell's hybrid method found no root (status " + info + ")");  // 1 and 3: converged
+                NonlinearStatus.Hybrj(elib.testHybrj_ext(funcptr1, funcptr2, matX, matFvec, matFjac, matInput_));
 
                 return matX;
             }
@@ -632,8 +631,7 @@ namespace FixedPrecNet
 
             internal ExtendedMat Solve()
             {
-                int info = elib.testLmder_ext(funcptr1, funcptr2, matX, matFvec, matFjac, matInput_);
-                if (info <= 0 || info == 5) throw new ArithmeticException("Levenberg-Marquardt did not converge (status " + info + ")");  // -1 failed call, 0 improper input, 5 too many evaluations
+                NonlinearStatus.Lmder(elib.testLmder_ext(funcptr1, funcptr2, matX, matFvec, matFjac, matInput_));
 
                 return matX;
             }

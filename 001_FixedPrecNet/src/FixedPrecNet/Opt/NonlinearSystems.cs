@@ -16,6 +16,22 @@ namespace FixedPrecNet
     //   The return value is Eigen's status code (HybridNonLinearSolverSpace::Status /
     //   LevenbergMarquardtSpace::Status); -1 means that the native call failed.
 
+    // The solvers' Solve methods hand the status here: a status that is no solution throws.
+    internal static class NonlinearStatus
+    {
+        // Powell hybrid: 1 and 3 converged; -1 failed call, 0 improper input, 2 too many evaluations, 4 and 5 no progress
+        internal static void Hybrj(int info)
+        {
+            if (info != 1 && info != 3) throw new ArithmeticException("Powell's hybrid method found no root (status " + info + ")");
+        }
+
+        // Levenberg-Marquardt: -1 failed call, 0 improper input, 5 too many evaluations
+        internal static void Lmder(int info)
+        {
+            if (info <= 0 || info == 5) throw new ArithmeticException("Levenberg-Marquardt did not converge (status " + info + ")");
+        }
+    }
+
     public static partial class elib
     {
         [DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]

@@ -222,8 +222,7 @@ namespace FixedPrecNet
 
             internal DoubleMat Solve()
             {
-                int info = dlib.testLmder_ext(new cbProc2Ptr(funcptr1), new cbProc2Ptr(funcptr2), matX, matFvec, matFjac, matInput_);
-                if (info <= 0 || info == 5) throw new ArithmeticException("Levenberg-Marquardt did not converge (status " + info + ")");  // -1 failed call, 0 improper input, 5 too many evaluations
+                NonlinearStatus.Lmder(dlib.testLmder_ext(new cbProc2Ptr(funcptr1), new cbProc2Ptr(funcptr2), matX, matFvec, matFjac, matInput_));
                 return matX;
             }
         }

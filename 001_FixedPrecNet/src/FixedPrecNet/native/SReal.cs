@@ -91,8 +91,7 @@ namespace FixedPrecNet
             }
             internal SingleMat Solve()
             {
-                int info = slib.testHybrj_ext(new cbProc2Ptr(funcptr1), new cbProc2Ptr(funcptr2), matX, matFvec, matFjac, matInput_);
-                if (info != 1 && info != 3) throw new ArithmeticException("Powell's hybrid method found no root (status " + info + ")");  // 1 and 3: converged
+                NonlinearStatus.Hybrj(slib.testHybrj_ext(new cbProc2Ptr(funcptr1), new cbProc2Ptr(funcptr2), matX, matFvec, matFjac, matInput_));
                 return matX;
             }
         }
@@ -139,8 +138,7 @@ namespace FixedPrecNet
             }
             internal SingleMat Solve()
             {
-                int info = slib.testLmder_ext(new cbProc2Ptr(funcptr1), new cbProc2Ptr(funcptr2), matX, matFvec, matFjac, matInput_);
-                if (info <= 0 || info == 5) throw new ArithmeticException("Levenberg-Marquardt did not converge (status " + info + ")");  // -1 failed call, 0 improper input, 5 too many evaluations
+                NonlinearStatus.Lmder(slib.testLmder_ext(new cbProc2Ptr(funcptr1), new cbProc2Ptr(funcptr2), matX, matFvec, matFjac, matInput_));
                 return matX;
             }
         }

@@ -1056,8 +1056,7 @@ namespace FixedPrecNet
 
             internal DoubleMat Solve()
             {
-                int info = dlib.testHybrj_ext(new cbProc2Ptr(funcptr1), new cbProc2Ptr(funcptr2), matX, matFvec, matFjac, matInput_);
-                if (info != 1 && info != 3) throw new ArithmeticException("Powell's hybrid method found no root (status " + info + ")");  // 1 and 3: converged
+                NonlinearStatus.Hybrj(dlib.testHybrj_ext(new cbProc2Ptr(funcptr1), new cbProc2Ptr(funcptr2), matX, matFvec, matFjac, matInput_));
 
                 return matX;
             }
