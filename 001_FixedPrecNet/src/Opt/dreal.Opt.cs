@@ -3,8 +3,8 @@ using System;
 namespace FixedPrecNet
 {
     // dreal: the double-precision optimisers (CppOptLib-style natives Lib_Eigen_FReal_Real_CppOptLib1/2/3,
-    // declared in Cloud_FixedPrec/FixedPrecNet/FixedPrecNet/dreal.cs) and the rest of DLevenberg
-    // (its callbacks are in NumericalMethodsWithFixedPrecision2023/FixedPrecNet/main.cs).
+    // declared in dreal.native.cs) and the rest of DLevenberg
+    // (its callbacks are in dreal.dist_classes_solvers.cs).
     //
     // Native convention: X_ holds the starting point; the native writes the minimiser into matX_,
     // the function value there into FX_ (1 x 1) and the final gradient norm into matNorm_ (1 x 1).
