@@ -1,4 +1,4 @@
 using Xunit;
 
-// The tests run one at a time (the distribution classes keep their target per thread, so they no longer need it).
+// The tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace FixedPrecNet.Tests
 {
-    // Issue 12: minimisers (Nelder-Mead, CMA-ES, L-BFGS, BFGS, gradient descent, conjugate gradient,
+    // Minimisers (Nelder-Mead, CMA-ES, L-BFGS, BFGS, gradient descent, conjugate gradient,
     // Newton), Powell's hybrid method and Levenberg-Marquardt over user delegates, in sreal/dreal/ereal.
     public class OptimisationTests
     {
