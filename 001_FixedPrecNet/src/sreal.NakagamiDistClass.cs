@@ -12,9 +12,7 @@ namespace FixedPrecNet
 
                 if (target == (int)DistTarget.PDF || target == (int)DistTarget.HF)
                 {
-                    float _pow1 = exp(-m * xqp * xqp / w) * 2.0f * pow(m / w, m) * pow(xqp, (2.0f * m - 1.0f));
-                    float _pow2 = gamma(m);
-                    pdf = _pow1 / _pow2;
+                    pdf = exp(-m * xqp * xqp / w) * 2.0f * pow(m / w, m) * pow(xqp, (2.0f * m - 1.0f)) / gamma(m);
                 }
 
                 if (target == (int)DistTarget.SF || target == (int)DistTarget.HF || target == (int)DistTarget.LSF)

@@ -20,7 +20,7 @@ namespace FixedPrecNet
 
         public static float bessel_jv_zero(float x, int m)
         {
-            float        res=(float)(0f);
+            float        res=0f;
        
             Lib_SReal_BesselJZero(ref res, ref x, m);
             return (res);
@@ -34,7 +34,7 @@ namespace FixedPrecNet
 
         public static float bessel_yv_zero(float x, int m)
         {
-            float res = (float)(0f);
+            float res = 0f;
             Lib_SReal_BesselYZero(ref res, ref x, m);
             return (res);
         }
@@ -91,9 +91,9 @@ namespace FixedPrecNet
             }
             if (n < 0)
             {
-                float static_variable_plus_1 = sph_bessel_yn(   -n - 1, x);
-                if ((n + 1)% 2 == 0) static_variable_plus_1 = -static_variable_plus_1;
-                return (static_variable_plus_1);
+                float yn = sph_bessel_yn(   -n - 1, x);
+                if ((n + 1)% 2 == 0) yn = -yn;
+                return (yn);
 
             }
 
@@ -143,9 +143,9 @@ namespace FixedPrecNet
 
             if (n < 0)
             {
-                 float static_variable_plus_3 = sph_bessel_jn(   -n - 1, x);
-            if ((n + 2)% 2 == 0) static_variable_plus_3 = -static_variable_plus_3;
-                return (static_variable_plus_3);
+                 float jn = sph_bessel_jn(   -n - 1, x);
+            if ((n + 2)% 2 == 0) jn = -jn;
+                return (jn);
 
             }
 

@@ -42,7 +42,7 @@ namespace FixedPrecNet
 
             Lib_SReal_EllipticRG(ref res, ref x, ref y, ref z);
 
-            return (real)res;
+            return res;
         }
 
         public static real elliptic_rg(dynamic x, dynamic y, dynamic z)
@@ -56,7 +56,7 @@ namespace FixedPrecNet
 
             Lib_SReal_EllipticRJ(ref res, ref x, ref y, ref z, ref p);
 
-            return (real)res;
+            return res;
         }
         public static real elliptic_rj(dynamic x, dynamic y, dynamic z, dynamic p)
         {
@@ -73,7 +73,7 @@ namespace FixedPrecNet
 
             Lib_SReal_JacobiTheta1(ref res, ref x, ref q);
 
-            return (real)res;
+            return res;
         }
         public static real jacobi_theta1(dynamic x, dynamic q)
         {
@@ -86,7 +86,7 @@ namespace FixedPrecNet
 
             Lib_SReal_JacobiTheta2(ref res, ref x, ref q);
 
-            return (real)res;
+            return res;
         }
 
 		#endregion

@@ -8,9 +8,7 @@ namespace FixedPrecNet {
 
         public static string fmt(float x)
         {
-            string bl = " ";
-            string s1 = bl + x.ToString("G7", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
-            return s1;
+            return " " + x.ToString("G7", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
         }
         public static string fmt(double x)
             => fmt(t(x));
@@ -45,9 +43,7 @@ namespace FixedPrecNet {
             if (s.Contains("/"))
             {
                 String[] fraction = s.Split('/');
-                float n = t(fraction[0]);
-                float d = t(fraction[1]);
-                return n / d;
+                return t(fraction[0]) / t(fraction[1]);
             }
             else
             {

@@ -35,13 +35,13 @@ namespace FixedPrecNet
             { return BracketRoot( f , t( guess ) , t( factor ) , is_rising , get_digits , maxit ) ; }
 
         public static Tuple < float, float, int > BracketRoot( cb1SRet1S f , float guess , float factor , bool is_rising , int get_digits , uint maxit )
-            { SBracketRoot BR ; BR = new SBracketRoot( f , guess , factor , is_rising , get_digits , maxit ) ; return BR.Find() ; }
+            { return new SBracketRoot( f , guess , factor , is_rising , get_digits , maxit ).Find() ; }
 
         public static Tuple < float, int > NewtonRaphson( cb1SRet1S f , cb1SRet1S df , dynamic guess , dynamic xmin , dynamic xmax , int get_digits , uint maxit )
             { return NewtonRaphson( f , df , t( guess ) , t( xmin ) , t( xmax ) , get_digits , maxit ) ; }
 
         public static Tuple < float, int > NewtonRaphson( cb1SRet1S f , cb1SRet1S df , float guess , float xmin , float xmax , int get_digits , uint maxit )
-            { SNewtonRaphson NR ; NR = new SNewtonRaphson( f , df , guess , xmin , xmax , get_digits , maxit ) ; return NR.Find() ; }
+            { return new SNewtonRaphson( f , df , guess , xmin , xmax , get_digits , maxit ).Find() ; }
 
         #endregion
     }

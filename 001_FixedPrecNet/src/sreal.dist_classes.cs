@@ -302,8 +302,7 @@ namespace FixedPrecNet
                 if (target == 3 || target == 4 || target == 5)
                 {
                     // sf
-                    Single erfInput = sqrt(b / (2 * (xqp - a)));
-                    cdf = erf(erfInput);
+                    cdf = erf(sqrt(b / (2 * (xqp - a))));
                 }
                 switch (target)
                 {
@@ -311,8 +310,7 @@ namespace FixedPrecNet
                         return f;
                     case 2:	// cdf
                         {
-                            Single erfcInput = sqrt(b / (2 * (xqp - a)));
-                            return erfc(erfcInput);
+                            return erfc(sqrt(b / (2 * (xqp - a))));
                         }
                     case 3:	// sf
                         return cdf;
@@ -409,8 +407,7 @@ namespace FixedPrecNet
                         return f;
                     case 2:	// cdf
                         {
-                            Single erfInput = exp(-(xqp - a) / (2 * b)) / sqrt(2);
-                            return erfc(erfInput);
+                            return erfc(exp(-(xqp - a) / (2 * b)) / sqrt(2));
                         }
                     case 3:	// sf
                         return cdf;
@@ -671,9 +668,7 @@ namespace FixedPrecNet
                 if (target == 3 || target == 4 || target == 5)
                 {
                     // sf
-                    Single k = t(1.5);
-                    Single xOverBSquared = xqp * xqp / (2 * b * b);
-                    cdf = gamma_q(k, xOverBSquared);
+                    cdf = gamma_q(t(1.5), xqp * xqp / (2 * b * b));
                 }
                 switch (target)
                 {
@@ -681,9 +676,7 @@ namespace FixedPrecNet
                         return f;
                     case 2:	// cdf
                         {
-                            Single kUpper = t(1.5);
-                            Single xOverBSquaredUpper = xqp * xqp / (2 * b * b);
-                            return gamma_p(kUpper, xOverBSquaredUpper);
+                            return gamma_p(t(1.5), xqp * xqp / (2 * b * b));
                         }
                     case 3:	// sf
                         return cdf;
@@ -693,13 +686,11 @@ namespace FixedPrecNet
                         return -log(cdf);
                     case 6:	// qtf
                         {
-                            Single kUpper = t(1.5);
-                            return b * sqrt(2 * gamma_p_inv(kUpper, xqp));
+                            return b * sqrt(2 * gamma_p_inv(t(1.5), xqp));
                         }
                     case 7:	// isf
                         {
-                            Single kUpper = t(1.5);
-                            return b * sqrt(2 * gamma_q_inv(kUpper, xqp));
+                            return b * sqrt(2 * gamma_q_inv(t(1.5), xqp));
                         }
                     case 8:	// mean
                         return 2 * b * sqrt(2 / pi);
