@@ -9,7 +9,7 @@ namespace FixedPrecNet
     public partial class dreal
     {
 
-        static public string fmt(double x) { string s = " " + x.ToString("G15", CultureInfo.CreateSpecificCulture("en-US")); ; return s; }
+        static public string fmt(double x) { return " " + x.ToString("G15", CultureInfo.CreateSpecificCulture("en-US")); }
 
         static public string fmt(dynamic x) { return fmt(t(x)); }
 

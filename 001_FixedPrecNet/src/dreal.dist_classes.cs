@@ -123,13 +123,13 @@ namespace FixedPrecNet
 			{
 				double density = t( 0 );
 				double cdf = t( 0 );
-				double cross_entropy = t( 0 );
+				double pdf = t( 0 );
 
 				if ( ( target == 1 ) || ( target == 4 ) )
 				{
 					density = a * b * pow( xqp, a - 1.0 );
 					double tmp1 = pow( -powm1( xqp, a ), b - 1.0 );
-					cross_entropy = density * tmp1;
+					pdf = density * tmp1;
 				}
 				if ( ( target == 3 ) || ( target == 4 ) || ( target == 5 ) )
 				{
@@ -147,7 +147,7 @@ namespace FixedPrecNet
 				switch ( target )
 				{
 				case 1: {
-						result = cross_entropy; // density
+						result = pdf; // density
 						break;
 					}
 				case 2: {
@@ -159,7 +159,7 @@ namespace FixedPrecNet
 						break;
 					}
 				case 4: {
-						result = cross_entropy / cdf; // hazard
+						result = pdf / cdf; // hazard
 						break;
 					}
 				case 5: {
@@ -358,14 +358,14 @@ namespace FixedPrecNet
 			{
 				double density = t( 0 );
 				double cdf = t( 0 );
-				double cross_entropy = t( 0 );
+				double pdf = t( 0 );
 
 				if ( ( target == 1 ) || ( target == 4 ) )
 				{
 					double fac1 = sqrt( b / ( 2.0 * pi ) );
 					double fac2 = exp( -b / ( 2 * ( xqp - a ) ) );
 					double fac3 = pow( xqp - a, 1.5 );
-					cross_entropy = fac1 * fac2 / fac3;
+					pdf = fac1 * fac2 / fac3;
 				}
 				if ( ( target == 3 ) || ( target == 4 ) || ( target == 5 ) )
 				{
@@ -377,7 +377,7 @@ namespace FixedPrecNet
 				switch ( target )
 				{
 				case 1: {
-						result = cross_entropy; // density
+						result = pdf; // density
 						break;
 					}
 				case 2: {
@@ -390,7 +390,7 @@ namespace FixedPrecNet
 						break;
 					}
 				case 4: {
-						result = cross_entropy / cdf; // hazard
+						result = pdf / cdf; // hazard
 						break;
 					}
 				case 5: {
@@ -490,13 +490,13 @@ namespace FixedPrecNet
 			{
 				double density = t( 0 );
 				double cdf = t( 0 );
-				double cross_entropy = t( 0 );
+				double pdf = t( 0 );
 
 				if ( ( target == 1 ) || ( target == 4 ) )
 				{
 					double arg = ( xqp - a ) / ( 2 * b ) + t( "0.5" ) * exp( -( xqp - a ) / b );
 					double fac = b * sqrt( 2.0 * pi );
-					cross_entropy = exp( -arg ) / fac;
+					pdf = exp( -arg ) / fac;
 				}
 				if ( ( target == 3 ) || ( target == 4 ) || ( target == 5 ) )
 				{
@@ -508,7 +508,7 @@ namespace FixedPrecNet
 				switch ( target )
 				{
 				case 1: {
-						result = cross_entropy; // density
+						result = pdf; // density
 						break;
 					}
 				case 2: {
@@ -521,7 +521,7 @@ namespace FixedPrecNet
 						break;
 					}
 				case 4: {
-						result = cross_entropy / cdf; // hazard
+						result = pdf / cdf; // hazard
 						break;
 					}
 				case 5: {

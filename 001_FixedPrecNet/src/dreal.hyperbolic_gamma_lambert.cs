@@ -13,53 +13,53 @@ namespace FixedPrecNet
         //-------------  Gyro:arc val   -------------//
         public static double asinh(double x)
         {
-            double x1 = 0;
-            Lib_FReal_Asinh(ref x1, ref x);
-            return x1;
+            double res = 0;
+            Lib_FReal_Asinh(ref res, ref x);
+            return res;
         }
         public static double asinh(dynamic x) => asinh(t(x));
 
         //----- Area function v -----//
         public static double acosh(double x)
         {
-            double x1 = 0;
-            Lib_FReal_Acosh(ref x1, ref x);
-            return x1;
+            double res = 0;
+            Lib_FReal_Acosh(ref res, ref x);
+            return res;
         }
         public static double acosh(dynamic x) => acosh(t(x));
 
         public static double atanh(double x)
         {
-            double x1 = 0;
-            Lib_FReal_Atanh(ref x1, ref x);
-            return x1;
+            double res = 0;
+            Lib_FReal_Atanh(ref res, ref x);
+            return res;
         }
         public static double atanh(dynamic x) => atanh(t(x));
 
         //-------------  Gyro:arc inv v  -------------//
         public static double acsch(double x)
         {
-            double x1 = 0;
-            Lib_FReal_Acsch(ref x1, ref x);
-            return x1;
+            double res = 0;
+            Lib_FReal_Acsch(ref res, ref x);
+            return res;
         }
         public static double acsch(dynamic x) => acsch(t(x));
 
         //-------------  Gyro:arc inv v  -------------//
         public static double asech(double x)
         {
-            double x1 = 0;
-            Lib_FReal_Asech(ref x1, ref x);
-            return x1;
+            double res = 0;
+            Lib_FReal_Asech(ref res, ref x);
+            return res;
         }
         public static double asech(dynamic x) => asech(t(x));
 
         //-------------  Gyro:arc inv  -------------//
         public static double acoth(double x)
         {
-            double x1 = 0;
-            Lib_FReal_Acoth(ref x1, ref x);
-            return x1;
+            double res = 0;
+            Lib_FReal_Acoth(ref res, ref x);
+            return res;
         }
         public static double acoth(dynamic x) => acoth(t(x));
 
@@ -69,27 +69,27 @@ namespace FixedPrecNet
         /// </summary>
         public static double gamma(double x)
         {
-            double x1 = 0;
-            Lib_FReal_Tgamma_(ref x1, ref x);
-            return x1;
+            double res = 0;
+            Lib_FReal_Tgamma_(ref res, ref x);
+            return res;
         }
         /// <summary>
         /// Gamma(x+1)-1
         /// </summary>
         public static double gamma1pm1(double x)
         {
-            double x1 = 0;
-            Lib_FReal_Tgamma1pm1(ref x1, ref x);
-            return x1;
+            double res = 0;
+            Lib_FReal_Tgamma1pm1(ref res, ref x);
+            return res;
         }
         /// <summary>
         /// Log(abs(Gamma Function(x)))
         /// </summary>
         public static double lgamma(double x)
         {
-            double x1 = 0;
-            Lib_FReal_Lgamma_(ref x1, ref x);
-            return x1;
+            double res = 0;
+            Lib_FReal_Lgamma_(ref res, ref x);
+            return res;
         }
         /// <summary>
         /// Reciprocal of the Gamma function
@@ -104,32 +104,32 @@ namespace FixedPrecNet
         /// </summary>
         public static double factorial(double x)
         {
-            double x1 = 0;
-            Lib_FReal_Factorial(ref x1, ref x);
-            return x1;
+            double res = 0;
+            Lib_FReal_Factorial(ref res, ref x);
+            return res;
         }
         /// <summary>
         /// Double Factorial(x!!)
         /// </summary>
         public static double doublefactorial(double x)
         {
-            double x1 = 0;
-            Lib_FReal_DoubleFactorial(ref x1, ref x);
-            return x1;
+            double res = 0;
+            Lib_FReal_DoubleFactorial(ref res, ref x);
+            return res;
         }
 
         public static double rising_factorial(double x, double y)
         {
-            double x1 = 0;
-            Lib_FReal_RisingFactorial(ref x1, ref x, ref y);
-            return x1;
+            double res = 0;
+            Lib_FReal_RisingFactorial(ref res, ref x, ref y);
+            return res;
         }
 
         public static double falling_factorial(double x, double y)
         {
-            double x1 = 0;
-            Lib_FReal_FallingFactorial(ref x1, ref x, ref y);
-            return x1;
+            double res = 0;
+            Lib_FReal_FallingFactorial(ref res, ref x, ref y);
+            return res;
         }
 
 
@@ -139,9 +139,9 @@ namespace FixedPrecNet
         /// </summary>
         public static double gamma_ratio(double x, double y)
         {
-            double x1 = 0;
-            Lib_FReal_TgammaRatio(ref x1, ref x, ref y);
-            return x1;
+            double res = 0;
+            Lib_FReal_TgammaRatio(ref res, ref x, ref y);
+            return res;
         }
 
         /// <summary>
@@ -149,9 +149,9 @@ namespace FixedPrecNet
         /// </summary>
         public static double gamma_delta_ratio(double x, double y)
         {
-            double x1 = 0;
-            Lib_FReal_TgammaDeltaRatio(ref x1, ref x, ref y);
-            return x1;
+            double res = 0;
+            Lib_FReal_TgammaDeltaRatio(ref res, ref x, ref y);
+            return res;
         }
 
         /// <summary>
@@ -159,9 +159,9 @@ namespace FixedPrecNet
         /// </summary>
         public static double beta(double a, double x)
         {
-            double x1 = 0;
-            Lib_FReal_Beta(ref x1, ref a, ref x);
-            return x1;
+            double res = 0;
+            Lib_FReal_Beta(ref res, ref a, ref x);
+            return res;
         }
 
         /// <summary>
@@ -169,9 +169,9 @@ namespace FixedPrecNet
         /// </summary>
         public static double binomial(double x, double y)
         {
-            double x1 = 0;
-            Lib_FReal_Binomial(ref x1, ref x, ref y);
-            return x1;
+            double res = 0;
+            Lib_FReal_Binomial(ref res, ref x, ref y);
+            return res;
         }
 
         /// <summary>
@@ -179,27 +179,27 @@ namespace FixedPrecNet
         /// </summary>
         public static double lambert_w0(double x)
         {
-            double x1 = 0;
-            Lib_FReal_LambertW0(ref x1, ref x);
-            return x1;
+            double res = 0;
+            Lib_FReal_LambertW0(ref res, ref x);
+            return res;
         }
         public static double lambert_wm1(double x)
         {
-            double x1 = 0;
-            Lib_FReal_LambertWm1(ref x1, ref x);
-            return x1;
+            double res = 0;
+            Lib_FReal_LambertWm1(ref res, ref x);
+            return res;
         }
         public static double lambert_w0_prime(double x)
         {
-            double x1 = 0;
-            Lib_FReal_LambertW0Prime(ref x1, ref x);
-            return x1;
+            double res = 0;
+            Lib_FReal_LambertW0Prime(ref res, ref x);
+            return res;
         }
         public static double lambert_wm1_prime(double x)
         {
-            double x1 = 0;
-            Lib_FReal_LambertWm1Prime(ref x1, ref x);
-            return x1;
+            double res = 0;
+            Lib_FReal_LambertWm1Prime(ref res, ref x);
+            return res;
         }
     }
 }

@@ -7,9 +7,7 @@ namespace FixedPrecNet
 	{
 		public static Complex spherical_y(dynamic n, dynamic m, dynamic theta, dynamic phi)
 		{
-				Complex d;
-				d = (Complex) spherical_y(t( n), t( m), t( theta), t( phi));
-				return (Complex) d;
+				return (Complex) spherical_y(t( n), t( m), t( theta), t( phi));
 			
 		}
 		public static double beta_lower(double a, double b, double x)
@@ -150,9 +148,7 @@ namespace FixedPrecNet
 		}
 		public static ArcsineDistClass dist_arcsine(dynamic a, dynamic b)
 		{
-				ArcsineDistClass d;
-				d = (ArcsineDistClass) dist_arcsine(t( a), t( b));
-				return (ArcsineDistClass) d;
+				return (ArcsineDistClass) dist_arcsine(t( a), t( b));
 		}
 		public static CauchyDistClass dist_cauchy(double a, double b)
 		{
@@ -160,9 +156,7 @@ namespace FixedPrecNet
 		}
 		public static CauchyDistClass dist_cauchy(dynamic a, dynamic b)
 		{
-				CauchyDistClass d;
-				d = (CauchyDistClass) dist_cauchy(t( a), t( b));
-				return (CauchyDistClass) d;
+				return (CauchyDistClass) dist_cauchy(t( a), t( b));
 		}
 		public static ExponentialDistClass dist_exponential(double lambda1)
 		{
@@ -170,9 +164,7 @@ namespace FixedPrecNet
 		}
 		public static ExponentialDistClass dist_exponential(dynamic lambda1)
 		{
-				ExponentialDistClass d;
-				d = (ExponentialDistClass) dist_exponential(t( lambda1));
-				return (ExponentialDistClass) d;
+				return (ExponentialDistClass) dist_exponential(t( lambda1));
 		}
 		public static GumbelDistClass dist_gumbel(double a, double b)
 		{
@@ -180,25 +172,15 @@ namespace FixedPrecNet
 		}
 		public static GumbelDistClass dist_gumbel(dynamic a, dynamic b)
 		{
-				GumbelDistClass d;
-				d = (GumbelDistClass) dist_gumbel(t( a), t( b));
-				return (GumbelDistClass) d;
+				return (GumbelDistClass) dist_gumbel(t( a), t( b));
 		}
 		public static HyperexponentialDistClass dist_hyperexponential(DoubleVec Prob, DoubleVec Rate)
 		{
-				HyperexponentialDistClass result = default(HyperexponentialDistClass);
-				result = new HyperexponentialDistClass (Prob, Rate);
-				return result;
+				return new HyperexponentialDistClass (Prob, Rate);
 		}
 		public static KumaraswamyDistClass dist_kumaraswamy(double a, double b)
 		{
-				KumaraswamyDistClass result = default(KumaraswamyDistClass);
-				double A;
-				double B;
-				A = ( a);
-				B = ( b);
-				result = new KumaraswamyDistClass (A, B);
-				return result;
+				return new KumaraswamyDistClass (a, b);
 		}
 	}
 }

@@ -227,8 +227,7 @@ namespace FixedPrecNet
             [System.ThreadStatic] internal static int target = 1;
             internal virtual double BaseDist(double xqp)
             {
-                double result = 0e+0;
-                return result;
+                return 0e+0;
             }
             public static dreal ctx
             {

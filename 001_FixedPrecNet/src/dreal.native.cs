@@ -17,9 +17,9 @@ namespace FixedPrecNet
 		// Part 0   Cast from other numeric-value types
 		// 
 		[DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-		internal static extern void Lib_FReal_Set_QReal(ref numb res, IntPtr x); //cast from FixedPrcsnMPQ
+		internal static extern void Lib_FReal_Set_QReal(ref numb res, IntPtr x); //cast from Quadruple
 		[DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
-		internal static extern void Lib_FReal_Set_LD(ref numb res, IntPtr x); // cast from FixedPrcsnMPFR
+		internal static extern void Lib_FReal_Set_LD(ref numb res, IntPtr x); // cast from Extended
 		[DllImport("FixedPrecGCC64K8.dll", CallingConvention = CallingConvention.Cdecl)]
 		internal static extern void Lib_FReal_Set_Str(ref numb res, string s); //cast from string
 		//

@@ -12,8 +12,7 @@ namespace FixedPrecNet
         }
         public static void AdamsBashforthMoultonConst(cb1S2V F1, cb1S1V F2, DoubleVec matInput, Double StartTime, Double EndTime, Double dt)
         {
-            SOdeintConst MyOdeSimple = new SOdeintConst(5, F1, F2, matInput, StartTime, EndTime, dt);
-            MyOdeSimple.Integrate();
+            new SOdeintConst(5, F1, F2, matInput, StartTime, EndTime, dt).Integrate();
         }
         //多步法5阶Adams-Bashforth预估法和Adams-Moulton校正法（校正器单步）
         public static void AdamsBashforthMoultonConst(cb1S2V F1, cb1S1V F2, DoubleVec matInput, dynamic StartTime, dynamic EndTime, dynamic dt)
@@ -53,8 +52,7 @@ namespace FixedPrecNet
         public static void DormandPrince5Adaptive(cb1S2V F1, cb1S1V F2, DoubleVec matInput, Double StartTime, Double EndTime, Double dt, Double epsabs, Double epsrel)
         {
             int order = 1; //rk阶数的序号，1=dopri5
-            SOdeintAdaptiveDenseOutput sadoTemp = new SOdeintAdaptiveDenseOutput(order, F1, F2, matInput, StartTime, EndTime, dt, epsabs, epsrel);
-            sadoTemp.Integrate();
+            new SOdeintAdaptiveDenseOutput(order, F1, F2, matInput, StartTime, EndTime, dt, epsabs, epsrel).Integrate();
         }
         //5阶 Dormand-Prince自适应步长rk的积分算法
         public static void DormandPrince5Adaptive(cb1S2V F1, cb1S1V F2, DoubleVec matInput, dynamic StartTime, dynamic EndTime, dynamic dt, dynamic epsabs, dynamic epsrel)
@@ -65,8 +63,7 @@ namespace FixedPrecNet
         public static void CashKarp54Adaptive(cb1S2V F1, cb1S1V F2, DoubleVec matInput, Double StartTime, Double EndTime, Double dt, Double epsabs, Double epsrel)
         {
             int order = 2; //rk阶数的序号，2=cashkarp54
-            SOdeintAdaptiveDenseOutput sadoTemp = new SOdeintAdaptiveDenseOutput(order, F1, F2, matInput, StartTime, EndTime, dt, epsabs, epsrel);
-            sadoTemp.Integrate();
+            new SOdeintAdaptiveDenseOutput(order, F1, F2, matInput, StartTime, EndTime, dt, epsabs, epsrel).Integrate();
         }
     }
 }

@@ -12,9 +12,7 @@ namespace FixedPrecNet
 
         public static void BulirschStoerDenseOutput(cb1S2V F1, cb1S1V F2, DoubleVec matInput, double StartTime, double EndTime, double dt, double epsabs, double epsrel)
         {
-            SOdeintAdaptiveDenseOutput odeint = new SOdeintAdaptiveDenseOutput(6, F1, F2, matInput,  StartTime,  EndTime,  dt,  epsabs, epsrel);
-
-            odeint.Integrate();
+            new SOdeintAdaptiveDenseOutput(6, F1, F2, matInput,  StartTime,  EndTime,  dt,  epsabs, epsrel).Integrate();
         }
 
         public static void BulirschStoerDenseOutput(cb1S2V F1, cb1S1V F2, DoubleVec matInput, dynamic StartTime, dynamic EndTime, dynamic dt, dynamic epsabs, dynamic epsrel)
@@ -54,71 +52,62 @@ namespace FixedPrecNet
 
         public static DoubleMat PowellHybrd(cb2M F1, cb2M F2, DoubleMat matInput)
         {
-            DPowellHybrd solver = new DPowellHybrd(F1, F2, matInput);
-            return solver.Solve();
+            return new DPowellHybrd(F1, F2, matInput).Solve();
         }
 
         public static DoubleMat LevenbergMarquardt(cb2M F1, cb2M F2, DoubleMat matInput, int n, int m)
         {
-            DLevenberg solver = new DLevenberg(F1, F2, matInput, n, m);
-            return solver.Solve();
+            return new DLevenberg(F1, F2, matInput, n, m).Solve();
         }
 
-        //#Optim의 SOLVERS
+        //CppOptLib SOLVERS
 
         public static DoubleVec NelderMeadSolver(cb1VRet1S F1, DoubleVec matInput)
         {
             int type = 6;// Nelder_Mead;
-            DOptSolver1 solver = new DOptSolver1(type, F1, matInput);
-            return solver.Solve();
+            return new DOptSolver1(type, F1, matInput).Solve();
         }
 
         public static DoubleVec CMAesSolver(cb1VRet1S F1, DoubleVec matInput)
         {
             int type = 1;// CMA_es;
-            DOptSolver1 solver = new DOptSolver1(type, F1, matInput);
 
-            return solver.Solve();
+            return new DOptSolver1(type, F1, matInput).Solve();
         }
 
         public static DoubleVec LbfgsSolver(cb1VRet1S F1, cb2V F2, DoubleVec matInput)
         {
             int type = 5;// LBFGS;
-            DOptSolver2 solver = new DOptSolver2(type, F1, F2, matInput);
 
-            return solver.Solve();
+            return new DOptSolver2(type, F1, F2, matInput).Solve();
         }
 
         public static DoubleVec BfgsSolver(cb1VRet1S F1, cb2V F2, DoubleVec matInput)
         {
             int type = 0;// BFGS;
-            DOptSolver2 solver = new DOptSolver2(type, F1, F2, matInput);
 
-            return solver.Solve();
+            return new DOptSolver2(type, F1, F2, matInput).Solve();
         }
 
         public static DoubleVec GradientDescentSolver(cb1VRet1S F1, cb2V F2, DoubleVec matInput)
         {
             int type = 3;//  GradientDescent;
-            DOptSolver2 solver = new DOptSolver2(type, F1, F2, matInput);
 
-            return solver.Solve();
+            return new DOptSolver2(type, F1, F2, matInput).Solve();
         }
 
         public static DoubleVec ConjugatedGradientDescentSolver(cb1VRet1S F1, cb2V F2, DoubleVec matInput)
         {
             int type = 2;// ConjugatedGradientDescent;
-            DOptSolver2 solver = new DOptSolver2(type, F1, F2, matInput);
 
-            return solver.Solve();
+            return new DOptSolver2(type, F1, F2, matInput).Solve();
         }
 
         public static DoubleVec NewtonDescentSolver(dreal.cb1VRet1S F1, dreal.cb2V F2, dreal.cb1V1M F3, DoubleVec matInput)
         {
             int type = 7;// NewtonDescent;
-            DOptSolver3 solver = new DOptSolver3(type, F1, F2, F3, matInput);
 
-            return solver.Solve();
+            return new DOptSolver3(type, F1, F2, F3, matInput).Solve();
         }
 
         public static DoubleMat mat_t(double x)
@@ -219,9 +208,9 @@ namespace FixedPrecNet
             DoubleMat matA = new DoubleMat();
             const int ISpecialValueMode = 1;
             const int ASSIGN_MATRIX = 24;
-            const int SV_26_LIN = 10;
+            const int SV_FILL_LINEAR = 10;
 
-            dlib.Call_Eigen_SetSpecialValue(ISpecialValueMode, ASSIGN_MATRIX, matA, SV_26_LIN, n, m);
+            dlib.Call_Eigen_SetSpecialValue(ISpecialValueMode, ASSIGN_MATRIX, matA, SV_FILL_LINEAR, n, m);
 
             return matA;
         }

@@ -67,8 +67,7 @@ namespace FixedPrecNet
 
         public static void RungeKutta4Const(cb1S2V F1, cb1S1V F2, DoubleVec matInput, real StartTime, real EndTime, real dt)
         {
-            SOdeintConst CSC = new SOdeintConst(1, F1, F2, matInput, StartTime, EndTime, dt);
-            CSC.Integrate();
+            new SOdeintConst(1, F1, F2, matInput, StartTime, EndTime, dt).Integrate();
         }
 
         public static void RungeKutta4Const(cb1S2V F1, cb1S1V F2, DoubleVec matInput, dynamic StartTime, dynamic EndTime, dynamic dt)
@@ -78,8 +77,7 @@ namespace FixedPrecNet
 
         public static void CashKarp54Const(cb1S2V F1, cb1S1V F2, DoubleVec matInput, real StartTime, real EndTime, real dt)
         {
-            SOdeintConst CSC = new SOdeintConst(2, F1, F2, matInput, StartTime, EndTime, dt);
-            CSC.Integrate();
+            new SOdeintConst(2, F1, F2, matInput, StartTime, EndTime, dt).Integrate();
         }
 
         public static void CashKarp54Const(cb1S2V F1, cb1S1V F2, DoubleVec matInput, dynamic StartTime, dynamic EndTime, dynamic dt)
@@ -89,8 +87,7 @@ namespace FixedPrecNet
 
         public static void DormandPrince5Const(cb1S2V F1, cb1S1V F2, DoubleVec matInput, real StartTime, real EndTime, real dt)
         {
-            SOdeintConst CSC = new SOdeintConst(3, F1, F2, matInput, StartTime, EndTime, dt);
-            CSC.Integrate();
+            new SOdeintConst(3, F1, F2, matInput, StartTime, EndTime, dt).Integrate();
         }
 
         public static void DormandPrince5Const(cb1S2V F1, cb1S1V F2, DoubleVec matInput, dynamic StartTime, dynamic EndTime, dynamic dt)
@@ -100,8 +97,7 @@ namespace FixedPrecNet
 
         public static void Fehlberg78Const(cb1S2V F1, cb1S1V F2, DoubleVec matInput, real StartTime, real EndTime, real dt)
         {
-            SOdeintConst CSC = new SOdeintConst(4, F1, F2, matInput, StartTime, EndTime, dt);
-            CSC.Integrate();
+            new SOdeintConst(4, F1, F2, matInput, StartTime, EndTime, dt).Integrate();
         }
     }
 }
