@@ -9,8 +9,7 @@ namespace FixedPrecNet
             [System.ThreadStatic] internal static int target = 1;
             virtual internal Extended BaseDist(Extended xqp)
             {
-                Extended ret = new Extended() ;
-                return ret;
+                return new Extended();
             }
             public static ereal ctx { get { return new ereal();  } }
             public Extended cdf(Extended x) {  target = 2; return BaseDist(x); }

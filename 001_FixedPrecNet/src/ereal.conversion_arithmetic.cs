@@ -7,8 +7,7 @@ namespace FixedPrecNet
     {
         static public string fmt(Extended x)
         {
-            string res = " " + x.ToString();
-            return res;
+            return " " + x.ToString();
         }
         public static string fmt(dynamic x)
         {
@@ -70,8 +69,7 @@ namespace FixedPrecNet
         internal static Extended TDS(double d) // theta d for double component kind of functions
         {
             Extended res = new Extended();
-            string dblstr = d.ToString("G14", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
-            Lib_XReal_Set_Str(res.mpPtr, dblstr);
+            Lib_XReal_Set_Str(res.mpPtr, d.ToString("G14", System.Globalization.CultureInfo.CreateSpecificCulture("en-US")));
             return res;
         }
         static public Extended t(double d)
@@ -117,15 +115,13 @@ namespace FixedPrecNet
         static public Extended t(System.Numerics.BigInteger i)
         {
             Extended res = new Extended();
-            string str = i.ToString();
-            Lib_XReal_Set_Str(res.mpPtr, str);
+            Lib_XReal_Set_Str(res.mpPtr, i.ToString());
             return res;
         }
         static public Extended t(decimal dec)
         {
             Extended res = new Extended();
-            string str = dec.ToString(System.Globalization.CultureInfo.InvariantCulture);
-            Lib_XReal_Set_Str(res.mpPtr, str);
+            Lib_XReal_Set_Str(res.mpPtr, dec.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return res;
         }
         static public Extended t(string s)

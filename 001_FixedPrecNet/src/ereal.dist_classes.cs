@@ -165,7 +165,7 @@ namespace FixedPrecNet
                 Extended w = t(0);
                 Extended v = t(0);
 
-                if (target == 1 || target == 4) { w = a * b * pow(xqp, a - 1); Extended tmp = pow(-powm1(xqp, a), b - 1); w *= tmp; }
+                if (target == 1 || target == 4) { w = a * b * pow(xqp, a - 1); w *= pow(-powm1(xqp, a), b - 1); }
                 if (target == 3 || target == 4 || target == 5) { v = pow(-powm1(xqp, a), b); }
                 Extended m1 = t(0), m2 = t(0), m3 = t(0), m4 = t(0), c2 = t(0);   // raw moments E[X^j] and the variance
                 if (target >= 8 && target <= 15) { m1 = b * beta(1 + 1 / a, b); m2 = b * beta(1 + 2 / a, b); m3 = b * beta(1 + 3 / a, b); m4 = b * beta(1 + 4 / a, b); c2 = m2 - m1 * m1; }
@@ -384,8 +384,7 @@ namespace FixedPrecNet
                 }
                 if (target == 3 || target == 4 || target == 5)
                 {
-                    Extended w1 = sqrt(b / (2 * (xqp - a)));
-                    v = erf(w1);
+                    v = erf(sqrt(b / (2 * (xqp - a))));
                 }
 
                 switch (target)
@@ -471,8 +470,7 @@ namespace FixedPrecNet
                 }
                 if (target == 3 || target == 4 || target == 5)
                 {
-                    Extended w1 = exp(-(xqp - a) / (2 * b)) / sqrt(2);
-                    v = erf(w1);
+                    v = erf(exp(-(xqp - a) / (2 * b)) / sqrt(2));
                 }
 
                 switch (target)

@@ -169,10 +169,10 @@ namespace FixedPrecNet {
 				Extended res = t(0), pres = t(0), qres = t(0);
 
 				if (target == (int)FunctionTarget.p || target == (int)FunctionTarget.both) {
-					var temp = sqrt(t(2) / pi);
-					var exponent = xqp * xqp / (b * b * b);
+					var coef = sqrt(t(2) / pi);
+					var power_term = xqp * xqp / (b * b * b);
 					var exp_term = exp(-xqp * xqp / (t(2) * b * b));
-					pres = temp * exponent * exp_term;
+					pres = coef * power_term * exp_term;
 				}
 
 				if (target == (int)FunctionTarget.q || target == (int)FunctionTarget.both || target == (int)FunctionTarget.logq) {
@@ -698,11 +698,11 @@ namespace FixedPrecNet {
 			public Tuple<Extended, Extended, int> Find() { 
 				Extended left = new Extended();
 				Extended right = new Extended();
-				int returnValue = 0;
+				int iter = 0;
 
-				ereal.Lib_XReal_BracketRoot(left.mpPtr, right.mpPtr, ref returnValue, funcptr1, guess_.mpPtr, factor_.mpPtr, is_rising_, get_digits_, maxit_);
+				ereal.Lib_XReal_BracketRoot(left.mpPtr, right.mpPtr, ref iter, funcptr1, guess_.mpPtr, factor_.mpPtr, is_rising_, get_digits_, maxit_);
 
-				return new Tuple<Extended, Extended, Int32>(left, right, returnValue);
+				return new Tuple<Extended, Extended, Int32>(left, right, iter);
 			}
 		}
 
@@ -754,12 +754,12 @@ namespace FixedPrecNet {
 			}
 
 			public Tuple<Extended, int> Find() { 
-				Extended returnVal = new Extended();
-				int returnValue = 0;
+				Extended root = new Extended();
+				int iter = 0;
 
-				ereal.Lib_XReal_NewtonRaphson(returnVal.mpPtr, ref returnValue, funcptr0, funcptr1, guess_.mpPtr, xmin_.mpPtr, xmax_.mpPtr, get_digits_, maxit_);
+				ereal.Lib_XReal_NewtonRaphson(root.mpPtr, ref iter, funcptr0, funcptr1, guess_.mpPtr, xmin_.mpPtr, xmax_.mpPtr, get_digits_, maxit_);
 
-				return new Tuple<Extended, Int32> (returnVal,returnValue); 
+				return new Tuple<Extended, Int32> (root,iter); 
 			}
 		}
 
@@ -827,12 +827,12 @@ namespace FixedPrecNet {
 			}
 
 			public Tuple<Extended, int> Find() { 
-				Extended returnVal = new Extended();
-				int returnValue = 0;
+				Extended root = new Extended();
+				int iter = 0;
 
-				ereal.Lib_XReal_Halley(returnVal.mpPtr, ref returnValue, funcptr0, funcptr1, funcptr2, guess_.mpPtr, xmin_.mpPtr, xmax_.mpPtr, get_digits_, maxit_);
+				ereal.Lib_XReal_Halley(root.mpPtr, ref iter, funcptr0, funcptr1, funcptr2, guess_.mpPtr, xmin_.mpPtr, xmax_.mpPtr, get_digits_, maxit_);
 
-				return new Tuple<Extended, Int32> (returnVal,returnValue); 
+				return new Tuple<Extended, Int32> (root,iter); 
 			}
 		}
 

@@ -72,15 +72,14 @@ namespace FixedPrecNet
       // detect x<0
       if (x < 0d)
       {
-        int sSN = -1; 
-        if(n%2==0)  sSN = 1;
-        return sSN * chebyshev_w (n, -x); 
+        int sgn = -1; 
+        if(n%2==0)  sgn = 1;
+        return sgn * chebyshev_w (n, -x); 
       }
       else
       {
-        Extended res = sqrt (2/(1+x))
+        return sqrt (2/(1+x))
         * chebyshev_t (2*n+1, sqrt ((x+1)/2));
-        return res;
       }
     }
 
@@ -96,14 +95,13 @@ namespace FixedPrecNet
       // detect x<0
       if (x < 0d)
       {
-        int sSN = -1;
-        if(n%2==0)  sSN = 1;
-        return sSN * chebyshev_v (n, -x);
+        int sgn = -1;
+        if(n%2==0)  sgn = 1;
+        return sgn * chebyshev_v (n, -x);
       }
       else
       {
-        Extended res = chebyshev_u (2*n, sqrt ((x+1)/2));
-        return res;
+        return chebyshev_u (2*n, sqrt ((x+1)/2));
       }
     }
 

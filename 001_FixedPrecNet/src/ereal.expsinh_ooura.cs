@@ -16,8 +16,7 @@ namespace FixedPrecNet
         /// <returns>the integral</returns>
         public static Tuple<Extended, Extended, Extended, int> ExpSinh(cb1SRet1S f, Extended tol, uint max_refinements = 12)
         {
-            var expsinh = new XExpSinh(f);
-            return expsinh.Integrate();
+            return new XExpSinh(f).Integrate();
         }
 
         /// <summary>
@@ -27,8 +26,7 @@ namespace FixedPrecNet
         /// <returns>integral and error</returns>
         public static Tuple<Extended, Extended> Ooura_Cos(cb1SRet1S f)
         {
-            var oura = new XOoura_Cos(f);
-            return oura.Integrate();
+            return new XOoura_Cos(f).Integrate();
         }
 
         /// <summary>
@@ -38,8 +36,7 @@ namespace FixedPrecNet
         /// <returns>integral and error</returns>
         public static Tuple<Extended, Extended> Ooura_Sin(cb1SRet1S f)
         {
-            var oura = new XOoura_Sin(f);
-            return oura.Integrate();
+            return new XOoura_Sin(f).Integrate();
         }
 
     }

@@ -20,8 +20,7 @@ namespace FixedPrecNet
 
         public static Extended laguerre_l(int n, dynamic y)
         {
-            Extended x = laguerre_l(n, t(y));
-            return x;
+            return laguerre_l(n, t(y));
         }
 
         public static Extended hermite_h(int n, Extended x)
@@ -33,8 +32,7 @@ namespace FixedPrecNet
 
         public static Extended hermite_h(int n, dynamic y)
         {
-            Extended x = hermite_h(n, t(y));
-            return x;
+            return hermite_h(n, t(y));
         }
 
         public static Extended hermite_he(int n, Extended x) {
@@ -42,8 +40,7 @@ namespace FixedPrecNet
         }
 
         public static Extended hermite_he(int n, dynamic x) {
-            Extended y = hermite_he(n, t(x));
-            return y;
+            return hermite_he(n, t(x));
         }
 
         public static Extended laguerre_l(int n, int m, Extended x)
@@ -55,8 +52,7 @@ namespace FixedPrecNet
 
         public static Extended laguerre_l(int n, int m, dynamic y)
         {
-            Extended x = laguerre_l(n, m, t(y));
-            return x;
+            return laguerre_l(n, m, t(y));
         }
 
         public static Extended exp_integral_ei(Extended x)
@@ -68,8 +64,7 @@ namespace FixedPrecNet
 
         public static Extended exp_integral_ei(dynamic x)
         {
-            Extended Y = exp_integral_ei(t(x));
-            return Y;
+            return exp_integral_ei(t(x));
         }
 
         public static Extended exp_integral_en(int n, Extended x)
@@ -82,8 +77,7 @@ namespace FixedPrecNet
 
         public static Extended exp_integral_en(int n, dynamic y)
         {
-            Extended x = exp_integral_en(n, t(y));
-            return x;
+            return exp_integral_en(n, t(y));
         }
 
         public static Extended exp_integral_e1(Extended z)
