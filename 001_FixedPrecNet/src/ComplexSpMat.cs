@@ -48,8 +48,7 @@ namespace FixedPrecNet
         }
         public void Print(string Title, int digits = 6)
         {
-            ComplexMat dense = ToDense();
-            dense.Print(Title, digits);
+            ToDense().Print(Title, digits);
             Console.WriteLine();
         }
 

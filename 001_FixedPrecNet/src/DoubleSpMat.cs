@@ -46,8 +46,7 @@ namespace FixedPrecNet
         }
         public void Print(string Title, int digits = 6)
         {
-            DoubleMat dense = ToDense();
-            dense.Print(Title, digits);
+            ToDense().Print(Title, digits);
         }
 
         public int rows => DLibSparse.Lib_EigenSparse_FReal_GetInfo(/*rows*/2, mpPtr);

@@ -48,28 +48,24 @@ namespace FixedPrecNet
         }
         public void Print(string Title, int digits = 6)
         {
-            ExtendedMat A = this.ToDense();
-            A.Print(Title, digits);
+            this.ToDense().Print(Title, digits);
         }
         public int rows 
         { 
             get {
-                int Vertical = ELibSparse.Lib_EigenSparse_XReal_GetInfo(2, mpPtr);
-                return Vertical; 
+                return ELibSparse.Lib_EigenSparse_XReal_GetInfo(2, mpPtr);
             }
         }
         public int cols
         { 
             get {
-                int Horizontal = ELibSparse.Lib_EigenSparse_XReal_GetInfo(3, mpPtr);
-                return Horizontal; 
+                return ELibSparse.Lib_EigenSparse_XReal_GetInfo(3, mpPtr);
             }
         }
         public int size
         {
             get {
-                int Entire = ELibSparse.Lib_EigenSparse_XReal_GetInfo(1, mpPtr);
-                return Entire; 
+                return ELibSparse.Lib_EigenSparse_XReal_GetInfo(1, mpPtr);
             }
         }
         public ExtendedSpMat get_block(int i, int j, int p, int q)
@@ -404,32 +400,28 @@ namespace FixedPrecNet
         }
         public void Print(string Title, int digits = 6)
         {
-            ExtendedMatC A = this.ToDense();
-            A.Print(Title, digits);
+            this.ToDense().Print(Title, digits);
             Console.WriteLine();
         }
         public int rows
         {
             get
             {
-                int Vertical = ELibSparse.Lib_EigenSparse_XReal_Cplx_GetInfo(2, mpPtr);
-                return Vertical;
+                return ELibSparse.Lib_EigenSparse_XReal_Cplx_GetInfo(2, mpPtr);
             }
         }
         public int cols
         {
             get
             {
-                int Horizontal = ELibSparse.Lib_EigenSparse_XReal_Cplx_GetInfo(3, mpPtr);
-                return Horizontal;
+                return ELibSparse.Lib_EigenSparse_XReal_Cplx_GetInfo(3, mpPtr);
             }
         }
         public int size
         {
             get
             {
-                int Entire = ELibSparse.Lib_EigenSparse_XReal_Cplx_GetInfo(1, mpPtr);
-                return Entire;
+                return ELibSparse.Lib_EigenSparse_XReal_Cplx_GetInfo(1, mpPtr);
             }
         }
         //----------------------------

@@ -52,8 +52,7 @@ namespace FixedPrecNet
         }
         public void Print(string Title, int digits = 6)
         {
-            OctupleMat dense = this.ToDense();
-            dense.Print(Title, digits);
+            this.ToDense().Print(Title, digits);
         }
 
 

@@ -50,8 +50,7 @@ namespace FixedPrecNet
         }
         public void Print(string Title, int digits = 6)
         {
-            OctupleMatC dense = this.ToDense();
-            dense.Print(Title, digits);
+            this.ToDense().Print(Title, digits);
             Console.WriteLine();
         }
 

@@ -61,8 +61,7 @@ namespace FixedPrecNet
 
         public void Print(string Title, int digits = 6)
         {
-            var temp = ToDense(); 
-            temp.Print(Title,digits);
+            ToDense().Print(Title,digits);
         }
   
      
@@ -379,58 +378,58 @@ namespace FixedPrecNet
        
         public QuadrupleMat solve(QuadrupleMat b)
         { 
-            var aa = new QuadrupleMat();
-            EigenSparseLib_QReal_Solve(aa.mpPtr, this.mpPtr, b.mpPtr, 4);
-            return aa;
+            var x = new QuadrupleMat();
+            EigenSparseLib_QReal_Solve(x.mpPtr, this.mpPtr, b.mpPtr, 4);
+            return x;
         }
 
         public QuadrupleMat SimplicialLLT_Solver(QuadrupleMat b)
         {
-            var aa = new QuadrupleMat();
-            EigenSparseLib_QReal_Solve(aa.mpPtr, this.mpPtr, b.mpPtr,7);
-            return aa;
+            var x = new QuadrupleMat();
+            EigenSparseLib_QReal_Solve(x.mpPtr, this.mpPtr, b.mpPtr,7);
+            return x;
         }
 
         public QuadrupleMat SimplicialLDLT_Solver(QuadrupleMat b)
         {
-            var aa = new QuadrupleMat();
-            EigenSparseLib_QReal_Solve(aa.mpPtr, this.mpPtr, b.mpPtr, 8);
-            return aa;
+            var x = new QuadrupleMat();
+            EigenSparseLib_QReal_Solve(x.mpPtr, this.mpPtr, b.mpPtr, 8);
+            return x;
         }
 
         public QuadrupleMat SparseLU_Solver(QuadrupleMat b)
         {
-            var aa = new QuadrupleMat();
-            EigenSparseLib_QReal_Solve(aa.mpPtr, this.mpPtr, b.mpPtr, 1);
-            return aa;
+            var x = new QuadrupleMat();
+            EigenSparseLib_QReal_Solve(x.mpPtr, this.mpPtr, b.mpPtr, 1);
+            return x;
         }
 
         public QuadrupleMat SparseQR_Solver(QuadrupleMat b)
         {
-            var aa = new QuadrupleMat();
-            EigenSparseLib_QReal_Solve(aa.mpPtr, this.mpPtr, b.mpPtr, 4);
-            return aa;
+            var x = new QuadrupleMat();
+            EigenSparseLib_QReal_Solve(x.mpPtr, this.mpPtr, b.mpPtr, 4);
+            return x;
         }
 
         public QuadrupleMat ConjugateGradient_Solver(QuadrupleMat b)
         {
-            var aa = new QuadrupleMat();
-            EigenSparseLib_QReal_Solve(aa.mpPtr, this.mpPtr, b.mpPtr, 10);
-            return aa;
+            var x = new QuadrupleMat();
+            EigenSparseLib_QReal_Solve(x.mpPtr, this.mpPtr, b.mpPtr, 10);
+            return x;
         }
 
         public QuadrupleMat LeastSquaresConjugateGradient_Solver(QuadrupleMat b)
         {
-            var aa = new QuadrupleMat();
-            EigenSparseLib_QReal_Solve(aa.mpPtr, this.mpPtr, b.mpPtr, 11);
-            return aa;
+            var x = new QuadrupleMat();
+            EigenSparseLib_QReal_Solve(x.mpPtr, this.mpPtr, b.mpPtr, 11);
+            return x;
         }
 
         public QuadrupleMat BiCGSTAB_Solver(QuadrupleMat b)
         {
-            var aa = new QuadrupleMat();
-            EigenSparseLib_QReal_Solve(aa.mpPtr, this.mpPtr, b.mpPtr, 12);
-            return aa;
+            var x = new QuadrupleMat();
+            EigenSparseLib_QReal_Solve(x.mpPtr, this.mpPtr, b.mpPtr, 12);
+            return x;
         }
     }
 }

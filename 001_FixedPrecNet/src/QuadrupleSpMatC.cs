@@ -63,8 +63,7 @@ namespace FixedPrecNet
         public void Print(string Title, int digits = 6)
         {
 
-            var temp = ToDense();
-            temp.Print(Title, digits);
+            ToDense().Print(Title, digits);
             Console.WriteLine(); }
     
 
@@ -335,58 +334,58 @@ namespace FixedPrecNet
 
         public QuadrupleMatC solve(QuadrupleMatC b)
         {
-            var aa = new QuadrupleMatC();
-            EigenSparseLib_QReal_Cplx_Solve(aa.mpPtr, this.mpPtr, b.mpPtr, 4);
-            return aa;
+            var x = new QuadrupleMatC();
+            EigenSparseLib_QReal_Cplx_Solve(x.mpPtr, this.mpPtr, b.mpPtr, 4);
+            return x;
         }
 
         public QuadrupleMatC SimplicialLLT_Solver(QuadrupleMatC b)
         {
-            var aa = new QuadrupleMatC();
-            EigenSparseLib_QReal_Cplx_Solve(aa.mpPtr, this.mpPtr, b.mpPtr, 7);
-            return aa;
+            var x = new QuadrupleMatC();
+            EigenSparseLib_QReal_Cplx_Solve(x.mpPtr, this.mpPtr, b.mpPtr, 7);
+            return x;
         }
 
         public QuadrupleMatC SimplicialLDLT_Solver(QuadrupleMatC b)
         {
-            var aa = new QuadrupleMatC();
-            EigenSparseLib_QReal_Cplx_Solve(aa.mpPtr, this.mpPtr, b.mpPtr, 8);
-            return aa;
+            var x = new QuadrupleMatC();
+            EigenSparseLib_QReal_Cplx_Solve(x.mpPtr, this.mpPtr, b.mpPtr, 8);
+            return x;
         }
 
         public QuadrupleMatC SparseLU_Solver(QuadrupleMatC b)
         {
-            var aa = new QuadrupleMatC();
-            EigenSparseLib_QReal_Cplx_Solve(aa.mpPtr, this.mpPtr, b.mpPtr, 1);
-            return aa;
+            var x = new QuadrupleMatC();
+            EigenSparseLib_QReal_Cplx_Solve(x.mpPtr, this.mpPtr, b.mpPtr, 1);
+            return x;
         }
 
         public QuadrupleMatC SparseQR_Solver(QuadrupleMatC b)
         {
-            var aa = new QuadrupleMatC();
-            EigenSparseLib_QReal_Cplx_Solve(aa.mpPtr, this.mpPtr, b.mpPtr, 4);
-            return aa;
+            var x = new QuadrupleMatC();
+            EigenSparseLib_QReal_Cplx_Solve(x.mpPtr, this.mpPtr, b.mpPtr, 4);
+            return x;
         }
 
         public QuadrupleMatC ConjugateGradient_Solver(QuadrupleMatC b)
         {
-            var aa = new QuadrupleMatC();
-            EigenSparseLib_QReal_Cplx_Solve(aa.mpPtr, this.mpPtr, b.mpPtr, 10);
-            return aa;
+            var x = new QuadrupleMatC();
+            EigenSparseLib_QReal_Cplx_Solve(x.mpPtr, this.mpPtr, b.mpPtr, 10);
+            return x;
         }
 
         public QuadrupleMatC LeastSquaresConjugateGradient_Solver(QuadrupleMatC b)
         {
-            var aa = new QuadrupleMatC();
-            EigenSparseLib_QReal_Cplx_Solve(aa.mpPtr, this.mpPtr, b.mpPtr, 11);
-            return aa;
+            var x = new QuadrupleMatC();
+            EigenSparseLib_QReal_Cplx_Solve(x.mpPtr, this.mpPtr, b.mpPtr, 11);
+            return x;
         }
 
         public QuadrupleMatC BiCGSTAB_Solver(QuadrupleMatC b)
         {
-            var aa = new QuadrupleMatC();
-            EigenSparseLib_QReal_Cplx_Solve(aa.mpPtr, this.mpPtr, b.mpPtr, 12);
-            return aa;
+            var x = new QuadrupleMatC();
+            EigenSparseLib_QReal_Cplx_Solve(x.mpPtr, this.mpPtr, b.mpPtr, 12);
+            return x;
         }
     }
 }

@@ -50,8 +50,7 @@ namespace FixedPrecNet
         }
         public void Print(string Title, int digits = 6)
         {
-            SingleMatC result = ToDense();
-            result.Print(Title, digits);
+            ToDense().Print(Title, digits);
             Console.WriteLine();
         }
     }

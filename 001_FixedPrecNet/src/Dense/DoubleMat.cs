@@ -132,7 +132,7 @@ namespace FixedPrecNet
         public System.Numerics.Complex this[int i, int j]
         {
             get { double re = 0, im = 0; dlib.Lib_Eigen_FReal_Cplx_GetCoeff(ref re, ref im, i, j, mpPtr); return new System.Numerics.Complex(re, im); }
-            set { double re = (double)value.Real, im = (double)value.Imaginary; dlib.Lib_Eigen_FReal_Cplx_SetCoeff(mpPtr, ref re, ref im, i, j); }
+            set { double re = value.Real, im = value.Imaginary; dlib.Lib_Eigen_FReal_Cplx_SetCoeff(mpPtr, ref re, ref im, i, j); }
         }
         // FFT: 2 inverse complex -> real
         public DoubleMat FFTRealInv() { DoubleMat r = new DoubleMat(); dlib.Lib_Eigen_FReal_FFT(2, r.mpPtr, mpPtr); return r; }

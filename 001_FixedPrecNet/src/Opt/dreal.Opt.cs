@@ -194,7 +194,7 @@ namespace FixedPrecNet
             private DoubleMat matY3 = new DoubleMat();
         }
 
-        // The rest of DLevenberg (fields F1_/F2_ and the callbacks funcptr1/funcptr2 are in main.cs).
+        // The rest of DLevenberg (fields F1_/F2_ and the callbacks funcptr1/funcptr2 are in dreal.dist_classes_solvers.cs).
         internal partial class DLevenberg
         {
             DoubleMat matX1 = new DoubleMat();
