@@ -4,9 +4,7 @@ namespace FixedPrecNet
 	{
 		public static float jacobi_ns(dynamic u, dynamic k)
 		{
-			dynamic r;
-			r = 1 / jacobi_sn(t(u), t(k));
-			return r;
+			return 1 / jacobi_sn(t(u), t(k));
 		}
 		public static float jacobi_sc(float u, float k)
 		{
@@ -16,9 +14,7 @@ namespace FixedPrecNet
 		}
 		public static float jacobi_sc(dynamic u, dynamic k)
 		{
-			dynamic r;
-			r = jacobi_sc(t(u), t(k));
-			return r;
+			return jacobi_sc(t(u), t(k));
 		}
 		public static float jacobi_sd(float u, float k)
 		{
@@ -28,9 +24,7 @@ namespace FixedPrecNet
 		}
 		public static float jacobi_sd(dynamic u, dynamic k)
 		{
-			dynamic r;
-			r = jacobi_sd(t(u), t(k));
-			return r;
+			return jacobi_sd(t(u), t(k));
 		}
 		public static float jacobi_sn(float u, float k)
 		{
@@ -40,9 +34,7 @@ namespace FixedPrecNet
 		}
 		public static float jacobi_sn(dynamic u, dynamic k)
 		{
-			dynamic r;
-			r = jacobi_sn(t(u), t(k));
-			return r;
+			return jacobi_sn(t(u), t(k));
 		}
 		public static float polygamma(int n, float x)
 		{
@@ -53,9 +45,7 @@ namespace FixedPrecNet
 
 		public static float polygamma(int n, dynamic y)
 		{
-			dynamic r;
-			r = polygamma(n, t(y));
-			return r;
+			return polygamma(n, t(y));
 		}
 		public static float digamma(float x)
 		{
@@ -65,9 +55,7 @@ namespace FixedPrecNet
 		}
 		public static float digamma(dynamic x)
 		{
-			dynamic r;
-			r = digamma(t(x));
-			return r;
+			return digamma(t(x));
 		}
 
 		public static float trigamma(float x)

@@ -9,9 +9,9 @@ namespace FixedPrecNet
 
         public static float lambert_w0_prime(float x)
         {
-            float sresu = default;
-            Lib_SReal_LambertW0Prime(ref sresu, ref x);
-            return sresu;
+            float result = default;
+            Lib_SReal_LambertW0Prime(ref result, ref x);
+            return result;
         }
 
         public static float lambert_w0_prime(dynamic x)
@@ -21,9 +21,9 @@ namespace FixedPrecNet
 
         public static float lambert_wm1_prime(float x)
         {
-            float sresu = default;
-            Lib_SReal_LambertWm1Prime(ref sresu, ref x);
-            return sresu;
+            float result = default;
+            Lib_SReal_LambertWm1Prime(ref result, ref x);
+            return result;
         }
 
         public static float lambert_wm1_prime(dynamic x)
@@ -33,9 +33,9 @@ namespace FixedPrecNet
 
         public static float agm(float x, float y)
         {
-            float sresu = default;
-            Lib_SReal_Agm(ref sresu, ref x, ref y);
-            return sresu;
+            float result = default;
+            Lib_SReal_Agm(ref result, ref x, ref y);
+            return result;
         }
 
         public static float agm(dynamic x, dynamic y)
@@ -75,9 +75,9 @@ namespace FixedPrecNet
 
         public static float erf(float x)
         {
-            float sresu = default;
-            Lib_SReal_Erf_(ref sresu, ref x);
-            return sresu;
+            float result = default;
+            Lib_SReal_Erf_(ref result, ref x);
+            return result;
         }
 
         public static float erf(dynamic x)
@@ -87,9 +87,9 @@ namespace FixedPrecNet
 
         public static float erfc(float x)
         {
-            float sresu = default;
-            Lib_SReal_Erfc_(ref sresu, ref x);
-            return sresu;
+            float result = default;
+            Lib_SReal_Erfc_(ref result, ref x);
+            return result;
         }
     }
 }

@@ -49,9 +49,7 @@ public static  float
  gamma_q_inv(dynamic a, dynamic q) {
   
 {  
-   var x = gamma_q_inv(t(a), t(q));
-  
-   return x;
+   return gamma_q_inv(t(a), t(q));
  };
 }
 // -------------------------------------------------------------------------
@@ -75,9 +73,7 @@ public static  float
  gamma_p_inva(dynamic x, dynamic p) {
   
 {  
-   var a = gamma_p_inva(t(x), t(p));
-  
-   return a;
+   return gamma_p_inva(t(x), t(p));
  };
 }
 // -------------------------------------------------------------------------
@@ -100,9 +96,7 @@ public static  float
  gamma_q_inva(dynamic x, dynamic q) {
   
 {  
-   var a = gamma_q_inva(t(x), t(q));
-  
-   return a;
+   return gamma_q_inva(t(x), t(q));
  };
 }
 // -------------------------------------------------------------------------
@@ -125,9 +119,7 @@ public static  float
  gamma_p_prime(dynamic a, dynamic x) {
   
 {  
-   var p_p = gamma_p_prime(t(a), t(x));
-  
-   return p_p;
+   return gamma_p_prime(t(a), t(x));
  };
 }
 // -------------------------------------------------------------------------
@@ -150,9 +142,7 @@ public static  float
  ibeta(dynamic a, dynamic b, dynamic x) {
   
 {  
-   var beta = ibeta(t(a), t(b), t(x));
-  
-   return beta;
+   return ibeta(t(a), t(b), t(x));
  };
 }
 // -------------------------------------------------------------------------

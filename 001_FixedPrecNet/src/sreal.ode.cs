@@ -96,9 +96,7 @@ namespace FixedPrecNet
         public static void DormandPrince5Adaptive(cb1S2V F1, cb1S1V F2, SingleVec matInput, float StartTime,
                                                  float EndTime, float dt, float epsabs, float epsrel)
         {
-            SOdeintAdaptiveDenseOutput integrat;
-            integrat = new SOdeintAdaptiveDenseOutput(1, F1, F2, matInput, StartTime, EndTime, dt, epsabs, epsrel);
-            integrat.Integrate();
+            new SOdeintAdaptiveDenseOutput(1, F1, F2, matInput, StartTime, EndTime, dt, epsabs, epsrel).Integrate();
         }
         public static void DormandPrince5Adaptive(cb1S2V F1, cb1S1V F2, SingleVec matInput,
                                          dynamic StartTime, dynamic EndTime, dynamic dt, dynamic epsabs, dynamic epsrel)
@@ -110,9 +108,7 @@ namespace FixedPrecNet
         public static void CashKarp54Adaptive(cb1S2V F1, cb1S1V F2, SingleVec matInput, float StartTime,
                                              float EndTime, float dt, float epsabs, float epsrel)
         {
-            SOdeintAdaptiveDenseOutput integrat;
-            integrat = new SOdeintAdaptiveDenseOutput(2, F1, F2, matInput, StartTime, EndTime, dt, epsabs, epsrel);
-            integrat.Integrate();
+            new SOdeintAdaptiveDenseOutput(2, F1, F2, matInput, StartTime, EndTime, dt, epsabs, epsrel).Integrate();
         }
         ////////////////////////////////////////////////////////////////////////
         public static void CashKarp54Adaptive(cb1S2V F1, cb1S1V F2, SingleVec matInput,
@@ -125,9 +121,7 @@ namespace FixedPrecNet
         public static void Fehlberg78Adaptive(cb1S2V F1, cb1S1V F2, SingleVec matInput, float StartTime,
                                              float EndTime, float dt, float epsabs, float epsrel)
         {
-            SOdeintAdaptiveDenseOutput integrat;
-            integrat = new SOdeintAdaptiveDenseOutput(3, F1, F2, matInput, StartTime, EndTime, dt, epsabs, epsrel);
-            integrat.Integrate();
+            new SOdeintAdaptiveDenseOutput(3, F1, F2, matInput, StartTime, EndTime, dt, epsabs, epsrel).Integrate();
         }
     }
 }

@@ -43,8 +43,7 @@ namespace FixedPrecNet
         {
             internal virtual float BaseDist(float xqp)
             {
-                float result = 0f;
-                return result;
+                return 0f;
             }
             public static sreal ctx
             {
@@ -71,55 +70,46 @@ namespace FixedPrecNet
         }
         public static SingleMat PowellHybrd(sreal.cb2M F1, sreal.cb2M F2, SingleMat matInput)
         {
-            SPowellHybrd tmp = new SPowellHybrd(F1, F2, matInput);
-            return tmp.Solve();
+            return new SPowellHybrd(F1, F2, matInput).Solve();
         }
         public static SingleMat LevenbergMarquardt(sreal.cb2M F1, sreal.cb2M F2, SingleMat matInput, int n, int m)
         {
-            SLevenberg tmp = new SLevenberg(F1, F2, matInput, n, m);
-            return tmp.Solve();
+            return new SLevenberg(F1, F2, matInput, n, m).Solve();
         }
 
         public static SingleVec NelderMeadSolver(sreal.cb1VRet1S F1, SingleVec matInput)
         {
-            SOptSolver1 sol = new SOptSolver1(6, F1, matInput);
-            return sol.Solve();
+            return new SOptSolver1(6, F1, matInput).Solve();
         }
 
         public static SingleVec CMAesSolver(sreal.cb1VRet1S F1, SingleVec matInput)
         {
-            SOptSolver1 sol = new SOptSolver1(1, F1, matInput);
-            return sol.Solve();
+            return new SOptSolver1(1, F1, matInput).Solve();
         }
 
         public static SingleVec LbfgsSolver(sreal.cb1VRet1S F1, sreal.cb2V F2, SingleVec matInput)
         {
-            SOptSolver2 sol = new SOptSolver2(5, F1, F2, matInput);
-            return sol.Solve();
+            return new SOptSolver2(5, F1, F2, matInput).Solve();
         }
 
         public static SingleVec BfgsSolver(sreal.cb1VRet1S F1, sreal.cb2V F2, SingleVec matInput)
         {
-            SOptSolver2 sol = new SOptSolver2(0, F1, F2, matInput);
-            return sol.Solve();
+            return new SOptSolver2(0, F1, F2, matInput).Solve();
         }
 
         public static SingleVec GradientDescentSolver(sreal.cb1VRet1S F1, sreal.cb2V F2, SingleVec matInput)
         {
-            SOptSolver2 sol = new SOptSolver2(3, F1, F2, matInput);
-            return sol.Solve();
+            return new SOptSolver2(3, F1, F2, matInput).Solve();
         }
 
         public static SingleVec ConjugatedGradientDescentSolver(sreal.cb1VRet1S F1, sreal.cb2V F2, SingleVec matInput)
         {
-            SOptSolver2 sol = new SOptSolver2(2, F1, F2, matInput);
-            return sol.Solve();
+            return new SOptSolver2(2, F1, F2, matInput).Solve();
         }
 
         public static SingleVec NewtonDescentSolver(sreal.cb1VRet1S F1, sreal.cb2V F2, sreal.cb1V1M F3, SingleVec matInput)
         {
-            SOptSolver3 sol = new SOptSolver3(7, F1, F2, F3, matInput);
-            return sol.Solve();
+            return new SOptSolver3(7, F1, F2, F3, matInput).Solve();
         }
 
         public static SingleMat mat_t(float x)

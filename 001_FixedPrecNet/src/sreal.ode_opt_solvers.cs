@@ -51,23 +51,23 @@ namespace FixedPrecNet
         {
             public void funcptr1(IntPtr xPtr, IntPtr fxPtr)
             {
-                IntPtr rxp = matX1.mpPtr;
+                IntPtr oldX = matX1.mpPtr;
                 matX1.mpPtr = xPtr;
-                IntPtr ryp = matY1.mpPtr;
+                IntPtr oldY = matY1.mpPtr;
                 matY1.mpPtr = fxPtr;
                 F1_(matX1, matY1);
-                matX1.mpPtr = rxp;
-                matY1.mpPtr = ryp;
+                matX1.mpPtr = oldX;
+                matY1.mpPtr = oldY;
             }
             public void funcptr2(IntPtr xPtr, IntPtr fxPtr)
             {
-                IntPtr rxp = matX2.mpPtr;
+                IntPtr oldX = matX2.mpPtr;
                 matX2.mpPtr = xPtr;
-                IntPtr ryp = matY2.mpPtr;
+                IntPtr oldY = matY2.mpPtr;
                 matY2.mpPtr = fxPtr;
                 F2_(matX2, matY2);
-                matX2.mpPtr = rxp;
-                matY2.mpPtr = ryp;
+                matX2.mpPtr = oldX;
+                matY2.mpPtr = oldY;
             }
             private SingleMat matX1 = new SingleMat();
             private SingleMat matY1 = new SingleMat();
@@ -99,23 +99,23 @@ namespace FixedPrecNet
         {
             public void funcptr1(IntPtr xPtr, IntPtr fxPtr)
             {
-                IntPtr rxp = matX1.mpPtr;
+                IntPtr oldX = matX1.mpPtr;
                 matX1.mpPtr = xPtr;
-                IntPtr ryp = matY1.mpPtr;
+                IntPtr oldY = matY1.mpPtr;
                 matY1.mpPtr = fxPtr;
                 F1_(matX1, matY1);
-                matX1.mpPtr = rxp;
-                matY1.mpPtr = ryp;
+                matX1.mpPtr = oldX;
+                matY1.mpPtr = oldY;
             }
             public void funcptr2(IntPtr xPtr, IntPtr fxPtr)
             {
-                IntPtr rxp = matX2.mpPtr;
+                IntPtr oldX = matX2.mpPtr;
                 matX2.mpPtr = xPtr;
-                IntPtr ryp = matY2.mpPtr;
+                IntPtr oldY = matY2.mpPtr;
                 matY2.mpPtr = fxPtr;
                 F2_(matX2, matY2);
-                matX2.mpPtr = rxp;
-                matY2.mpPtr = ryp;
+                matX2.mpPtr = oldX;
+                matY2.mpPtr = oldY;
             }
             private SingleMat matX1 = new SingleMat();
             private SingleMat matY1 = new SingleMat();
@@ -146,13 +146,13 @@ namespace FixedPrecNet
         {
             public void funcptr1(IntPtr xPtr, IntPtr fxPtr)
             {
-                IntPtr rxp = matX1.mpPtr;
+                IntPtr oldX = matX1.mpPtr;
                 matX1.mpPtr = xPtr;
-                IntPtr ryp = matY1.mpPtr;
+                IntPtr oldY = matY1.mpPtr;
                 matY1.mpPtr = fxPtr;
                 matY1[0] = F1_(matX1);
-                matX1.mpPtr = rxp;
-                matY1.mpPtr = ryp;
+                matX1.mpPtr = oldX;
+                matY1.mpPtr = oldY;
             }
             private SingleVec matX1 = new SingleVec();
             private SingleVec matY1 = new SingleVec();
@@ -179,23 +179,23 @@ namespace FixedPrecNet
         {
             public void funcptr1(IntPtr xPtr, IntPtr fxPtr)
             {
-                IntPtr rxp = matX1.mpPtr;
+                IntPtr oldX = matX1.mpPtr;
                 matX1.mpPtr = xPtr;
-                IntPtr ryp = matY1.mpPtr;
+                IntPtr oldY = matY1.mpPtr;
                 matY1.mpPtr = fxPtr;
                 matY1[0] = F1_(matX1);
-                matX1.mpPtr = rxp;
-                matY1.mpPtr = ryp;
+                matX1.mpPtr = oldX;
+                matY1.mpPtr = oldY;
             }
             public void funcptr2(IntPtr xPtr, IntPtr fxPtr)
             {
-                IntPtr rxp = matX2.mpPtr;
+                IntPtr oldX = matX2.mpPtr;
                 matX2.mpPtr = xPtr;
-                IntPtr ryp = matY2.mpPtr;
+                IntPtr oldY = matY2.mpPtr;
                 matY2.mpPtr = fxPtr;
                 F2_(matX2, matY2);
-                matX2.mpPtr = rxp;
-                matY2.mpPtr = ryp;
+                matX2.mpPtr = oldX;
+                matY2.mpPtr = oldY;
             }
             private SingleVec matX1 = new SingleVec();
             private SingleVec matY1 = new SingleVec();
@@ -228,33 +228,33 @@ namespace FixedPrecNet
         {
             public void funcptr1(IntPtr xPtr, IntPtr fxPtr)
             {
-                IntPtr rxp = matX1.mpPtr;
+                IntPtr oldX = matX1.mpPtr;
                 matX1.mpPtr = xPtr;
-                IntPtr ryp = matY1.mpPtr;
+                IntPtr oldY = matY1.mpPtr;
                 matY1.mpPtr = fxPtr;
                 matY1[0] = F1_(matX1);
-                matX1.mpPtr = rxp;
-                matY1.mpPtr = ryp;
+                matX1.mpPtr = oldX;
+                matY1.mpPtr = oldY;
             }
             public void funcptr2(IntPtr xPtr, IntPtr fxPtr)
             {
-                IntPtr rxp = matX2.mpPtr;
+                IntPtr oldX = matX2.mpPtr;
                 matX2.mpPtr = xPtr;
-                IntPtr ryp = matY2.mpPtr;
+                IntPtr oldY = matY2.mpPtr;
                 matY2.mpPtr = fxPtr;
                 F2_(matX2, matY2);
-                matX2.mpPtr = rxp;
-                matY2.mpPtr = ryp;
+                matX2.mpPtr = oldX;
+                matY2.mpPtr = oldY;
             }
             public void funcptr3(IntPtr xPtr, IntPtr fxPtr)
             {
-                IntPtr rxp = matX3.mpPtr;
+                IntPtr oldX = matX3.mpPtr;
                 matX3.mpPtr = xPtr;
-                IntPtr ryp = matY3.mpPtr;
+                IntPtr oldY = matY3.mpPtr;
                 matY3.mpPtr = fxPtr;
                 F3_(matX3, matY3);
-                matX3.mpPtr = rxp;
-                matY3.mpPtr = ryp;
+                matX3.mpPtr = oldX;
+                matY3.mpPtr = oldY;
             }
             private SingleVec matX1 = new SingleVec();
             private SingleVec matY1 = new SingleVec();

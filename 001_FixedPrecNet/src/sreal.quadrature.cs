@@ -16,8 +16,7 @@ namespace FixedPrecNet
 
         public static Tuple<float, float, float> Trapezoidal(cb1SRet1S f, float a, float b, float tol, uint max_refinements = 12)
         {
-            var integ = new STrapezoidal2(f, a, b);
-            return integ.Integrate();
+            return new STrapezoidal2(f, a, b).Integrate();
         }
 
         public static Tuple<float, float> GaussLegendre(cb1SRet1S f, dynamic a, dynamic b)
@@ -27,8 +26,7 @@ namespace FixedPrecNet
 
         public static Tuple<float, float> GaussLegendre(cb1SRet1S f, float a, float b)
         {
-            var integ = new SGaussLegendre(f, a, b);
-            return integ.Integrate();
+            return new SGaussLegendre(f, a, b).Integrate();
         }
 
         public static Tuple<float, float, float> GaussKronrod(cb1SRet1S f, dynamic a, dynamic b, dynamic tol = null, uint max_depth = 12)
@@ -43,8 +41,7 @@ namespace FixedPrecNet
 
         public static Tuple<float, float, float> GaussKronrod(cb1SRet1S f, float a, float b, float tol, uint max_depth = 12)
         {
-            var integ = new SGaussKronrod(f, a, b);
-            return integ.Integrate();
+            return new SGaussKronrod(f, a, b).Integrate();
         }
     }
 }

@@ -91,9 +91,9 @@ namespace FixedPrecNet
                 float val = 0;
                 float err = 0;
                 float l1 = 0;
-                int levfl = 0;
-                Lib_SReal_TanhSinh(ref val, ref err, ref l1, ref levfl, funcptr1, ref a_, ref b_);
-                return new System.Tuple<float, float, float, int>(val, err, l1, levfl);
+                int levels = 0;
+                Lib_SReal_TanhSinh(ref val, ref err, ref l1, ref levels, funcptr1, ref a_, ref b_);
+                return new System.Tuple<float, float, float, int>(val, err, l1, levels);
             }
         }
 
@@ -113,9 +113,9 @@ namespace FixedPrecNet
                 float val = 0;
                 float err = 0;
                 float l1 = 0;
-                int levfl = 0;
-                Lib_SReal_SinhSinh(ref val, ref err, ref l1, ref levfl, funcptr1);
-                return new System.Tuple<float, float, float, int>(val, err, l1, levfl);
+                int levels = 0;
+                Lib_SReal_SinhSinh(ref val, ref err, ref l1, ref levels, funcptr1);
+                return new System.Tuple<float, float, float, int>(val, err, l1, levels);
             }
         }
 
@@ -135,9 +135,9 @@ namespace FixedPrecNet
                 float val = 0;
                 float err = 0;
                 float l1 = 0;
-                int levfl = 0;
-                Lib_SReal_ExpSinh(ref val, ref err, ref l1, ref levfl, funcptr1);
-                return new System.Tuple<float, float, float, int>(val, err, l1, levfl);
+                int levels = 0;
+                Lib_SReal_ExpSinh(ref val, ref err, ref l1, ref levels, funcptr1);
+                return new System.Tuple<float, float, float, int>(val, err, l1, levels);
             }
         }
 

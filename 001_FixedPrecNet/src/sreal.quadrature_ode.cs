@@ -16,8 +16,7 @@ namespace FixedPrecNet
 
 		public static Tuple<float, float, float, int> TanhSinh(cb1SRet1S f, float a, float b, float tol, uint max_refinements = 12)
 		{
-			STanhSinh s = new STanhSinh(f, a, b);
-			return s.Integrate();
+			return new STanhSinh(f, a, b).Integrate();
 		}
 
 		public static Tuple<float, float, float, int> SinhSinh(cb1SRet1S f, dynamic tol = null, uint max_refinements = 12)
@@ -28,8 +27,7 @@ namespace FixedPrecNet
 
 		public static Tuple<float, float, float, int> SinhSinh(cb1SRet1S f, float tol, uint max_refinements = 12)
 		{
-			SSinhSinh s = new SSinhSinh(f);
-			return s.Integrate();
+			return new SSinhSinh(f).Integrate();
 		}
 
 		public static Tuple<float, float, float, int> ExpSinh(cb1SRet1S f, dynamic tol = null, uint max_refinements = 12)
@@ -40,26 +38,22 @@ namespace FixedPrecNet
 
 		public static Tuple<float, float, float, int> ExpSinh(cb1SRet1S f, float tol, uint max_refinements = 12)
 		{
-			SExpSinh s = new SExpSinh(f);
-			return s.Integrate();
+			return new SExpSinh(f).Integrate();
 		}
 
 		public static Tuple<float, float> Ooura_Cos(cb1SRet1S f)
 		{
-			SOoura_Cos s = new SOoura_Cos(f);
-			return s.Integrate();
+			return new SOoura_Cos(f).Integrate();
 		}
 
 		public static Tuple<float, float> Ooura_Sin(cb1SRet1S f)
 		{
-			SOoura_Sin s = new SOoura_Sin(f);
-			return s.Integrate();
+			return new SOoura_Sin(f).Integrate();
 		}
 
 		public static void RungeKutta4Const(cb1S2V F1, cb1S1V F2, SingleVec matInput, float StartTime, float EndTime, float dt)
 		{
-			SOdeintConst rk4 = new SOdeintConst(1, F1, F2, matInput, StartTime, EndTime, dt);
-			rk4.Integrate();
+			new SOdeintConst(1, F1, F2, matInput, StartTime, EndTime, dt).Integrate();
 		}
 
 	};

@@ -48,10 +48,10 @@ namespace FixedPrecNet
 
 		public static Tuple<float, float> modf(float x)
 		{
-			float fren = 0;
 			float intpart = 0;
-			Lib_SReal_Modf(ref intpart, ref x, ref fren);
-			return new Tuple<float, float>(fren, intpart);
+			float frac = 0;
+			Lib_SReal_Modf(ref frac, ref x, ref intpart);
+			return new Tuple<float, float>(intpart, frac);
 		}
 		public static Tuple<float, float> modf(dynamic x)
 		{

@@ -41,9 +41,7 @@ namespace FixedPrecNet
         uint maxit // maximum number of iterations
                       ) // return => x value as float, and objective function evaluation count
     {
-      SHalley h = new SHalley(f, df1, df2, guess, xmin, xmax, get_digits, maxit);
-
-      return h.Find();
+      return new SHalley(f, df1, df2, guess, xmin, xmax, get_digits, maxit).Find();
     }
 
     // https://en.wikipedia.org/wiki/Root-finding_algorithm#Schr%C3%B6der's_method
@@ -80,8 +78,7 @@ namespace FixedPrecNet
         uint maxit // maximum number of iterations
     ) // return => x value as float, and objective function evaluation count
     {
-      SSchroder s = new SSchroder(f, df1, df2, guess, xmin, xmax, get_digits, maxit);
-      return s.Find();
+      return new SSchroder(f, df1, df2, guess, xmin, xmax, get_digits, maxit).Find();
     }
 
     // https://en.wikipedia.org/wiki/Brent%27s_method
@@ -109,8 +106,7 @@ namespace FixedPrecNet
     ) // return => result tuple of the minimum search
     {
 
-      SBrent_Minimum b = new SBrent_Minimum(f, bracket_min,bracket_max,bits,maxit);
-      return b.Find();
+      return new SBrent_Minimum(f, bracket_min,bracket_max,bits,maxit).Find();
     }
   }
 }

@@ -79,10 +79,10 @@ namespace FixedPrecNet
 
 		public static Tuple<float, int> frexp(float x)
 		{
-			float tmpA = 0f;
-			int tmpB = 0;
-			sreal.Lib_SReal_Frexp(ref tmpA, ref x, ref tmpB);
-			return new Tuple<float, int>(tmpA, tmpB);
+			float mantissa = 0f;
+			int exponent = 0;
+			sreal.Lib_SReal_Frexp(ref mantissa, ref x, ref exponent);
+			return new Tuple<float, int>(mantissa, exponent);
 		}
 
 		public static Tuple<float, int> frexp(object x)

@@ -109,7 +109,7 @@ public partial class sreal {
 	/// <summary>
 	/// Evaluates the Hankel function of the first kind of order v and argument x.
 	/// </summary>
-	/// <param name="v">Real order of the Henkel function.</param>
+	/// <param name="v">Real order of the Hankel function.</param>
 	/// <param name="x">Argument of the Hankel function.</param>
 	/// <returns>The Hankel function of the first kind of order v for the complex argument z.</returns>
 	/// <remarks>The argument <paramref name="x">x</paramref> can be real or complex.</remarks>
@@ -119,7 +119,7 @@ public partial class sreal {
 	/// <summary>
 	/// Evaluates the Hankel function of the first kind of order v and argument x.
 	/// </summary>
-	/// <param name="v">Order of the Henkel function.</param>
+	/// <param name="v">Order of the Hankel function.</param>
 	/// <param name="x">Argument of the Hankel function.</param>
 	/// <returns>The Hankel function of the first kind of order v for the complex argument z.</returns>
 	/// <remarks>The order <paramref name="v">v</paramref> and the argument <paramref name="x">x</paramref> can be real or complex.</remarks>
@@ -129,7 +129,7 @@ public partial class sreal {
 	/// <summary>
 	/// Evaluates the Hankel function of the second kind of order v and argument x.
 	/// </summary>
-	/// <param name="v">Real order of the Henkel function.</param>
+	/// <param name="v">Real order of the Hankel function.</param>
 	/// <param name="x">Argument of the Hankel function.</param>
 	/// <returns>The Hankel function of the second kind of order v for the complex argument z.</returns>
 	/// <remarks>The argument <paramref name="x">x</paramref> can be real or complex.</remarks>
