@@ -21,8 +21,7 @@ namespace FixedPrecNet
 		public static Tuple<Extended, Extended, Extended> GaussKronrod(cb1SRet1S f, Extended a, Extended b,
 			Extended tol, uint max_depth = 12)
 		{
-			XGaussKronrod rs = new XGaussKronrod(f, a, b);
-			return rs.Integrate();
+			return new XGaussKronrod(f, a, b).Integrate();
 		}
 
 		public static Tuple<Extended, Extended, Extended, int> TanhSinh(cb1SRet1S f, dynamic a, dynamic b,
@@ -39,8 +38,7 @@ namespace FixedPrecNet
 		public static Tuple<Extended, Extended, Extended, int> TanhSinh(cb1SRet1S f, Extended a, Extended b,
 			Extended tol, uint max_refinements = 12)
 		{
-			XTanhSinh rs = new XTanhSinh(f, (Extended)a, (Extended)b);
-			return rs.Integrate();
+			return new XTanhSinh(f, a, b).Integrate();
 		}
 
 		public static Tuple<Extended, Extended, Extended, int> SinhSinh(cb1SRet1S f, dynamic tol = null, uint max_refinements = 12)
@@ -55,8 +53,7 @@ namespace FixedPrecNet
 
 		public static Tuple<Extended, Extended, Extended, int> SinhSinh(cb1SRet1S f, Extended tol, uint max_refinements = 12)
 		{
-			XSinhSinh rs = new XSinhSinh(f);
-			return rs.Integrate();
+			return new XSinhSinh(f).Integrate();
 		}
 		#endregion
 	}

@@ -13,14 +13,12 @@ namespace FixedPrecNet
 
         public static ExtendedMatC mat_cplx_t(ExtendedMat matA)
         {
-            ExtendedMatC result = ecplx.mat_t(matA);
-            return result;
+            return ecplx.mat_t(matA);
         }
 
         public static ExtendedMatC mat_cplx_zeros(Int32 n, Int32 m)
         {
-            ExtendedMatC result = ecplx.mat_zeros(n, m);
-            return result;
+            return ecplx.mat_zeros(n, m);
         }
 
                 public static ExtendedMat mat_zeros(Int32 n, Int32 m)
@@ -101,8 +99,7 @@ namespace FixedPrecNet
         //  Blocks
         public static ExtendedMat mat_get_block(ExtendedMat matA, Int32 i, Int32 j, Int32 p, Int32 q)
         {
-            ExtendedMat block = matA.get_Block(i, j, p, q);
-            return block;
+            return matA.get_Block(i, j, p, q);
         }
 
         public static void mat_set_block(ExtendedMat matA, Int32 i, Int32 j, Int32 p, Int32 q, ExtendedMat matB)
@@ -113,8 +110,7 @@ namespace FixedPrecNet
         //  Rows
         public static ExtendedMat mat_get_row(ExtendedMat matA, Int32 i)
         {
-            ExtendedMat row = matA.get_Row(i);
-            return row;
+            return matA.get_Row(i);
         }
 
         public static void mat_set_row(ExtendedMat matA, Int32 i, ExtendedMat matB)
@@ -125,8 +121,7 @@ namespace FixedPrecNet
         //  Columns
         public static ExtendedMat mat_get_col(ExtendedMat matA, Int32 i)
         {
-            ExtendedMat col = matA.get_Col(i);
-            return col;
+            return matA.get_Col(i);
         }
 
         public static void mat_set_col(ExtendedMat matA, Int32 i, ExtendedMat matB)
@@ -137,8 +132,7 @@ namespace FixedPrecNet
         //  Diagonals
         public static ExtendedMat mat_get_diagonal(ExtendedMat matA, Int32 q = 0)
         {
-            ExtendedMat diag = matA.get_Diagonal(q);
-            return diag;
+            return matA.get_Diagonal(q);
         }
 
         public static void mat_set_diagonal(ExtendedMat matA, Int32 q, ExtendedMat matB)
@@ -149,8 +143,7 @@ namespace FixedPrecNet
         //  TriangularView
         public static ExtendedMat mat_get_triangular_view(ExtendedMat matA, Int32 view = 1)
         {
-            ExtendedMat result = matA.get_TriangularView(view);
-            return result;
+            return matA.get_TriangularView(view);
         }
 
         public static void mat_set_triangular_view(ExtendedMat matA, Int32 view, ExtendedMat matB)
@@ -192,112 +185,94 @@ namespace FixedPrecNet
 
         public static ExtendedMat mat_as_diagonal(ExtendedMat matA)
         {
-            ExtendedMat result = matA.AsDiagonal();
-            return result;
+            return matA.AsDiagonal();
         }
 
         // Adjoint (conjugate transpose)
         public static ExtendedMat mat_adjoint(ExtendedMat matA)
         {
-            ExtendedMat result = matA.Adjoint();
-            return result;
+            return matA.Adjoint();
         }
 
         public static ExtendedMat mat_conjugate(ExtendedMat matA)
         {
-            ExtendedMat result = matA.Conjugate();
-            return result;
+            return matA.Conjugate();
         }
 
         public static ExtendedMat mat_transpose(ExtendedMat matA)
         {
-            ExtendedMat result = matA.Transpose();
-            return result;
+            return matA.Transpose();
         }
 
         public static ExtendedMat mat_reverse_full(ExtendedMat matA)
         {
-            ExtendedMat result = matA.ReverseFull();
-            return result;
+            return matA.ReverseFull();
         }
 
         public static ExtendedMat mat_reverse_row_wise(ExtendedMat matA)
         {
-            ExtendedMat result = matA.ReverseRowwise();
-            return result;
+            return matA.ReverseRowwise();
         }
 
         public static ExtendedMat mat_reverse_col_wise(ExtendedMat matA)
         {
-            ExtendedMat result = matA.ReverseColwise();
-            return result;
+            return matA.ReverseColwise();
         }
 
         public static ExtendedMat mat_replicate_full(ExtendedMat matA, Int32 vertical, Int32 horizontal)
         {
-            ExtendedMat result = matA.ReplicateFull(vertical, horizontal);
-            return result;
+            return matA.ReplicateFull(vertical, horizontal);
         }
 
         public static ExtendedMat mat_replicate_row_wise(ExtendedMat matA, Int32 horizontal)
         {
-            ExtendedMat result = matA.ReplicateRowwise(horizontal);
-            return result;
+            return matA.ReplicateRowwise(horizontal);
         }
 
 
         public static ExtendedMat mat_replicate_col_wise(ExtendedMat matA, Int32 vertical)
         {
-            ExtendedMat result = matA.ReplicateColwise(vertical);
-            return result;
+            return matA.ReplicateColwise(vertical);
         }
 
         public static ExtendedMat mat_concat_horizontal(ExtendedMat matA, ExtendedMat matB)
         {
-            ExtendedMat result = matA.ConcatHorizontal(matB);
-            return result;
+            return matA.ConcatHorizontal(matB);
         }
 
         public static ExtendedMat mat_concat_vertical(ExtendedMat matA, ExtendedMat matB)
         {
-            ExtendedMat result = matA.ConcatVertical(matB);
-            return result;
+            return matA.ConcatVertical(matB);
         }
 
         public static ExtendedMat mat_sum(ExtendedMat matA, Int32 partialmode)
         {
-            ExtendedMat result = matA.sum(partialmode);
-            return result;
+            return matA.sum(partialmode);
         }
 
         public static ExtendedMat mat_prod(ExtendedMat matA, Int32 partialmode)
         {
-            ExtendedMat result = matA.prod(partialmode);
-            return result;
+            return matA.prod(partialmode);
         }
 
         public static ExtendedMat mat_mean(ExtendedMat matA, Int32 partialmode)
         {
-            ExtendedMat result = matA.mean(partialmode);
-            return result;
+            return matA.mean(partialmode);
         }
 
         public static ExtendedMat mat_min_coeff(ExtendedMat matA, Int32 partialmode)
         {
-            ExtendedMat result = matA.minCoeff(partialmode);
-            return result;
+            return matA.minCoeff(partialmode);
         }
 
         public static ExtendedMat mat_max_coeff(ExtendedMat matA, Int32 partialmode)
         {
-            ExtendedMat result = matA.maxCoeff(partialmode);
-            return result;
+            return matA.maxCoeff(partialmode);
         }
         
         public static Extended mat_trace(ExtendedMat matA, Int32 partialmode)
         {
-            Extended result = matA.get_Diagonal(0).sum(1)[0, 0];
-            return result;
+            return matA.get_Diagonal(0).sum(1)[0, 0];
         }
         
     }

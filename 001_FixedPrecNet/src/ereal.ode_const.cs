@@ -7,8 +7,7 @@ namespace FixedPrecNet
         /// </summary>
         public static void RungeKutta4Const(cb1S2V F1, cb1S1V F2, ExtendedVec matInput, Extended StartTime, Extended EndTime, Extended dt)
         {
-            var ode = new XOdeintConst(1, F1, F2, matInput, StartTime, EndTime, dt);
-            ode.Integrate();
+            new XOdeintConst(1, F1, F2, matInput, StartTime, EndTime, dt).Integrate();
         }
 
         /// <summary>
@@ -16,8 +15,7 @@ namespace FixedPrecNet
         /// </summary>
         public static void CashKarp54Const(cb1S2V F1, cb1S1V F2, ExtendedVec matInput, Extended StartTime, Extended EndTime, Extended dt)
         {
-            var ode = new XOdeintConst(2, F1, F2, matInput, StartTime, EndTime, dt);
-            ode.Integrate();
+            new XOdeintConst(2, F1, F2, matInput, StartTime, EndTime, dt).Integrate();
         }
 
         /// <summary>
@@ -25,8 +23,7 @@ namespace FixedPrecNet
         /// </summary>
         public static void DormandPrince5Const(cb1S2V F1, cb1S1V F2, ExtendedVec matInput, Extended StartTime, Extended EndTime, Extended dt)
         {
-            var ode = new XOdeintConst(3, F1, F2, matInput, StartTime, EndTime, dt);
-            ode.Integrate();
+            new XOdeintConst(3, F1, F2, matInput, StartTime, EndTime, dt).Integrate();
         }
 
         /// <summary>
@@ -34,8 +31,7 @@ namespace FixedPrecNet
         /// </summary>
         public static void Fehlberg78Const(cb1S2V F1, cb1S1V F2, ExtendedVec matInput, Extended StartTime, Extended EndTime, Extended dt)
         {
-            var ode = new XOdeintConst(4, F1, F2, matInput, StartTime, EndTime, dt);
-            ode.Integrate();
+            new XOdeintConst(4, F1, F2, matInput, StartTime, EndTime, dt).Integrate();
         }
     }
 }

@@ -9,8 +9,7 @@ namespace FixedPrecNet
 
         public static void BulirschStoerDenseOutput(cb1S2V F1, cb1S1V F2, ExtendedVec matInput, Extended StartTime, Extended EndTime, Extended dt, Extended epsabs, Extended epsrel)
 		{
-			XOdeintAdaptiveDenseOutput dop = new XOdeintAdaptiveDenseOutput(6, F1, F2, matInput, StartTime, EndTime, dt, epsabs, epsrel);
-			dop.Integrate();
+			new XOdeintAdaptiveDenseOutput(6, F1, F2, matInput, StartTime, EndTime, dt, epsabs, epsrel).Integrate();
 		}
 
 

@@ -41,10 +41,8 @@ namespace FixedPrecNet
             Extended EndTime,
             Extended dt)
         {
-            XOdeintConst Ode_Integrator = new XOdeintConst( (int)Odeint_Methods.AdamsBashforthMoulton,
-                F1, F2, matInput, StartTime, EndTime, dt );
-
-            Ode_Integrator.Integrate();
+            new XOdeintConst( (int)Odeint_Methods.AdamsBashforthMoulton,
+                F1, F2, matInput, StartTime, EndTime, dt ).Integrate();
         }
 
         public static void AdamsBashforthMoultonConst(
@@ -141,10 +139,8 @@ namespace FixedPrecNet
             Extended epsabs,
             Extended epsrel)
         {
-            XOdeintAdaptiveDenseOutput Ode_Integrator = new XOdeintAdaptiveDenseOutput( (int)Odeint_Methods.DormandPrince5,
-                F1, F2, matInput, StartTime, EndTime, dt, epsabs, epsrel );
-
-            Ode_Integrator.Integrate();
+            new XOdeintAdaptiveDenseOutput( (int)Odeint_Methods.DormandPrince5,
+                F1, F2, matInput, StartTime, EndTime, dt, epsabs, epsrel ).Integrate();
         }
 
         public static void DormandPrince5Adaptive(
@@ -175,10 +171,8 @@ namespace FixedPrecNet
             Extended epsabs,
             Extended epsrel )
         {
-            XOdeintAdaptiveDenseOutput Ode_Integrator = new XOdeintAdaptiveDenseOutput( (int)Odeint_Methods.CashKarp54,
-               F1, F2, matInput, StartTime, EndTime, dt, epsabs, epsrel );
-
-            Ode_Integrator.Integrate();
+            new XOdeintAdaptiveDenseOutput( (int)Odeint_Methods.CashKarp54,
+               F1, F2, matInput, StartTime, EndTime, dt, epsabs, epsrel ).Integrate();
         }
         #endregion
 

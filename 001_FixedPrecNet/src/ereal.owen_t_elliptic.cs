@@ -20,7 +20,7 @@ namespace FixedPrecNet
         // for continuous beta distribution
         public static Extended ibeta_invb(object a, object x, object p)
         {
-            return ((Extended)ibeta_invb(t(a), t(x), t(p)));
+            return ibeta_invb(t(a), t(x), t(p));
         }
 
         public static Extended ibetac_invb(Extended a, Extended x, Extended q)
@@ -32,7 +32,7 @@ namespace FixedPrecNet
 
         public static Extended ibetac_invb(object a, object x, object q)
         {
-            return ((Extended)ibetac_invb(t(a), t(x), t(q)));
+            return ibetac_invb(t(a), t(x), t(q));
         }
 
         public static Extended ibeta_prime(Extended a, Extended b, Extended x)
@@ -44,7 +44,7 @@ namespace FixedPrecNet
 
         public static Extended ibeta_prime(object a, object b, object x)
         {
-            return ((Extended)ibeta_prime(t(a), t(b), t(x)));
+            return ibeta_prime(t(a), t(b), t(x));
         }
 
         // Owen's T Function
@@ -57,7 +57,7 @@ namespace FixedPrecNet
 
         public static Extended owen_t(object h, object a)
         {
-            return ((Extended)owen_t(t(h), t(a)));
+            return owen_t(t(h), t(a));
         }
 
         // Elliptic Integrals
@@ -70,7 +70,7 @@ namespace FixedPrecNet
 
         public static Extended elliptic_k(object x)
         {
-            return ((Extended)elliptic_k(t(x)));
+            return elliptic_k(t(x));
         }
 
         public static Extended elliptic_e(Extended x)

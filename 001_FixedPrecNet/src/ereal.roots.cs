@@ -14,8 +14,7 @@ namespace FixedPrecNet
 
         public static Tuple<Extended, Extended, int> BracketRoot(cb1SRet1S f, Extended guess, Extended factor, bool is_rising, int get_digits, uint maxit)
         {
-            var fd = new XBracketRoot(f, guess, factor, is_rising, get_digits, maxit);
-            return fd.Find();
+            return new XBracketRoot(f, guess, factor, is_rising, get_digits, maxit).Find();
         }
         public static Tuple<Extended, int> NewtonRaphson(cb1SRet1S f, cb1SRet1S df, object guess, object xmin, object xmax, int get_digits, uint maxit)
         {
@@ -24,8 +23,7 @@ namespace FixedPrecNet
 
         public static Tuple<Extended, int> NewtonRaphson(cb1SRet1S f, cb1SRet1S df, Extended guess, Extended xmin, Extended xmax, int get_digits, uint maxit)
         {
-            var fd = new XNewtonRaphson(f, df, guess, xmin, xmax, get_digits, maxit);
-            return fd.Find();
+            return new XNewtonRaphson(f, df, guess, xmin, xmax, get_digits, maxit).Find();
         }
 
         public static Tuple<Extended, int> Halley(cb1SRet1S f, cb1SRet1S df1, cb1SRet1S df2, object guess, object xmin, object xmax, int get_digits, uint maxit)
@@ -35,8 +33,7 @@ namespace FixedPrecNet
 
         public static Tuple<Extended, int> Halley(cb1SRet1S f, cb1SRet1S df1, cb1SRet1S df2, Extended guess, Extended xmin, Extended xmax, int get_digits, uint maxit)
         {
-            var fd = new XHalley(f, df1, df2, guess, xmin, xmax, get_digits, maxit);
-            return fd.Find();
+            return new XHalley(f, df1, df2, guess, xmin, xmax, get_digits, maxit).Find();
         }
     }
 }

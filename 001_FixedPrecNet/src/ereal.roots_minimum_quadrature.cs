@@ -48,8 +48,7 @@ namespace FixedPrecNet
                                                                                                int get_digits, 
                                                                                                uint maxit)
         {
-            var se = new XSchroder(f, df1, df2, guess, xmin, xmax, get_digits, maxit);
-            return se.Find();
+            return new XSchroder(f, df1, df2, guess, xmin, xmax, get_digits, maxit).Find();
         }
 
         /// <summary>
@@ -85,8 +84,7 @@ namespace FixedPrecNet
                                                                         int bits, 
                                                                         uint maxit)
         {
-            var XBM = new XBrent_Minimum(f, bracket_min, bracket_max, bits, maxit);
-            return XBM.Find();
+            return new XBrent_Minimum(f, bracket_min, bracket_max, bits, maxit).Find();
         }
 
         /// <summary>
@@ -115,8 +113,7 @@ namespace FixedPrecNet
         /// <returns>Tuple containing the integral followed by the error </returns>
         public static Tuple<Extended, Extended, Extended> Trapezoidal(cb1SRet1S f, Extended a, Extended b, Extended tol, uint max_refinements = 12)
         {
-            var xint = new XTrapezoidal(f, a, b);
-            return xint.Integrate();
+            return new XTrapezoidal(f, a, b).Integrate();
         }
 
         /// <summary>
@@ -138,8 +135,7 @@ namespace FixedPrecNet
         /// <returns>Tuple containing the integral followed by the error </returns>
         public static Tuple<Extended, Extended> GaussLegendre(cb1SRet1S f, Extended a, Extended b)
         {
-            var xint = new XGaussLegendre(f, a, b);
-            return xint.Integrate();
+            return new XGaussLegendre(f, a, b).Integrate();
         }
     }
 }

@@ -8,70 +8,66 @@ namespace FixedPrecNet
     {
         public static Extended/*!*/ ceil(Extended x)
         {
-            Extended t91 = new Extended();
-            ereal.Lib_XReal_Ceil(t91.mpPtr, x.mpPtr);
-            return t91;
+            Extended res = new Extended();
+            ereal.Lib_XReal_Ceil(res.mpPtr, x.mpPtr);
+            return res;
         }
 
         public static Extended/*!*/ ceil(object x)
         {
-            Extended t92 =
+            return
                 (global::FixedPrecNet.Extended)
                     global::FixedPrecNet.ereal.ceil(
                         global::FixedPrecNet.ereal.t((dynamic)x)
                     );
-            return t92;
         }
 
         public static Extended/*!*/ floor(Extended x)
         {
-            Extended t93 = new Extended();
-            ereal.Lib_XReal_Floor(t93.mpPtr, x.mpPtr);
-            return t93;
+            Extended res = new Extended();
+            ereal.Lib_XReal_Floor(res.mpPtr, x.mpPtr);
+            return res;
         }
 
         public static Extended/*!*/ floor(object x)
         {
-            Extended t94 =
+            return
                 (global::FixedPrecNet.Extended)
                     global::FixedPrecNet.ereal.floor(
                         global::FixedPrecNet.ereal.t((dynamic)x)
                     );
-            return t94;
         }
 
         public static Extended/*!*/ trunc(Extended x)
         {
-            Extended t96 = new Extended();
-            ereal.Lib_XReal_Trunc(t96.mpPtr, x.mpPtr);
-            return t96;
+            Extended res = new Extended();
+            ereal.Lib_XReal_Trunc(res.mpPtr, x.mpPtr);
+            return res;
         }
 
         public static Extended/*!*/ trunc(object x)
         {
-            Extended t95 =
+            return
                 (global::FixedPrecNet.Extended)
                     global::FixedPrecNet.ereal.trunc(
                         global::FixedPrecNet.ereal.t((dynamic)x)
                     );
-            return t95;
         }
 
         public static Extended/*!*/ round(Extended x)
         {
-            Extended t97 = new Extended();
-            ereal.Lib_XReal_Round(t97.mpPtr, x.mpPtr);
-            return t97;
+            Extended res = new Extended();
+            ereal.Lib_XReal_Round(res.mpPtr, x.mpPtr);
+            return res;
         }
 
         public static Extended/*!*/ round(object x)
         {
-            Extended t98 =
+            return
                 (global::FixedPrecNet.Extended)
                     global::FixedPrecNet.ereal.round(
                         global::FixedPrecNet.ereal.t((dynamic)x)
                     );
-            return t98;
         }
 
         public static Int32 lround(Extended x)
@@ -81,12 +77,11 @@ namespace FixedPrecNet
 
         public static Int32 lround(object x)
         {
-            Int32 t99 =
+            return
                 (global::System.Int32)
                     global::FixedPrecNet.ereal.lround(
                         global::FixedPrecNet.ereal.t((dynamic)x)
                     );
-            return t99;
         }
 
         public static Int64 llround(Extended x)
@@ -96,38 +91,36 @@ namespace FixedPrecNet
 
         public static Int64 llround(object x)
         {
-            Int64 t100 =
+            return
                 (global::System.Int64)
                     global::FixedPrecNet.ereal.llround(
                         global::FixedPrecNet.ereal.t((dynamic)x)
                     );
-            return t100;
         }
 
         public static Extended/*!*/ copysign(Extended x, Extended y)
         {
-            Extended t102 = new Extended();
-            ereal.Lib_XReal_Copysign(t102.mpPtr, x.mpPtr, y.mpPtr);
-            return t102;
+            Extended res = new Extended();
+            ereal.Lib_XReal_Copysign(res.mpPtr, x.mpPtr, y.mpPtr);
+            return res;
         }
 
         public static Extended/*!*/ copysign(object x, object y)
         {
-            Extended t101 =
+            return
                 (global::FixedPrecNet.Extended)
                     global::FixedPrecNet.ereal.copysign(
                         global::FixedPrecNet.ereal.t((dynamic)x),
                         global::FixedPrecNet.ereal.t((dynamic)y)
                     );
-            return t101;
         }
         
         public static Tuple<Extended, int> frexp(Extended x)
         {
-            Extended t103 = new Extended();
+            Extended res = new Extended();
             Int32 n = 0;
-            ereal.Lib_XReal_Frexp(t103.mpPtr, x.mpPtr, ref n);
-            return new Tuple<Extended, int>(t103, n);
+            ereal.Lib_XReal_Frexp(res.mpPtr, x.mpPtr, ref n);
+            return new Tuple<Extended, int>(res, n);
         }
     }
 

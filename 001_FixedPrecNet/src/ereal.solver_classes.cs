@@ -32,12 +32,12 @@ namespace FixedPrecNet
 
             public Tuple<Extended, int> Find()
             {
-                var fits = new Extended();
+                var res = new Extended();
                 var iter = 0;
-                Lib_XReal_Schroder(fits.mpPtr, ref iter, funcptr0, funcptr1, funcptr2,
+                Lib_XReal_Schroder(res.mpPtr, ref iter, funcptr0, funcptr1, funcptr2,
                     guess_.mpPtr, xmin_.mpPtr, xmax_.mpPtr, get_digits_, maxit_);
 
-                return new Tuple<Extended, int>(fits, iter);
+                return new Tuple<Extended, int>(res, iter);
             }
 
             private Extended X1 = new Extended(); // default undefined
@@ -82,13 +82,13 @@ namespace FixedPrecNet
 
             public Tuple<Extended, Extended, int> Find()
             {
-                var fmi = new Extended();
                 var xmi = new Extended();
+                var fmi = new Extended();
                 var iter = 0;
-                Lib_XReal_Brent_Minimum(fmi.mpPtr, xmi.mpPtr, ref iter, funcptr1,
+                Lib_XReal_Brent_Minimum(xmi.mpPtr, fmi.mpPtr, ref iter, funcptr1,
                     bracket_min_.mpPtr, bracket_max_.mpPtr, bits_, maxit_);
 
-                return new Tuple<Extended, Extended, int>(fmi, xmi, iter);
+                return new Tuple<Extended, Extended, int>(xmi, fmi, iter);
             }
 
             private Extended X1 = new Extended(); // default undefined
@@ -121,10 +121,10 @@ namespace FixedPrecNet
             public Tuple<Extended, Extended, Extended> Integrate()
             {
                 var inte = new Extended();
-                var time = new Extended();
+                var err = new Extended();
                 var estp = new Extended();
-                Lib_XReal_Trapezoidal(inte.mpPtr, time.mpPtr, estp.mpPtr, funcptr1, a_.mpPtr, b_.mpPtr);
-                return new Tuple<Extended, Extended, Extended>(inte, time, estp);
+                Lib_XReal_Trapezoidal(inte.mpPtr, err.mpPtr, estp.mpPtr, funcptr1, a_.mpPtr, b_.mpPtr);
+                return new Tuple<Extended, Extended, Extended>(inte, err, estp);
             }
 
             private Extended X1 = new Extended(); // default undefined
@@ -156,9 +156,9 @@ namespace FixedPrecNet
             public Tuple<Extended, Extended> Integrate()
             {
                 var inte = new Extended();
-                var time = new Extended();
-                Lib_XReal_GaussLegendre(inte.mpPtr, time.mpPtr, funcptr1, a_.mpPtr, b_.mpPtr);
-                return new Tuple<Extended, Extended>(inte, time);
+                var err = new Extended();
+                Lib_XReal_GaussLegendre(inte.mpPtr, err.mpPtr, funcptr1, a_.mpPtr, b_.mpPtr);
+                return new Tuple<Extended, Extended>(inte, err);
             }
 
             private Extended X1 = new Extended(); // default undefined
@@ -190,10 +190,10 @@ namespace FixedPrecNet
             public Tuple<Extended, Extended, Extended> Integrate()
             {
                 var inte = new Extended();
-                var time = new Extended();
+                var err = new Extended();
                 var estp = new Extended();
-                Lib_XReal_GaussKronrod(inte.mpPtr, time.mpPtr, estp.mpPtr, funcptr1, a_.mpPtr, b_.mpPtr);
-                return new Tuple<Extended, Extended, Extended>(inte, time, estp);
+                Lib_XReal_GaussKronrod(inte.mpPtr, err.mpPtr, estp.mpPtr, funcptr1, a_.mpPtr, b_.mpPtr);
+                return new Tuple<Extended, Extended, Extended>(inte, err, estp);
             }
 
             private Extended X1 = new Extended(); // default undefined
@@ -224,11 +224,11 @@ namespace FixedPrecNet
             public Tuple<Extended, Extended, Extended, int> Integrate()
             {
                 var inte = new Extended();
-                var time = new Extended();
+                var err = new Extended();
                 var estp = new Extended();
                 var iter = 0;
-                Lib_XReal_TanhSinh(inte.mpPtr, time.mpPtr, estp.mpPtr, ref iter, funcptr1, a_.mpPtr, b_.mpPtr);
-                return new Tuple<Extended, Extended, Extended, int>(inte, time, estp, iter);
+                Lib_XReal_TanhSinh(inte.mpPtr, err.mpPtr, estp.mpPtr, ref iter, funcptr1, a_.mpPtr, b_.mpPtr);
+                return new Tuple<Extended, Extended, Extended, int>(inte, err, estp, iter);
             }
 
             private Extended X1 = new Extended(); // default undefined
@@ -255,11 +255,11 @@ namespace FixedPrecNet
             public Tuple<Extended, Extended, Extended, int> Integrate()
             {
                 var inte = new Extended();
-                var time = new Extended();
+                var err = new Extended();
                 var estp = new Extended();
                 var iter = 0;
-                Lib_XReal_SinhSinh(inte.mpPtr, time.mpPtr, estp.mpPtr, ref iter, funcptr1);
-                return new Tuple<Extended, Extended, Extended, int>(inte, time, estp, iter);
+                Lib_XReal_SinhSinh(inte.mpPtr, err.mpPtr, estp.mpPtr, ref iter, funcptr1);
+                return new Tuple<Extended, Extended, Extended, int>(inte, err, estp, iter);
             }
 
             private Extended X1 = new Extended(); // default undefined
@@ -285,11 +285,11 @@ namespace FixedPrecNet
             public Tuple<Extended, Extended, Extended, int> Integrate()
             {
                 var inte = new Extended();
-                var time = new Extended();
+                var err = new Extended();
                 var estp = new Extended();
                 var iter = 0;
-                Lib_XReal_ExpSinh(inte.mpPtr, time.mpPtr, estp.mpPtr, ref iter, funcptr1);
-                return new Tuple<Extended, Extended, Extended, int>(inte, time, estp, iter);
+                Lib_XReal_ExpSinh(inte.mpPtr, err.mpPtr, estp.mpPtr, ref iter, funcptr1);
+                return new Tuple<Extended, Extended, Extended, int>(inte, err, estp, iter);
             }
 
             private Extended X1 = new Extended(); // default undefined
@@ -315,9 +315,9 @@ namespace FixedPrecNet
             public Tuple<Extended, Extended> Integrate()
             {
                 var inte = new Extended();
-                var time = new Extended();
-                Lib_XReal_Ooura_Cos(inte.mpPtr, time.mpPtr, funcptr1);
-                return new Tuple<Extended, Extended>(inte, time);
+                var err = new Extended();
+                Lib_XReal_Ooura_Cos(inte.mpPtr, err.mpPtr, funcptr1);
+                return new Tuple<Extended, Extended>(inte, err);
             }
 
             private Extended X1 = new Extended(); // default undefined
@@ -343,9 +343,9 @@ namespace FixedPrecNet
             public Tuple<Extended, Extended> Integrate()
             {
                 var inte = new Extended();
-                var time = new Extended();
-                Lib_XReal_Ooura_Sin(inte.mpPtr, time.mpPtr, funcptr1);
-                return new Tuple<Extended, Extended>(inte, time);
+                var err = new Extended();
+                Lib_XReal_Ooura_Sin(inte.mpPtr, err.mpPtr, funcptr1);
+                return new Tuple<Extended, Extended>(inte, err);
             }
 
             private Extended X1 = new Extended(); // default undefined

@@ -19,8 +19,7 @@ namespace FixedPrecNet
       /// </summary>
       public static Extended sph_bessel_jn(Extended n, Extended x, bool scaled = false)
       {
-         Quadruple d = qreal.sph_bessel_jn(qreal.t(n), qreal.t(x), scaled);
-         return ereal.t(d);
+         return ereal.t(qreal.sph_bessel_jn(qreal.t(n), qreal.t(x), scaled));
       }
 
       public static Extended sph_bessel_jn(dynamic n, dynamic x, bool scaled = false)
@@ -33,8 +32,7 @@ namespace FixedPrecNet
       /// </summary>
       public static Extended sph_bessel_yn(Extended n, Extended x, bool scaled = false)
       {
-         Quadruple d = qreal.sph_bessel_yn(qreal.t(n), qreal.t(x), scaled);
-         return ereal.t(d);
+         return ereal.t(qreal.sph_bessel_yn(qreal.t(n), qreal.t(x), scaled));
       }
 
       public static Extended sph_bessel_yn(dynamic n, dynamic x, bool scaled = false)
@@ -47,8 +45,7 @@ namespace FixedPrecNet
       /// </summary>
       public static Extended sph_bessel_in(Extended n, Extended x, bool scaled = false)
       {
-         Quadruple d = qreal.sph_bessel_in(qreal.t(n), qreal.t(x), scaled);
-         return ereal.t(d);
+         return ereal.t(qreal.sph_bessel_in(qreal.t(n), qreal.t(x), scaled));
       }
 
       public static Extended sph_bessel_in(dynamic n, dynamic x, bool scaled = false)
@@ -61,8 +58,7 @@ namespace FixedPrecNet
       /// </summary>
       public static Extended sph_bessel_kn(Extended n, Extended x, bool scaled = false)
       {
-         Quadruple d = qreal.sph_bessel_kn(qreal.t(n), qreal.t(x), scaled);
-         return ereal.t(d);
+         return ereal.t(qreal.sph_bessel_kn(qreal.t(n), qreal.t(x), scaled));
       }
 
       public static Extended sph_bessel_kn(dynamic n, dynamic x, bool scaled = false)

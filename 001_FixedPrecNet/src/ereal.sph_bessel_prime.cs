@@ -26,17 +26,17 @@ namespace FixedPrecNet
         {
             if (!isinteger(n)) return nan;
             else if (x == 0 && n < 0) return nan;
-            else if (abs(x) < .01 && n >= 0) return besseltheta_((int)lrint(n), x);
+            else if (abs(x) < .01 && n >= 0) return besseltheta_(lrint(n), x);
             else if (n < 0) return pow(x, n) * besselpoly(n, 1 / x);
             else { var y = sph_bessel_kn(n, x); y *= pow(x, n + 1) * exp(x) * 2 / pi; return y; }
         }
         public static Extended besseltheta(dynamic n, dynamic x, bool scaled = false) => besseltheta(t(n), t(x), scaled);
-        public static Extended sph_bessel_jn_prime(Extended n, Extended x, bool scaled = false) { var z = qreal.sph_bessel_jn_prime(qreal.t(n), qreal.t(x), scaled); return t(z); }
+        public static Extended sph_bessel_jn_prime(Extended n, Extended x, bool scaled = false) { return t(qreal.sph_bessel_jn_prime(qreal.t(n), qreal.t(x), scaled)); }
         public static Extended sph_bessel_jn_prime(dynamic n, dynamic x, bool scaled = false) => sph_bessel_jn_prime(t(n), t(x), scaled);
-        public static Extended sph_bessel_yn_prime(Extended n, Extended x, bool scaled = false) { var z = qreal.sph_bessel_yn_prime(qreal.t(n), qreal.t(x), scaled); return t(z); }
+        public static Extended sph_bessel_yn_prime(Extended n, Extended x, bool scaled = false) { return t(qreal.sph_bessel_yn_prime(qreal.t(n), qreal.t(x), scaled)); }
         public static Extended sph_bessel_yn_prime(dynamic n, dynamic x, bool scaled = false) => sph_bessel_yn_prime(t(n), t(x), scaled);
-        public static Extended sph_bessel_in_prime(Extended n, Extended x, bool scaled = false) { var z = qreal.sph_bessel_in_prime(qreal.t(n), qreal.t(x), scaled); return t(z); }
+        public static Extended sph_bessel_in_prime(Extended n, Extended x, bool scaled = false) { return t(qreal.sph_bessel_in_prime(qreal.t(n), qreal.t(x), scaled)); }
         public static Extended sph_bessel_in_prime(dynamic n, dynamic x, bool scaled = false) => sph_bessel_in_prime(t(n), t(x), scaled);
-        public static Extended sph_bessel_kn_prime(Extended n, Extended x, bool scaled = false) { var z = qreal.sph_bessel_kn_prime(qreal.t(n), qreal.t(x), scaled); return t(z); }
+        public static Extended sph_bessel_kn_prime(Extended n, Extended x, bool scaled = false) { return t(qreal.sph_bessel_kn_prime(qreal.t(n), qreal.t(x), scaled)); }
     }
 }
