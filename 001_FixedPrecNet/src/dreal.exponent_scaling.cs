@@ -7,7 +7,7 @@ namespace FixedPrecNet
     public partial class dreal
     {
         #region [" UnaryFuncs "]
-        //----------- FixedPrecGCC64 --------------
+        //----------- FixedPrecGCC64K8 --------------
         static public double logb(Object x) { return dreal.logb(dreal.t((dynamic)x)); }
         static public int ilogb(double x) { return Lib_FReal_Ilogb(ref x); }
         static public int ilogb(object x) { return dreal.ilogb(dreal.t((dynamic)x)); }
@@ -20,7 +20,7 @@ namespace FixedPrecNet
         #endregion
 
         #region [" BinaryFuncs "]
-        //-------- FixedPrecGCC64 --------------
+        //-------- FixedPrecGCC64K8 --------------
         static public double fdim(double x, double y) { double res = 0; Lib_FReal_Fdim(ref res, ref x, ref y); return res; }
         #endregion
 

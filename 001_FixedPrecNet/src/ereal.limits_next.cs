@@ -298,7 +298,7 @@ namespace FixedPrecNet
 
         /// <summary>
         /// Mathematical, absolute value, sign-manipulation functions: ceil, floor, fmod functions, return the absolute value
-        /// of their argument: fabs(x) returns |x|. In this regard, fqd::abs(ereal x) is equivalent to C++ std::fabs(x). The
+        /// of their argument: fabs(x) returns |x|. In this regard, ereal.abs(x) is equivalent to C++ std::fabs(x). The
         /// C99-compatible fabs(x) is preferred in floating-point based maths because of its width-neutral argument passing
         /// semantic that prevents the slicing of ereal objects when a ereal object is passed in a generic floating-point
         /// parameterized function body, such as in Taylor series expansion where type parameterization is used to select
@@ -315,7 +315,7 @@ namespace FixedPrecNet
 
         /// <summary>
         /// Mathematical, absolute value, sign-manipulation functions: ceil, floor, fmod functions, return the absolute value
-        /// of their argument: fabs(x) returns |x|. In this regard, fqd::abs(ereal x) is equivalent to C++ std::fabs(x). The
+        /// of their argument: fabs(x) returns |x|. In this regard, ereal.abs(x) is equivalent to C++ std::fabs(x). The
         /// C99-compatible fabs(x) is preferred in floating-point based maths because of its width-neutral argument passing
         /// semantic that prevents the slicing of ereal objects when a ereal object is passed in a generic floating-point
         /// parameterized function body, such as in Taylor series expansion where type parameterization is used to select

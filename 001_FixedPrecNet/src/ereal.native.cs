@@ -23,10 +23,10 @@ namespace FixedPrecNet
 
 
         /// <summary>Set XReal from double with rounding for others</summary>
-        /// <param name="mpfr_out1">out: XReal</param>
+        /// <param name="res">out: XReal</param>
         /// <param name="d">in: double</param>
         [DllImport("FixedPrecGCC64K8.dll", EntryPoint = "Lib_XReal_Set_D", CallingConvention = CallingConvention.Cdecl)]
-        internal static extern void Lib_XReal_Set_D(nint mpfr_out1, double d);
+        internal static extern void Lib_XReal_Set_D(nint res, double d);
 
 
         /// <summary>Set XReal from float with rounding for others</summary>

@@ -34,7 +34,7 @@ namespace FixedPrecNet
             return digamma(t(x));
 		}
         #endregion
-        #region trigifamma
+        #region trigamma
         public static Extended trigamma(Extended x)
 		{
             Extended r = new Extended();

@@ -7,7 +7,7 @@ namespace FixedPrecNet
 {
     public partial class ereal
     {
-        #region low-level IMPORT command (direct access to libFixedPrecGCC64)
+        #region low-level IMPORT command (direct access to FixedPrecGCC64K8.dll)
         #endregion
 
         /// <summary>
