@@ -16,7 +16,7 @@ namespace FixedPrecNet
 
         public static Tuple<float, float, float> Trapezoidal(cb1SRet1S f, float a, float b, float tol, uint max_refinements = 12)
         {
-            return new STrapezoidal2(f, a, b).Integrate();
+            return new STrapezoidal(f, a, b).Integrate();
         }
 
         public static Tuple<float, float> GaussLegendre(cb1SRet1S f, dynamic a, dynamic b)

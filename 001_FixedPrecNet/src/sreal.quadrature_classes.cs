@@ -5,7 +5,7 @@ namespace FixedPrecNet
 {
     public partial class sreal
     {
-        internal class STrapezoidal2
+        internal class STrapezoidal
         {
             cb1SRet1S F1_;
             private float a_;
@@ -16,7 +16,7 @@ namespace FixedPrecNet
                 fxPtr = F1_(xPtr);
             }
 
-            public STrapezoidal2(cb1SRet1S F1, float a, float b) { F1_ = F1; a_ = a; b_ = b; }
+            public STrapezoidal(cb1SRet1S F1, float a, float b) { F1_ = F1; a_ = a; b_ = b; }
 
             public System.Tuple<float, float, float> Integrate()
             {
